@@ -1,0 +1,305 @@
+#region Using Directives
+
+using System;
+
+using Bellalin.Common.Models;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Resources;
+using Bellalin.Common.Models.Sounds;
+using Bellalin.Common.Models.Stats;
+
+#endregion
+
+namespace Bellalin.Common.Models.Challenges
+{
+    /// <summary>
+    /// A challenge that is given to the player to achieve some completion based goal.
+    /// Challenges are broken into buckets so that the player doesn't get two challenges
+    /// of the same type at the same time.
+    /// </summary>
+    public sealed class Challenge
+    {
+        #region Constructor
+
+        /// <summary>
+        /// Every argument is stored as given. statsToWatch must not be null, because IsWatchingStat
+        /// reads its Length.
+        /// </summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture,
+            ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? descriptionContent0,
+            ContentString? descriptionContent1, ContentString? descriptionContent2, ContentString? descriptionContent3, ContentString? descriptionContent4,
+            ChallengeBucketId challengeBucketId, int minimumCompletedStoryLevelIdPrerequisite, StatType[] statsToWatch,ChallengeGameplayEnhancer enhancer,CalculateStartingValueDelegate calculateStartingValue, 
+            TestCompletedDelegate testCompleted)
+        {
+            this.Id = id;
+            this.IconBackgroundBigTexture = iconBackgroundBigTexture;
+            this.IconForegroudSmallTexture = iconForegroundSmallTexture;
+            this.IconForegroundTexture = iconForegroundTexture;
+            this.Xp = xp;
+            this.Description = description;
+            this.DescriptionContent0 = descriptionContent0;
+            this.DescriptionContent1 = descriptionContent1;
+            this.DescriptionContent2 = descriptionContent2;
+            this.DescriptionContent3 = descriptionContent3;
+            this.DescriptionContent4 = descriptionContent4;
+            this.ChallengeBucketId = challengeBucketId;
+            this.MinimumCompletedStoryLevelIdPrerequisite = minimumCompletedStoryLevelIdPrerequisite;
+            // The array is stored without copying, so changes the caller makes later show up in
+            // IsWatchingStat.
+            this.statsToWatch = statsToWatch;
+            this.Enhancer = enhancer;
+            this.CalculateStartingValue = calculateStartingValue;
+            this.TestCompleted = testCompleted;
+        }
+
+        #endregion Constructor
+
+        /// <summary>
+        /// Gets the ChallengeImage that represents the background and is the larger image of the challenge
+        /// </summary>
+        public ChallengeImage IconBackgroundBigTexture
+        {
+            get; private set;
+        }
+
+        /// <summary>
+        /// Gets the ChallengeImage that represents the small icon of the challenge
+        /// </summary>
+        public ChallengeImage IconForegroudSmallTexture
+        {
+            get; private set;
+        }
+
+        /// <summary>
+        /// Gets the ChallengeImage that represents the large image for the challenge
+        /// </summary>
+        public ChallengeImage IconForegroundTexture
+        {
+            get; private set;
+        }
+
+        /// <summary>
+        /// Gets the Xp, which is the amount of experience awarded if the challenge is completed
+        /// </summary>
+        public int Xp 
+        { 
+            get; private set;
+        }
+
+        /// <summary>
+        /// Gets the StringId that represents the Description of the challenge
+        /// </summary>
+        public StringId Description
+        {
+            get; private set; 
+        }
+
+        /// <summary>
+        /// Gets the ContentString to be passed into the Description StringId when it is being rendered
+        /// </summary>
+        public ContentString? DescriptionContent0
+        {
+            get; private set;
+        }
+
+        /// <summary>
+        /// Gets the ContentString to be passed into the Description StringId when it is being rendered
+        /// </summary>
+        public ContentString? DescriptionContent1
+        {
+            get; private set; 
+        }
+
+        /// <summary>
+        /// Gets the ContentString to be passed into the Description StringId when it is being rendered
+        /// </summary>
+        public ContentString? DescriptionContent2
+        {
+            get; private set;
+        }
+
+        /// <summary>
+        /// Gets the ContentString to be passed into the Description StringId when it is being rendered
+        /// </summary>
+        public ContentString? DescriptionContent3
+        {
+            get; private set;
+        }
+
+        /// <summary>
+        /// Gets the ContentString to be passed into the Description StringId when it is being rendered
+        /// </summary>
+        public ContentString? DescriptionContent4
+        {
+            get; private set;
+        }
+
+        /// <summary>
+        /// Gets or sets whether or not the challenge has been completed by the player
+        /// </summary>
+        public bool HasBeenCompleted
+        {
+            // This is the only mutable state besides StartingValue. IsAvailable refuses a
+            // completed challenge, whatever its prerequisites.
+            get; set;
+        }
+
+        /// <summary>
+        /// Gets or sets the value the challenge initially begins tracking from when it is made active
+        /// </summary>
+        public int StartingValue
+        {
+            // CalculateStartingValue writes this value when the challenge is activated.
+            // TestCompleted can compare the watched stats against it.
+            get;
+            set;
+        }
+
+        #region Bucket Id
+
+        /// <summary>
+        /// Gets the ChallengeBucketId of the challenge, which is used to guarantee that the player won't
+        /// get two of the same challenge types in concurrently
+        /// </summary>
+        public ChallengeBucketId ChallengeBucketId
+        {
+            get; private set;
+        }
+
+        #endregion Bucket Id
+
+        #region Prerequisites
+        /// <summary>
+        /// Gets the id of the story level the player must complete before they can get this challenge
+        /// </summary>
+        public int MinimumCompletedStoryLevelIdPrerequisite
+        {
+            get; private set;
+        }
+
+        #endregion Prerequisites
+
+        /// <summary>
+        /// Gets the gameplay enhancer which makes certain aspects of the game easier for the player
+        /// </summary>
+        public ChallengeGameplayEnhancer Enhancer
+        {
+            get; private set;
+        }
+
+        /// <summary>
+        /// Gets the calculate starting value delegate which tells the challenge how to calculate its starting value
+        /// </summary>
+        public CalculateStartingValueDelegate CalculateStartingValue
+        {
+            get; private set;
+        }
+
+        /// <summary>
+        /// Gets the test completed delegate which tells the challenge how to check for completion of
+        /// the challenge
+        /// </summary>
+        public TestCompletedDelegate TestCompleted
+        {
+            get; private set;
+        }
+
+        /// <summary>
+        /// Gets whether or not the StatType is being watched to check for the challenge
+        /// completion
+        /// </summary>
+        /// <param name="stat">The StatType to check on</param>
+        /// <returns>Whether or not the stat is being watched or not</returns>
+        public bool IsWatchingStat(StatType stat)
+        {
+            // Linear search over a short array. A duplicate stat in the array changes nothing, and
+            // an empty array means no stat is ever watched.
+            for (int i = 0; i < this.statsToWatch.Length; ++i)
+            {
+                if (this.statsToWatch[i] == stat)
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        #region Public Methods
+
+        /// <summary>
+        /// Given the IPlayerProfile, we check to see if the player has completed the
+        /// necessary prerequisites to access this challenge, including checking if the 
+        /// challenge has already been completed or is already one of the active challenges
+        /// </summary>
+        /// <param name="activeChallenges">The list of challenges the player already has that are active</param>
+        /// <param name="profile">The IPlayerProfile we are checking to see if we have the required prerequisites</param>
+        /// <returns>True if the challenge is available to the player</returns>
+        public bool IsAvailable(Challenge[] activeChallenges,IPlayerProfile profile)
+        {
+            // A completed challenge is never offered again, so this check comes before the cheaper
+            // prerequisite test.
+            if (this.HasBeenCompleted)
+            {
+                return false;
+            }
+
+            // Verify that the challenge doesn't already exist within the active challenges
+            for (int i = 0; i < activeChallenges.Length; ++i)
+            {
+                // Slots in activeChallenges may be null for free positions, so they are skipped.
+                // Matching is by Id only, not by reference.
+                if (activeChallenges[i] != null && activeChallenges[i].Id.Equals(this.Id))
+                {
+                    return false;
+                }
+            }
+
+            // -1 means no story level is required. Any other value is passed straight to
+            // GetLevelStatus, so it must be an id that the profile knows.
+            if (this.MinimumCompletedStoryLevelIdPrerequisite == -1)
+            {
+                return true;
+            }
+            else
+            {
+                return profile.GetLevelStatus(this.MinimumCompletedStoryLevelIdPrerequisite).IsCleared();
+            }
+        }
+
+        /// <summary>
+        /// Used in trace output and debugging. This is the StringId's text, not the rendered
+        /// description with its content strings.
+        /// </summary>
+        public override string ToString()
+        {
+            return this.Description.ToString();
+        }
+
+        #endregion Public Methods
+
+        /// <summary>
+        /// A signature for a method that determines the starting value for a given challenge
+        /// </summary>
+        /// <param name="challenge">The challenge that is being completed</param>
+        /// <param name="profile">The profile that the challenge is being awarded to</param>
+        public delegate void CalculateStartingValueDelegate(Challenge challenge, IPlayerProfile profile);
+
+        /// <summary>
+        /// A signature for a method that determines the completion status of a challenge
+        /// </summary>
+        /// <param name="challenge">The challenge that is being completed</param>
+        /// <param name="profile">The profile that the challenge is being awarded to</param>
+        /// <returns>Whether or not the challenge has been completed</returns>
+        public delegate bool TestCompletedDelegate(Challenge challenge, IPlayerProfile profile);
+
+        public ChallengeAndMedalId Id
+        {
+            get;
+            private set;
+        }
+
+        private StatType[] statsToWatch;
+    }
+}

@@ -1,0 +1,24 @@
+namespace Bellalin.Common.Models.Settings
+{
+    /// <summary>
+    /// Idle timings for a single local player; the values can be adjusted at runtime through the
+    /// public setters.
+    /// </summary>
+    public sealed class LocalPlayerSettings
+    {
+        public LocalPlayerSettings(float timeTillRevertToRobot, float timeTillHint)
+        {
+            TimeTillRevertToRobot = timeTillRevertToRobot;
+            TimeTillHint = timeTillHint;
+        }
+
+        public float TimeTillRevertToRobot { get; set; }
+
+        public float TimeTillHint { get; set; }
+
+        /// <summary>
+        /// Not set by the constructor, so it starts as false.
+        /// </summary>
+        public bool ShouldRevertToRobot { get; set; }
+    }
+}

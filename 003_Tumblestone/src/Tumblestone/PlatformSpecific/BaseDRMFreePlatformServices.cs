@@ -1,0 +1,129 @@
+using System.Globalization;
+using Bellalin.Common.Models.Bragging;
+using Bellalin.Common.Models.Games.Modes.Puzzle;
+using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Network;
+using Bellalin.Common.Models.Network.Graphics;
+using Bellalin.Common.Models.Network.Messages;
+using Bellalin.Common.Models.Network.Presence;
+using Bellalin.Common.Models.Network.Voice;
+using Bellalin.Common.Models.Notifications;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Resources;
+using Bellalin.Common.Models.Sessions;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.States;
+using Bellalin.Common.Models.Tracing;
+using Bellalin.Common.Models.Utilities;
+using Tumblestone.PlatformSpecific.Tracing;
+using Tumblestone.PlatformSpecific.Persistence;
+using Bellalin.Common.Models.Persistence;
+using UnityEngine;
+
+namespace Tumblestone.PlatformSpecific
+{
+    /// <summary>
+    /// DRM-free services: profiles are stored on local disk and sessions are local only.
+    /// </summary>
+    public abstract class BaseDRMFreePlatformServices : BasePlatformServices
+    {
+        private LocalSessionManager sessionManager;
+        private INetworkTransport networkTransport;
+        private bool shutdown;
+
+        /// <summary>
+        /// The profiles live under PersistentDataPath, so InitializePaths must run first.
+        /// </summary>
+        public override IPlayerProfileFactory CreatePlayerProfileFactory( IPictureFactory pictureFactory, ISettings settings )
+        {
+            PlayerProfileFactory = new PlayerProfileFactory(
+                null,
+                settings,
+                new DRMFreePlayerRepository( PersistentDataPath, GameServiceSettings ),
+                EntitlementManager );
+
+            return PlayerProfileFactory;
+        }
+
+        /// <summary>
+        /// Once shut down, falls back to the base local session manager. Otherwise it builds a
+        /// network session factory that is never used and returns a tracked local manager, which
+        /// cleanup later releases.
+        /// </summary>
+        public override ISessionManager CreateSessionManager( IInputManager inputManager, INotificationFactory notificationFactory, INetworkMessageFactory networkMessageFactory, INotificationManager notificationManager, IPictureFactory pictureFactory, IPlayerFactory playerFactory, IPuzzleModeFactory puzzleModeFactory, ISettings settings, IVoiceChannelFactory voiceChannelFactory, IPresenceFactory presenceFactory )
+        {
+            if( shutdown )
+            {
+                return base.CreateSessionManager(inputManager, notificationFactory, networkMessageFactory, notificationManager, pictureFactory, playerFactory, puzzleModeFactory, settings, voiceChannelFactory, presenceFactory);
+            }
+
+            var sessionFactory = new NetworkSessionFactory( inputManager, notificationFactory, notificationManager, PlatformOverlay, playerFactory, PlayerProfileFactory, puzzleModeFactory, settings, null, null, networkMessageFactory, networkTransport, pictureFactory, voiceChannelFactory, EntitlementManager );
+            
+            sessionManager   = new LocalSessionManager( inputManager, notificationFactory, notificationManager, playerFactory, PlayerProfileFactory, puzzleModeFactory, settings );
+
+            return sessionManager;
+        }
+
+        public override void Update( float elapsedTime )
+        {
+            if( shutdown )
+                return;
+        }
+
+        public override void CopyUrl( string url )
+        {
+            //
+            // Send the report url to the system copy buffer - for pasting elsewhere.
+            //
+            GUIUtility.systemCopyBuffer = url;
+        }
+
+        public override void ShareUrlWithTwitter( string url )
+        {
+            //
+            // Open the users browser and set the page to twitter share, with the report id
+            //
+            string twitterUrl = string.Format( "https://twitter.com/intent/tweet?url={0}&hashtags=tumblestonegame", WWW.EscapeURL( url ) );
+            Application.OpenURL( twitterUrl );
+        }
+
+        public override void ShareUrlWithFacebook( string url )
+        {
+            //
+            // Open the users browser and set the page to facebook share, with the report id
+            //
+            string facebookUrl = string.Format( "http://www.facebook.com/sharer.php?u={0}", WWW.EscapeURL( url ) );
+            Application.OpenURL( facebookUrl );
+        }
+
+        public override CultureInfo GetDefaultCulture()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// May run twice, from Dispose and from the finalizer; the shutdown flag keeps the log line
+        /// to one and makes later session creation take the base path.
+        /// </summary>
+        protected override void CleanUpNativeResources()
+        {
+            if( sessionManager != null )
+            {
+                sessionManager = null;
+            }
+
+            if( networkTransport != null )
+            {
+                networkTransport.Dispose();
+                networkTransport = null;
+            }
+
+            if( !shutdown )
+            {
+                Trace.Log( TraceLevel.DEPLOY, TraceComponent.RESOURCES, @"Steam API Shutdown" );
+                shutdown = true;
+            }
+        }
+    }
+}
