@@ -1,0 +1,37 @@
+// Stand-in for UnityEngine.Vector3 (Unity engine).
+namespace UnityEngine
+{
+    public struct Vector3
+    {
+        public float x;
+        public float y;
+        public float z;
+
+        public Vector3( float x, float y, float z )
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+        }
+
+        public static Vector3 zero
+        {
+            get { return new Vector3( 0f, 0f, 0f ); }
+        }
+
+        public static Vector3 one
+        {
+            get { return new Vector3( 1f, 1f, 1f ); }
+        }
+
+        public static Vector3 operator +( Vector3 a, Vector3 b )
+        {
+            return new Vector3( a.x + b.x, a.y + b.y, a.z + b.z );
+        }
+
+        public override string ToString()
+        {
+            return string.Format( System.Globalization.CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", this.x, this.y, this.z );
+        }
+    }
+}
