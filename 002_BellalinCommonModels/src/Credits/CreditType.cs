@@ -1,0 +1,6 @@
+namespace Bellalin.Common.Models.Credits
+{
+    public enum CreditType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Bellalin.Common.Models.Entitlements
+{
+    public enum FeatureAvailability
+    {
+        Locked,
+        TrialOnly,
+        Unlocked,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Bellalin.Common.Models.Replays
+{
+    public enum ReplayId
+    {
+        LatestGame,
+    }
+}

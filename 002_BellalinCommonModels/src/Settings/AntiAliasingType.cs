@@ -1,0 +1,7 @@
+namespace Bellalin.Common.Models.Settings
+{
+    public enum AntiAliasingType
+    {
+        NoAntiAliasSupport,
+    }
+}
