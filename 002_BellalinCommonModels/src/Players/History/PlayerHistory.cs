@@ -173,7 +173,7 @@ namespace Bellalin.Common.Models.Players.History
 
             // Regular checkpoints write only the move byte. Others first write the type (+1 when
             // the pattern is virtual), two slot bytes and a four-byte seed, which is seven bytes.
-            if (info.CheckpointType != CheckpointType.Regular)
+            if (info.CheckpointType != CheckpointType.Checkpoint)
             {
                 //  Checkpoint details
                 this.HistoryData[recordPosition++] =

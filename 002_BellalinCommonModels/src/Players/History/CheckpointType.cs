@@ -1,0 +1,8 @@
+namespace Bellalin.Common.Models.Players.History
+{
+    public enum CheckpointType
+    {
+        Checkpoint,
+        CheckpointInfo,
+    }
+}

@@ -1,0 +1,18 @@
+namespace Bellalin.Common.Models.Players.Profiles
+{
+    /// <summary>
+    /// Creates the profiles that players and network sessions use.
+    /// </summary>
+    public interface IPlayerProfileFactory
+    {
+        IPlayerProfileManager ProfileManager { get; }
+
+        INetworkProfile CreateNetworkProfile(PlayerId playerId);
+
+        IPlayerProfile CreateProfile(PlayerType playerType);
+
+        void UpdateProfileAdditionalData(INetworkProfile profile, byte[] additionalData, bool isGuestCreation);
+
+        void ResetProfiles();
+    }
+}

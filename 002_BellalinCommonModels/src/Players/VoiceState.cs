@@ -1,0 +1,10 @@
+namespace Bellalin.Common.Models.Players
+{
+    public enum VoiceState
+    {
+        Quiet,
+        Talking,
+        Muted,
+        NotSupported,
+    }
+}
