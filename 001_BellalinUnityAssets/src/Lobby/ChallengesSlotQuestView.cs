@@ -3,7 +3,6 @@ namespace Bellalin.Unity.Assets.Lobby
     using Bellalin.Common.Models.Challenges;
     using Bellalin.Common.Models.Resources;
     using Bellalin.Unity.Assets.Resources;
-    using Bellalin.Unity.Assets.UI.ModernUI;
     using TMPro;
     using UnityEngine;
     using UnityEngine.UI;

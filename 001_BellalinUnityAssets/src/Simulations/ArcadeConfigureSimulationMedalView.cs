@@ -1,15 +1,8 @@
-using Bellalin.Common.Models.Booster;
 using Bellalin.Common.Models.Medals;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Tracing;
-using Bellalin.Unity.Assets.Front_End.UI.Assets.Scripts.Tumblestone.M_Events_System.Tournaments.Missions;
-using Bellalin.Unity.Assets.Front_End.UI.Assets.Scripts.Tumblestone.Unity.Behaviors;
 using Bellalin.Unity.Assets.Resources;
-using Bellalin.Unity.Assets.Scripts.Tumblestone.M_Monetization_Front_End.Monetization_Front_End____Shop.Shop.Presentation.Views;
-using Bellalin.Unity.Assets.Scripts.Tumblestone.M_Tournament_System.Tournaments.ArcadeTutorials;
-using Bellalin.Unity.Assets.Scripts.Tumblestone.M_UI_System.UI;
 using Bellalin.Unity.Assets.Simulations;
-using Bellalin.Unity.Assets.UI.ModernUI;
 using System;
 using TMPro;
 using UnityEngine;

@@ -12,7 +12,10 @@ namespace TMPro
         {
             this.textInfo = new TMP_TextInfo();
             this.maxVisibleCharacters = 99999;
+            this.color = Color.white;
         }
+
+        public Color color { get; set; }
 
         public string text { get; set; }
 

@@ -121,7 +121,7 @@ namespace Tumblestone.PlatformSpecific
 
             if( !shutdown )
             {
-                Trace.Log( TraceLevel.DEPLOY, TraceComponent.RESOURCES, @"Steam API Shutdown" );
+                Trace.Log( TraceLevel.Deploy, TraceComponent.Resources, @"Steam API Shutdown" );
                 shutdown = true;
             }
         }

@@ -249,7 +249,7 @@ namespace Tumblestone.PlatformSpecific
         /// </summary>
         public virtual void Dispose()
         {
-            Trace.Log( TraceLevel.DEPLOY, TraceComponent.SYSTEM, @"Disposing platform service" );
+            Trace.Log( TraceLevel.Deploy, TraceComponent.System, @"Disposing platform service" );
 
             if( PlayerProfileFactory != null )
             {
@@ -399,7 +399,7 @@ namespace Tumblestone.PlatformSpecific
         /// </summary>
         protected void InvokeGenericPopupEvent( object sender, GenericPopupEventArgs e )
         {
-            Trace.Log( TraceLevel.DEPLOY, TraceComponent.ACCOUNT, "InvokeGenericPopupEvent: e.UserId={0}, e.GenericPopupType={1}, e.Title={2}", e.UserId, e.GenericPopupType, e.Title );
+            Trace.Log( TraceLevel.Deploy, TraceComponent.Account, "InvokeGenericPopupEvent: e.UserId={0}, e.GenericPopupType={1}, e.Title={2}", e.UserId, e.GenericPopupType, e.Title );
             if (!hasCalledProcessAlerts)
             {
                 alertEventsBeforeProcessAlerts.Enqueue(new Bellalin.Common.Models.Utilities.Tuple<object, GenericPopupEventArgs>(sender, e));

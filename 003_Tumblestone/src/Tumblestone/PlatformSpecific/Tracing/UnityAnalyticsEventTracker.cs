@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using Tumblestone.PlatformSpecific.Achievements;
 using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Games.States.TrialExpired;
+using static Bellalin.Common.Models.Games.States.TrialExpired;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Tracing;
 using UnityEngine.Analytics;
@@ -14,7 +13,7 @@ namespace Tumblestone.PlatformSpecific.Tracing
     /// Only the primary user and two completion events reach Unity Analytics; the other tracker
     /// calls do nothing.
     /// </summary>
-    public class UnityAnalyticsEventTracker : ISteamEventTracker
+    public class UnityAnalyticsEventTracker : IEventTracker
     {
         public void SetPrimaryUser( PlayerId playerId )
         {
@@ -31,7 +30,7 @@ namespace Tumblestone.PlatformSpecific.Tracing
                 }
                 else
                 {
-                    Trace.Log( TraceLevel.WARNING, TraceComponent.ANALYTICS, "Unable to initialize Unity Analytics: {0}", result );
+                    Trace.Log( TraceLevel.Warning, TraceComponent.Analytics, "Unable to initialize Unity Analytics: {0}", result );
                 }
             }
             catch
