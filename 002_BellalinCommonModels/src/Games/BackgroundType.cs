@@ -1,0 +1,32 @@
+namespace Bellalin.Common.Models.Games
+{
+    public enum BackgroundType
+    {
+        Default,
+        GoblinKing,
+        LichKing,
+        JungleKing,
+        SausageKing,
+        QueenBee,
+        QueenOfTheNile,
+        SeaQueen,
+        SnowQueen,
+        DancingQueen,
+        HomecomingKing,
+        QueenOfHearts,
+        TheKing,
+        GoblinKingPuzzle,
+        LichKingPuzzle,
+        JungleKingPuzzle,
+        SausageKingPuzzle,
+        QueenBeePuzzle,
+        QueenOfTheNilePuzzle,
+        SeaQueenPuzzle,
+        SnowQueenPuzzle,
+        DancingQueenPuzzle,
+        HomecomingKingPuzzle,
+        QueenOfHeartsPuzzle,
+        TheKingPuzzle,
+        Cutscene
+    }
+}

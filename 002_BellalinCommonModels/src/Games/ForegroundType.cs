@@ -1,0 +1,9 @@
+namespace Bellalin.Common.Models.Games
+{
+    public enum ForegroundType
+    {
+        None,
+        Singleplayer,
+        Multiplayer
+    }
+}
