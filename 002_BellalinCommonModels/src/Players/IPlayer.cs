@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Players
     /// <summary>
     /// A player in a slot: its type, profile, controller and brain.
     /// </summary>
-    public interface IPlayer
+    public interface IPlayer : IDisposable
     {
         event EventHandler<ActionEventArgs> ActionTaken;
 

@@ -1,9 +1,11 @@
+using System;
+
 namespace Bellalin.Common.Models.Players.Profiles
 {
     /// <summary>
     /// Creates the profiles that players and network sessions use.
     /// </summary>
-    public interface IPlayerProfileFactory
+    public interface IPlayerProfileFactory : IDisposable
     {
         IPlayerProfileManager ProfileManager { get; }
 
