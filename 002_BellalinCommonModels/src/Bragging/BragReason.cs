@@ -1,0 +1,9 @@
+namespace Bellalin.Common.Models.Bragging
+{
+    public enum BragReason
+    {
+        PostArcadeLobby,
+        QuestCompleted,
+        StoryLevelCompleted
+    }
+}

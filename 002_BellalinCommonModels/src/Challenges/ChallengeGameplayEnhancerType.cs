@@ -1,0 +1,10 @@
+namespace Bellalin.Common.Models.Challenges
+{
+    public enum ChallengeGameplayEnhancerType
+    {
+        None,
+        CountdownTimer,
+        HorizontalMovesCounter,
+        BlockFallInSpeedup
+    }
+}
