@@ -1,0 +1,9 @@
+namespace Bellalin.Common.Models.Games.Modes
+{
+    public enum MultiplayerModeType
+    {
+        Battle,
+        PuzzleRace,
+        TugOfWar
+    }
+}

@@ -1,0 +1,9 @@
+namespace Bellalin.Common.Models.Lobby
+{
+    public enum LobbyState
+    {
+        Quests,
+        Stats,
+        Leaderboards
+    }
+}

@@ -1,0 +1,9 @@
+namespace Bellalin.Common.Models.Players
+{
+    public enum CharacterAnimationState
+    {
+        Idle,
+        Active,
+        JustShot
+    }
+}

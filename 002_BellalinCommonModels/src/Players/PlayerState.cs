@@ -1,0 +1,10 @@
+namespace Bellalin.Common.Models.Players
+{
+    public enum PlayerState
+    {
+        None,
+        Empty,
+        Waiting,
+        Ready
+    }
+}

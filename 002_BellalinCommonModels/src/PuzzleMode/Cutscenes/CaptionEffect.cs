@@ -1,0 +1,8 @@
+namespace Bellalin.Common.Models.PuzzleMode.Cutscenes
+{
+    public enum CaptionEffect
+    {
+        None,
+        Shake
+    }
+}

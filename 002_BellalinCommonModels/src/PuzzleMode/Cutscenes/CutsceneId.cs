@@ -1,0 +1,7 @@
+namespace Bellalin.Common.Models.PuzzleMode.Cutscenes
+{
+    public enum CutsceneId
+    {
+        World1Intro
+    }
+}

@@ -1,0 +1,35 @@
+namespace Bellalin.Common.Models.PuzzleMode.Cutscenes
+{
+    public enum Speaker
+    {
+        None,
+        Unknown,
+        GoblinKing,
+        LichKing,
+        JungleKing,
+        SausageKing,
+        QueenBee,
+        QueenOfTheNile,
+        SeaQueen,
+        SnowQueen,
+        DancingQueen,
+        HomecomingKing,
+        QueenOfHearts,
+        TheKing,
+        MysteryGoblinKing,
+        MysteryQueenOfTheNile,
+        MysterySeaQueen,
+        MysteryTheKing,
+        MysteryHomecomingKingAndMysteryDancingQueen,
+        GoblinKingImpersonation,
+        QueenOfTheNileImpersonation,
+        SeaQueenYoung,
+        GoblinKingAndSeaQueen,
+        SausageKingAndLichKing,
+        SnowQueenAndQueenOfHearts,
+        Clam,
+        Elevator,
+        Dog,
+        Dog2
+    }
+}
