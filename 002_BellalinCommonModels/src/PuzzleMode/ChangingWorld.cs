@@ -1,4 +1,3 @@
-using Bellalin.Common.Models.Audio;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.States;
 

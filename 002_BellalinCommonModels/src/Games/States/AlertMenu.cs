@@ -1,5 +1,4 @@
 using Bellalin.Common.Models.Commands;
-using Bellalin.Common.Models.Games.Matches;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Resources;

@@ -5,7 +5,6 @@ namespace Bellalin.Common.Models.Games.States
     using Bellalin.Common.Models.Players;
     using Bellalin.Common.Models.Players.Profiles;
     using Bellalin.Common.Models.PlatformServices;
-    using Bellalin.Common.Models.Puzzles;
     using Bellalin.Common.Models.Settings;
     using Bellalin.Common.Models.Sounds;
     using Bellalin.Common.Models.Stats;

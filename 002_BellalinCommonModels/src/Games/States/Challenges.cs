@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Bellalin.Common.Models.Animations;
-using Bellalin.Common.Models.Audio;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.DancingAvatars;
-using Bellalin.Common.Models.Elements;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Graphics;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Lobby;
 using Bellalin.Common.Models.PlatformServices;
-using Bellalin.Common.Models.Players.Accessories;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Resources;

@@ -1,7 +1,6 @@
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
-using Bellalin.Common.Models.Platform;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Settings;

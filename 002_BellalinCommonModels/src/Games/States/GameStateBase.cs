@@ -1,6 +1,5 @@
 using System;
 
-using Bellalin.Common.Models.Extensions;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Sounds;
 

@@ -19,9 +19,6 @@ using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Tracing;
 using Bellalin.Common.Models.Utilities;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Content;
-using Bellalin.Common.Models.Games.Modes.Robot;
-using Bellalin.Common.Models.Games.RankStates;
 using Bellalin.Common.Models.Entitlements;
 
 namespace Bellalin.Common.Models.Games.States

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Bellalin.Common.Models.Games.Matches;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;

@@ -1,5 +1,4 @@
 using Bellalin.Common.Models.Commands;
-using Bellalin.Common.Models.Games.Levels;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.PlatformServices;
@@ -8,17 +7,9 @@ using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
 using System.Collections.Generic;
-using Bellalin.Common.Models.Blocks;
-using Bellalin.Common.Models.ChallengeConditions;
-using Bellalin.Common.Models.Commands.ChangeOptions;
-using Bellalin.Common.Models.Games.Cutscenes;
 using Bellalin.Common.Models.Lobby;
-using Bellalin.Common.Models.Lobby.MatchConfigurationLists;
-using Bellalin.Common.Models.Networking.PlayerLists;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Players.Modifiers;
 using Bellalin.Common.Models.Players.Profiles;
-using Bellalin.Common.Models.Players.RefundPolicies;
 using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.Games.States

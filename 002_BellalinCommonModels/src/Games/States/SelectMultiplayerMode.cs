@@ -8,7 +8,6 @@ using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Services;
 using Bellalin.Common.Models.Sessions;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;

@@ -1,4 +1,3 @@
-using Bellalin.Common.Models.Games.Matches;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Resources;

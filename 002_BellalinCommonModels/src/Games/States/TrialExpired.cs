@@ -1,17 +1,13 @@
 using System;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Entitlements;
-using Bellalin.Common.Models.Games.Matches;
-using Bellalin.Common.Models.Games.States.Live;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Players.Friends;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
-using Bellalin.Common.Models.Games.States.Storage;
 
 namespace Bellalin.Common.Models.Games.States
 {

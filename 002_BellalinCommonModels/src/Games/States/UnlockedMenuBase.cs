@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.DancingAvatars;
-using Bellalin.Common.Models.Games.Directors;
-using Bellalin.Common.Models.Games.Lobby;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Lobby;

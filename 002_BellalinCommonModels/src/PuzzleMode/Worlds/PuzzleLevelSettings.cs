@@ -3,7 +3,6 @@ using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.Matches.Targeters;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Players.Rules;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;

@@ -1,22 +1,9 @@
 using System.Collections.Generic;
-using Bellalin.Common.Factories;
-using Bellalin.Common.Interfaces;
-using Bellalin.Common.Models.Blocks;
-using Bellalin.Common.Models.Boards.Modifiers;
 using Bellalin.Common.Models.Challenges;
-using Bellalin.Common.Models.Dialog;
-using Bellalin.Common.Models.Faux3D;
-using Bellalin.Common.Models.Levels;
-using Bellalin.Common.Models.Maps;
 using Bellalin.Common.Models.Matches;
-using Bellalin.Common.Models.Matches.Utility;
-using Bellalin.Common.Models.Matches.Utility.Boss;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Tutorial;
-using Bellalin.Common.Models.Types;
-using Bellalin.Common.Models.Types.Leagues;
 
 // ReSharper disable StringLiteralTypo
 namespace Bellalin.Common.Models.PuzzleMode.Worlds
