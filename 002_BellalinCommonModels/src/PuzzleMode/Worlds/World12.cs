@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
 
 // ReSharper disable StringLiteralTypo
@@ -10,6 +12,11 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
 {
     public class World12 : World
     {
+        public World12()
+            : base(11, AvatarType.TheKing, BackgroundType.TheKingPuzzle, Music.TheKing, StatType.DateWorld12Completed, GetLevelSpecificMatchModeSettings())
+        {
+        }
+
         /// <summary>
         /// This method builds this world's ordered level list. The list order is the play order, so
         /// inserting or removing an entry moves every level after it. As shown, it holds 9 puzzles,
