@@ -1,0 +1,23 @@
+namespace Bellalin.Common.Models.BoardPieces
+{
+    /// <summary>
+    /// The kind of a block. The value of a colour or the wildcard is its bit in a collision mask,
+    /// and the order is the order in which new colours come into play.
+    /// </summary>
+    public enum BlockType
+    {
+        Red,
+        Yellow,
+        Blue,
+        Green,
+        Purple,
+        Gray,
+        Wildcard,
+        ShotBlocker,
+        FloatingBlockerEven,
+        FloatingBlockerOdd,
+        FloatingBlockerCountdown,
+        OrdinaryBlock,
+        PuzzleBlock
+    }
+}

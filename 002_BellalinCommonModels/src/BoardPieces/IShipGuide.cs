@@ -1,0 +1,29 @@
+using System;
+using Bellalin.Common.Models.Tweens;
+
+namespace Bellalin.Common.Models.BoardPieces
+{
+    /// <summary>
+    /// The guide that shows the column the ship aims at and the colour it holds.
+    /// </summary>
+    public interface IShipGuide
+    {
+        bool ShowGuide { get; set; }
+
+        byte GuideColorMask { get; set; }
+
+        byte DoubleShotSecondaryGuideColorMask { get; set; }
+
+        float Opacity { get; set; }
+
+        bool ShouldPulse { get; set; }
+
+        float Scale { get; }
+
+        void FadeIn();
+
+        void CancelFadeIn();
+
+        void Update(float elapsedTime);
+    }
+}

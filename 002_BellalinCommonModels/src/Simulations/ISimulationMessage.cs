@@ -1,0 +1,33 @@
+using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.PlatformServices;
+
+namespace Bellalin.Common.Models.Simulations
+{
+    /// <summary>
+    /// A message shown over a simulation's board.
+    /// </summary>
+    public interface ISimulationMessage
+    {
+        SimulationMessageType Name { get; set; }
+
+        float Opacity { get; set; }
+
+        float StartOpacity { get; set; }
+
+        float TargetOpacity { get; set; }
+
+        float Y { get; set; }
+
+        bool IsFinished { get; set; }
+
+        object Argument { get; set; }
+
+        bool IsWide { get; set; }
+
+        PlatformType PlatformInputType { get; set; }
+
+        PlatformServicesType PlatformSystemType { get; set; }
+
+        void Start();
+    }
+}
