@@ -11,7 +11,6 @@ using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Score;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Utilities;
 

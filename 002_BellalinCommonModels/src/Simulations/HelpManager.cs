@@ -1,9 +1,7 @@
 using Bellalin.Common.Models.Boards;
 using Bellalin.Common.Models.BoardPieces;
-using Bellalin.Common.Models.Core;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Games.Stories.Scripts;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
