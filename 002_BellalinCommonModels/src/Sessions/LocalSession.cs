@@ -212,6 +212,10 @@ namespace Bellalin.Common.Models.Sessions
             {
                 return SessionPrivacy.Private;
             }
+
+            set
+            {
+            }
         }
 
         public SessionState SessionState { get; private set; }
@@ -243,6 +247,10 @@ namespace Bellalin.Common.Models.Sessions
             get
             {
                 return false;
+            }
+
+            set
+            {
             }
         }
 
@@ -649,6 +657,10 @@ namespace Bellalin.Common.Models.Sessions
         }
 
         public void OnPlayerSpawning(IPlayer player, bool spawningStarted)
+        {
+        }
+
+        public void PlayerOutOfSync(IPlayer player, uint tick, bool isLengthProblem, byte position, byte localValue, byte networkValue)
         {
         }
 

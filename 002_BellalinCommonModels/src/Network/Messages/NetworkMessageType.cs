@@ -1,0 +1,55 @@
+namespace Bellalin.Common.Models.Network.Messages
+{
+    /// <summary>
+    /// Kind of a network message; written as the first byte of every message.
+    /// </summary>
+    public enum NetworkMessageType : byte
+    {
+        Introduction,
+        IntroductionWithData,
+        InputWindow,
+        InputWindowWithGameState,
+        InputWindowWithStats,
+        InputWindowWithVoiceData,
+        InputWindowWithVoiceDataAndGameState,
+        StateWindow,
+        StateWindowWithVoiceData,
+        VoiceData,
+        MatchAction,
+        PlayerOutOfSync,
+        RemoveProfile,
+        SlotChange,
+        SettingsChange,
+        LobbyState,
+        GameState,
+        NetworkCreateSession,
+        NetworkJoinSession,
+        NetworkLeaveSession,
+        NetworkQuerySessions,
+        NetworkQuerySessionsCancel,
+        NetworkSessionList,
+        NetworkSessionConnected,
+        NetworkSessionDisconnected,
+        NetworkSessionDataChange,
+        NetworkSessionHostChange,
+        NetworkSessionMemberChange,
+        NetworkSessionRankChange,
+        NetworkPlayerConnected,
+        NetworkPlayerDisconnected,
+        NetworkPlayerDataChange,
+        NetworkEventGameStart,
+        NetworkEventGameStop,
+        NetworkPresenceChange,
+        NetworkChatStart,
+        NetworkChatAddPlayer,
+        NetworkChatRemovePlayer,
+        NetworkChatMutePlayer,
+        NetworkChatPlayerIsTalking,
+        NetworkChatPlayerIsQuiet,
+        NetworkChatPlayerIsMuted,
+        NetworkQueryScores,
+        NetworkQueryScoresCancel,
+        NetworkScoreAdd,
+        NetworkScoreList
+    }
+}

@@ -1,0 +1,16 @@
+namespace Bellalin.Common.Models.Network.Presence
+{
+    /// <summary>
+    /// What a player is doing, as reported to the online service.
+    /// </summary>
+    public enum PresenceType
+    {
+        PlayingArcade,
+        PlayingStory,
+        PlayingPracticePuzzle,
+        WatchingCutscene,
+        PlayingLocalMultiplayer,
+        PlayingFriendOnlyMultiplayer,
+        PlayingPublicMultiplayer
+    }
+}
