@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using CSharpUtils;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Simulations;
+using Bellalin.Common.Models.Utilities;
+
+namespace Bellalin.Common.Models.Games.Modes.Puzzle
+{
+    /// <summary>
+    /// Reads puzzles from the embedded file Puzzles.bytes: the number of puzzles (16 bits), each
+    /// puzzle's bit offset from the start of the file (32 bits each), little-endian, then the
+    /// puzzles in the bit layout PuzzleData reads, easiest first. A puzzle id is the rank of a
+    /// puzzle in the file; a story level's id (world * 30 + path index) therefore gets harder
+    /// along the story.
+    /// </summary>
+    public sealed class PuzzleModeFactory : IPuzzleModeFactory
+    {
+        private const string ResourceName = "Bellalin.Common.Models.data.Puzzles.bytes";
+        private const int FileIndex = 0;
+
+        private readonly byte[] data;
+        private readonly int[] bitOffsets;
+        private PuzzleDataCache cache = new PuzzleDataCache();
+
+        public PuzzleModeFactory()
+            : this(LoadData())
+        {
+        }
+
+        public PuzzleModeFactory(byte[] data)
+        {
+            this.data = data;
+            this.bitOffsets = new int[BitConverter.ToUInt16(data, 0)];
+            for (int i = 0; i < this.bitOffsets.Length; i++)
+            {
+                this.bitOffsets[i] = (int)BitConverter.ToUInt32(data, 2 + 4 * i);
+            }
+        }
+
+        /// <summary>
+        /// A random puzzle within the difficulty range of the settings, where 0 is the easiest
+        /// puzzle of the file and 1 the hardest.
+        /// </summary>
+        public int GetNextPuzzleID(IRandomHelper random, PuzzleSettings puzzleSettings, ConfigurationModifierSettings configurationModifierSettings)
+        {
+            int lastIndex = this.bitOffsets.Length - 1;
+            int easiest = (int)(puzzleSettings.MinimumPuzzleDifficulty * lastIndex);
+            int hardest = (int)(puzzleSettings.MaximumPuzzleDifficulty * lastIndex);
+            return random.RandomBetweenInt(easiest, Math.Max(easiest, hardest) + 1);
+        }
+
+        public PuzzleData GetPuzzle(PuzzleSettings puzzleSettings, ConfigurationModifierSettings configurationModifierSettings)
+        {
+            int bitOffset = this.GetBitOffset(puzzleSettings.PuzzleId);
+            int? rubberBandingRemovals = PuzzleData.GetRubberBandingRemovals(true, configurationModifierSettings);
+
+            PuzzleData puzzleData;
+            if (!this.cache.GetFromCache(FileIndex, bitOffset, rubberBandingRemovals, out puzzleData))
+            {
+                puzzleData = new PuzzleData(new BitReader(this.data, bitOffset), rubberBandingRemovals);
+                this.cache.AddToCache(FileIndex, bitOffset, rubberBandingRemovals, ref puzzleData);
+            }
+
+            return puzzleData;
+        }
+
+        public void PreloadPuzzle(PuzzleSettings puzzleSettings, ConfigurationModifierSettings configurationModifierSettings)
+        {
+            this.GetPuzzle(puzzleSettings, configurationModifierSettings);
+        }
+
+        public void CleanCache()
+        {
+            this.cache = new PuzzleDataCache();
+        }
+
+        private int GetBitOffset(int puzzleId)
+        {
+            int index = puzzleId % this.bitOffsets.Length;
+            if (index < 0)
+            {
+                index += this.bitOffsets.Length;
+            }
+
+            return this.bitOffsets[index];
+        }
+
+        private static byte[] LoadData()
+        {
+            using (Stream stream = typeof(PuzzleModeFactory).Assembly.GetManifestResourceStream(ResourceName))
+            using (MemoryStream memoryStream = new MemoryStream())
+            {
+                stream.CopyTo(memoryStream);
+                return memoryStream.ToArray();
+            }
+        }
+    }
+}
