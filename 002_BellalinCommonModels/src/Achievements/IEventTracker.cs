@@ -1,7 +1,7 @@
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;
 
-namespace Bellalin.Common.Models.Tracing
+namespace Bellalin.Common.Models.Achievements
 {
     /// <summary>
     /// Sends the game's analytic events about a player.
