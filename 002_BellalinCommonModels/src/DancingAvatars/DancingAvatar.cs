@@ -4,7 +4,6 @@ using Bellalin.Common.Models.Lobby;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Simulations;
-using Bellalin.Common.Models.Statistics;
 using Bellalin.Common.Models.Utilities;
 
 namespace Bellalin.Common.Models.DancingAvatars

@@ -1,11 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 
-using Bellalin.Common.Models.Bet;
-using Bellalin.Common.Models.ContentCreation;
 using Bellalin.Common.Models.Lobby;
 using Bellalin.Common.Models.Modes;
 using Bellalin.Common.Models.Multiplayer;
-using Bellalin.Common.Models.PlayerPersistence;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Tracing;
 

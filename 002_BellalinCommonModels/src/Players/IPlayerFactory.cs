@@ -5,7 +5,7 @@ namespace Bellalin.Common.Models.Players
 {
     public interface IPlayerFactory
     {
-        IPlayer Create(IPlayerProfile profile, PlayerType playerType, IController controller, int? position);
+        IPlayer Create(IPlayerProfile profile, PlayerType playerType, IController controller, int? position = null);
 
         void Reset();
     }

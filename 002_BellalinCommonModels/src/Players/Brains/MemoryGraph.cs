@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Bellalin.Common.Models.BoardPieces;
-using Bellalin.Common.Models.PatternGenerators;
 using Bellalin.Common.Models.Pooling;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;

@@ -1,0 +1,9 @@
+namespace Bellalin.Common.Models.DancingAvatars
+{
+    public enum EmotionType
+    {
+        Neutral,
+        Happy,
+        Upset,
+    }
+}
