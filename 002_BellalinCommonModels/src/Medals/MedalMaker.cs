@@ -630,7 +630,7 @@ namespace Bellalin.Common.Models.Medals
         /// MaxNumberOfMedals. Stats are incremented as a side effect, so calling this twice for the
         /// same match counts every award twice.
         /// </summary>
-        public Tuple<IPlayer, IMedal[]>[] AwardMedals(ModeType modeType, int totalRoundsWon, IPlayer[] players)
+        public Utilities.Tuple<IPlayer, IMedal[]>[] AwardMedals(ModeType modeType, int totalRoundsWon, IPlayer[] players)
         {
             // Every player gets an entry up front, so lookups below never miss even for players
             // who earn nothing.
@@ -680,7 +680,7 @@ namespace Bellalin.Common.Models.Medals
         /// Builds one tuple per player in the same order as players, so the caller can pair results
         /// with its own array by index.
         /// </summary>
-        private Tuple<IPlayer, IMedal[]>[] ConvertToReadOnlyType(IPlayer[] players,
+        private Utilities.Tuple<IPlayer, IMedal[]>[] ConvertToReadOnlyType(IPlayer[] players,
             Dictionary<IPlayer, List<IMedal>> medalsEarned)
         {
             // Counts players whose display type is human or robot. Only the comparer uses this
@@ -697,7 +697,7 @@ namespace Bellalin.Common.Models.Medals
             // Sized from the dictionary rather than the array. If players holds the same player
             // twice, the dictionary has fewer entries than the array and the loop below writes
             // past the end.
-            var medalTuples = new Tuple<IPlayer, IMedal[]>[medalsEarned.Count];
+            var medalTuples = new Utilities.Tuple<IPlayer, IMedal[]>[medalsEarned.Count];
 
             for (var i = 0; i < players.Length; ++i)
             {
@@ -715,7 +715,7 @@ namespace Bellalin.Common.Models.Medals
                 {
                     convertedMedals[j] = medals[j];
                 }
-                medalTuples[i] = new Tuple<IPlayer, IMedal[]>(player, convertedMedals);
+                medalTuples[i] = new Utilities.Tuple<IPlayer, IMedal[]>(player, convertedMedals);
             }
 
             return medalTuples;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Bellalin.Common.Models.Network.Graphics;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
-using Bellalin.Common.Models.StateMachine;
 using Bellalin.Common.Models.Tracing;
 
 namespace Bellalin.Common.Models.Stats
