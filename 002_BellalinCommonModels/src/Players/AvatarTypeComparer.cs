@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Bellalin.Common.Models.PuzzleMode.Maps;
 
 namespace Bellalin.Common.Models.Players
 {

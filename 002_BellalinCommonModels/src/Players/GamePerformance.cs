@@ -1,8 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 
 using Bellalin.Common.Models.Lobby;
-using Bellalin.Common.Models.Modes;
-using Bellalin.Common.Models.Multiplayer;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Tracing;
 
