@@ -8,6 +8,7 @@ using Bellalin.Common.Models.Network.Messages;
 using Bellalin.Common.Models.Network.Presence;
 using Bellalin.Common.Models.Network.Voice;
 using Bellalin.Common.Models.Notifications;
+using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Resources;
@@ -31,6 +32,12 @@ namespace Tumblestone.PlatformSpecific
         private LocalSessionManager sessionManager;
         private INetworkTransport networkTransport;
         private bool shutdown;
+
+        protected BaseDRMFreePlatformServices( PlatformServicesType platformServicesType )
+            : base( new DRMFreeGameServiceSettings( platformServicesType ) )
+        {
+            EventTracker = new UnityAnalyticsEventTracker();
+        }
 
         /// <summary>
         /// The profiles live under PersistentDataPath, so InitializePaths must run first.
