@@ -57,7 +57,7 @@ namespace Bellalin.Common.Models.Resources
             return StringId.Null;
         }
 
-        public static StringId ToStringId(ModeType modeType)
+        public static StringId ToStringId(this ModeType modeType)
         {
             switch (modeType)
             {

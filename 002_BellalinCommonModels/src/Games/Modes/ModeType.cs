@@ -1,0 +1,24 @@
+namespace Bellalin.Common.Models.Games.Modes
+{
+    /// <summary>
+    /// Game modes. Settings.MatchModesAvailable is indexed by these values.
+    /// </summary>
+    public enum ModeType
+    {
+        Freeplay = 0,
+        Marathon = 1,
+        StandardStoryPuzzle = 2,
+        StoryModePuzzleRace = 3,
+        Elimination = 4,
+        Heartbeat = 5,
+        PuzzleRace = 6,
+        InfinitePuzzle = 7,
+        PracticePuzzle = 8,
+        TugOfWar = 9,
+        PuzzleBossBattle = 10,
+        InfinitePuzzleStory = 11,
+        None = 12,
+        Battle = Freeplay,
+        Puzzle = Freeplay
+    }
+}

@@ -1,0 +1,18 @@
+namespace Bellalin.Common.Models.Resources
+{
+    /// <summary>
+    /// A fixed string id with fixed arguments.
+    /// </summary>
+    public class StringDescription : IStringDescription
+    {
+        public StringDescription(StringId stringId, params object[] arguments)
+        {
+            StringId = stringId;
+            Arguments = arguments;
+        }
+
+        public StringId StringId { get; private set; }
+
+        public object[] Arguments { get; private set; }
+    }
+}
