@@ -1,9 +1,5 @@
-using Bellalin.Common.Extensions;
-using Bellalin.Common.IO.Json;
-using Bellalin.Common.Models.Configuration;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Tween;
 namespace Bellalin.Common.Models.Challenges
 {
     public static partial class ChallengeFactory

@@ -1,5 +1,3 @@
-using Bellalin.Common.Models.Player;
-using Bellalin.Common.Models.Puzzles;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
 
@@ -10,7 +8,7 @@ namespace Bellalin.Common.Models.Challenges
     /// Static factory that maps a challenge id to a fully built Challenge. Each case is a
     /// self-contained literal, so changing one entry never affects another.
     /// </summary>
-    public static class ChallengeFactory
+    public static partial class ChallengeFactory
     {
 		 /// <summary>
 		 /// Returns a new Challenge for each id handled here and null for any other id, so callers

@@ -1,13 +1,7 @@
-using Bellalin.Common.Models.Games.AttributeModifiers;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.GameSubTypes;
-using Bellalin.Common.Models.KeyValue;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Ribbons;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Time;
-using Bellalin.Common.Models.Timers;
 
 namespace Bellalin.Common.Models.Challenges
 {

@@ -1,18 +1,10 @@
 using Bellalin.Common.Models.Achievements;
-using Bellalin.Common.Models.Blocks;
 using Bellalin.Common.Models.Challenges;
-using Bellalin.Common.Models.Dates;
 using Bellalin.Common.Models.Games;
-using Bellalin.Common.Models.Games.Events.PuzzleEvents;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Multipliers;
-using Bellalin.Common.Models.Packs;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Quests;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Simulations.Dates;
-using Bellalin.Common.Models.Themes;
 
 namespace Bellalin.Common.Models.Challenges
 {

@@ -1,7 +1,5 @@
-using Bellalin.Common.Models.Enhancers;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.SerializationMethods.Generic;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Games.Modes;
 

@@ -1,17 +1,8 @@
-using Bellalin.Common.Models.Backgrounds;
-using Bellalin.Common.Models.ChallengeGoals;
-using Bellalin.Common.Models.ChallengeRequirements;
-using Bellalin.Common.Models.Entities;
-using Bellalin.Common.Models.Games.Formats;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Medals;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Storages;
-using Bellalin.Common.Models.Screens.Constants;
 using Bellalin.Common.Models.Stats;
-using Thumbtastic.Graphics.Enums;
-using Thumbtastic.System.Colors.Enums;
 
 namespace Bellalin.Common.Models.Challenges
 {

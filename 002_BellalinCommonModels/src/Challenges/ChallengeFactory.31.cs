@@ -1,6 +1,5 @@
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Quests;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
 

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 
-using Bellalin.Common.Models.Challenges.Enhancers;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
 

@@ -1,4 +1,3 @@
-using Bellalin.Common.Models.Challenges.Hints;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;

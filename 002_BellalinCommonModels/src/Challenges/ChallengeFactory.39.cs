@@ -1,15 +1,9 @@
 using System.Diagnostics;
-using Bellalin.Common.Models.Cards;
-using Bellalin.Common.Models.Collectibles;
-using Bellalin.Common.Models.Configuration;
-using Bellalin.Common.Models.Events;
-using Bellalin.Common.Models.Exceptions;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Remote.Objects;
 
 namespace Bellalin.Common.Models.Challenges
 {

@@ -1,14 +1,6 @@
-using Bellalin.Common.Models.Bots;
-using Bellalin.Common.Models.Configurations;
-using Bellalin.Common.Models.MasterChiefQuests;
 using Bellalin.Common.Models.Medals;
-using Bellalin.Common.Models.Modifiers;
-using Bellalin.Common.Models.PuzzleComponents;
-using Bellalin.Common.Models.PuzzleComponents.Blockers;
-using Bellalin.Common.Models.PuzzleComponents.Tiles;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Point = Bellalin.Common.Models.Primitives.Point;
 
 namespace Bellalin.Common.Models.Challenges
 {

@@ -1,18 +1,8 @@
 using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Games.Util;
 using System.Xml.Serialization;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Puzzles;
-using Bellalin.Common.Models.Players.Goals;
-using Bellalin.Common.Models.Players.Perks;
-using Bellalin.Common.Models.Blocks;
-using Bellalin.Common.Models.Items;
-using Bellalin.Common.Models.Items.PixelFury;
-using Bellalin.Common.Models.Players.Discounts;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Puzzles.Games;
-using Bellalin.Common.Models.Chests;
 using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.Challenges

@@ -1,8 +1,3 @@
-using Bellalin.Common.Models.Configuration;
-using Bellalin.Common.Models.Journal;
-using Bellalin.Common.Models.LevelPacks;
-using Bellalin.Common.Models.Live.Matches.Enhancers;
-using Bellalin.Common.Models.Movie;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
 

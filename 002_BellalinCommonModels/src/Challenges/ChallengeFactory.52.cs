@@ -1,5 +1,4 @@
 using Bellalin.Common.Models.Challenges;
-using Bellalin.Common.Models.Games.Manager;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;

@@ -1,13 +1,9 @@
 #region
 
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Games.Modifiers;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Profiles;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Sagas;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Models.Userinterface;
 
 #endregion
 

@@ -1,10 +1,8 @@
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Grids;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Utilities;
 
 namespace Bellalin.Common.Models.Challenges
 {

@@ -1,14 +1,6 @@
-using Bellalin.Common.Models.CaptainUsers;
-using Bellalin.Common.Models.Collections;
-using Bellalin.Common.Models.Configurations;
-using Bellalin.Common.Models.LevelDescriptions;
 using Bellalin.Common.Models.Medals;
-using Bellalin.Common.Models.Opponents;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
-using Bellalin.Common.Utilities;
-using Bellalin.Common.Models.Products;
-using Bellalin.Common.Models.Baubles.OpaqueData;
 
 namespace Bellalin.Common.Models.Challenges
 {

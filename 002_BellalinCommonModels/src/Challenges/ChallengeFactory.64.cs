@@ -1,7 +1,5 @@
 using System;
 
-using Bellalin.Common.Models.Configurations;
-using Bellalin.Common.Models.Exceptions;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;

@@ -1,13 +1,8 @@
 using System.Xml.Serialization;
-using Bellalin.Common.Models.Jars;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Primitives;
-using Bellalin.Common.Models.Promotions;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Pieces;
-using Bellalin.Common.Models.GameplayModifiers;
 
 namespace Bellalin.Common.Models.Challenges
 {

@@ -1,4 +1,3 @@
-using Bellalin.Common.Models.Challenges.Quests;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;

@@ -1,7 +1,4 @@
-using Bellalin.Common.Models.Challenges.Hints;
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Games.Tutorials;
-using Bellalin.Common.Models.Maps;
 using Bellalin.Common.Models.Medals;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;

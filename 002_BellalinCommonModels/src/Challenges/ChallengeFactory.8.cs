@@ -1,8 +1,5 @@
 namespace Bellalin.Common.Models.Challenges
 {
-    using Bellalin.Common.Models.Configurations;
-    using Bellalin.Common.Models.Near;
-    using Bellalin.Common.Models.Parameters;
     using Bellalin.Common.Models.Resources;
     using Bellalin.Common.Models.Stats;
 

@@ -1,9 +1,6 @@
 using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Graphics;
-using Bellalin.Common.Models.Loc;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Sales;
 using Bellalin.Common.Models.Stats;
 //! WARNING! THIS CODE WAS AUTOMATICALLY GENERATED. PLEASE DO NOT EDIT THIS CODE DIRECTLY - OR YOUR CHANGES WILL BE LOST!
 

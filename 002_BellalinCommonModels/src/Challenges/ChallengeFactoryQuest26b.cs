@@ -1,23 +1,9 @@
-using Bellalin.Common.Models.IO;
-using Bellalin.Common.Models.CrushJars;
-using Bellalin.Common.Models.TestManagement;
-using Bellalin.Common.Models.Gameplay;
-using Bellalin.Common.Models.Rewards;
-using Bellalin.Common.Models.Reporting;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Blocks;
-using Bellalin.Common.Models.Validation;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Misc;
-using Bellalin.Common.Models.Purchasables;
-using Bellalin.Common.Models.FeatureUnlock;
-using Bellalin.Common.Models.Levels;
-using Bellalin.Common.Models.Games.Difficulties;
-using Bellalin.Common.Models.Extensions;
 
 namespace Bellalin.Common.Models.Challenges
 {
