@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Settings;
 
 namespace Bellalin.Common.Models.Persistence
 {

@@ -1,9 +1,8 @@
 using System;
 using Bellalin.Common.Models.Challenges;
+using Bellalin.Common.Models.Entitlements;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
-using Bellalin.Common.Models.PuzzleMode.Maps;
-using Bellalin.Common.Models.Rules;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Tracing;
 using Bellalin.Common.Models.Utilities;
@@ -226,7 +225,7 @@ namespace Bellalin.Common.Models.Persistence
             }
             
             // Update multiplayer runs for non-deluxe users
-            if (Profile.Entitlement.CanHostMultiplayer == default(EntitlementStatus))
+            if (Profile.Entitlement.CanHostMultiplayer == default(FeatureAvailability))
             {
                 int today = Constants.TodayLocaleSpecific();
                 if (today > PlayerSettings.DateLastPlayed)

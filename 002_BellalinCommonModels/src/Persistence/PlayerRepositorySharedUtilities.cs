@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using Bellalin.Common.Models.Challenges;
-using Bellalin.Common.Models.Multiplayer;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Tracing;
-using Bellalin.Common.Models.Worlds;
 
 namespace Bellalin.Common.Models.Persistence
 {

@@ -1,5 +1,4 @@
 using Bellalin.Common.Models.Commands;
-using Bellalin.Common.Models.Modes;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Stats;

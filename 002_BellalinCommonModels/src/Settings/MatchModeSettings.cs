@@ -6,7 +6,6 @@ using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Matches.Targeters;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Players.Rules;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Stats;

@@ -1,0 +1,9 @@
+namespace Bellalin.Common.Models.Settings
+{
+    public enum ClearEffect
+    {
+        Pop1Space,
+        PausePreviousAndMovingNext,
+        Unhighlightable,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Bellalin.Common.Models.Settings
+{
+    public enum SimulationTargeterType
+    {
+        Null,
+        Random,
+        TugOfWar,
+        NewPuzzleSegmentToLowestNumberOfBoards,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Bellalin.Common.Models.Simulations
+{
+    public enum NewRowAdditionStyle
+    {
+        Standard,
+        FallingBlocks,
+        TugOfWar,
+        BurstOfSmallPuzzlesUntilLimit,
+        BurstOfSmallPuzzlesInfinite,
+    }
+}
