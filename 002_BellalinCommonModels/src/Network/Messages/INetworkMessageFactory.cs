@@ -26,7 +26,7 @@ namespace Bellalin.Common.Models.Network.Messages
 
         NetworkMessage CreateInputWindow(PlayerId sender, PlayerId player, int roundId, uint ackAck, uint ackTick, uint historyTick, HistoryAck[] historyAcks, HistoryWindow[] historyWindows, RowRequest[] rowRequests, MessageQueue messageQueue, uint compressedDataSize, byte[] compressedData, PlayerId gameStatePlayer, byte[] gameState, int[] scores, uint stateAckAck, uint stateAckTick, uint stateHistoryTick);
 
-        NetworkMessage CreateStateWindow(PlayerId sender, uint stateAckTick, uint stateHistoryTick, uint localStateHistoryTick, int roundId, List<NetworkMessage> stateMessages, MessageQueue messageQueue, uint compressedDataSize, byte[] compressedData);
+        NetworkMessage CreateStateWindow(PlayerId sender, uint stateAckAck, uint stateAckTick, uint stateHistoryTick, int roundId, List<NetworkMessage> stateMessages, MessageQueue messageQueue, uint compressedDataSize, byte[] compressedData);
 
         NetworkMessage CreateVoiceData(PlayerId sender, uint compressedDataSize, byte[] compressedData);
 

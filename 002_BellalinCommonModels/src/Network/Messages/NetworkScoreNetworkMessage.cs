@@ -1,45 +1,60 @@
 using System.IO;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.Network.Messages
 {
     /// <summary>
-    /// One row of a score list: the player, the rank, the character and the score.
+    /// One scoreboard entry: added by a player, or returned in a score list.
     /// </summary>
-    public class NetworkScoreNetworkMessage
+    public class NetworkScoreNetworkMessage : NetworkMessage
     {
         public readonly PlayerId Player;
-        public readonly int Rank;
+
+        public readonly ScoreboardId ScoreboardId;
+
         public readonly int Character;
-        public readonly int Score;
+
         public readonly PlatformServicesType PlatformType;
 
-        public NetworkScoreNetworkMessage(BinaryReader reader)
+        public readonly int Rank;
+
+        public readonly int Score;
+
+        public NetworkScoreNetworkMessage(NetworkMessageType messageType, PlayerId sender, BinaryReader reader)
+            : base(messageType, sender)
         {
-            Player = new PlayerId(reader);
-            Rank = reader.ReadInt32();
-            Character = reader.ReadByte();
-            Score = reader.ReadInt32();
-            PlatformType = (PlatformServicesType)reader.ReadByte();
+            this.Player = new PlayerId(reader);
+            this.ScoreboardId = (ScoreboardId)reader.ReadByte();
+            this.Character = reader.ReadByte();
+            this.PlatformType = (PlatformServicesType)reader.ReadByte();
+            this.Rank = reader.ReadInt32();
+            this.Score = reader.ReadInt32();
+            VerifyTrailingGuard(reader);
         }
 
-        public NetworkScoreNetworkMessage(PlayerId player, int rank, int character, int score, PlatformServicesType platformType)
+        public NetworkScoreNetworkMessage(NetworkMessageType messageType, PlayerId sender, PlayerId player, ScoreboardId scoreboardId, int character, PlatformServicesType platformType, int rank, int score)
+            : base(messageType, sender)
         {
-            Player = player;
-            Rank = rank;
-            Character = character;
-            Score = score;
-            PlatformType = platformType;
+            this.Player = player;
+            this.ScoreboardId = scoreboardId;
+            this.Character = character;
+            this.PlatformType = platformType;
+            this.Rank = rank;
+            this.Score = score;
         }
 
-        public void Serialize(BinaryWriter writer)
+        public override void Serialize(BinaryWriter writer, NetworkMessageSerializationSettings serializationSettings)
         {
-            Player.Serialize(writer);
-            writer.Write(Rank);
-            writer.Write((byte)Character);
-            writer.Write(Score);
-            writer.Write((byte)PlatformType);
+            writer.Write((byte)MessageType);
+            this.Player.Serialize(writer);
+            writer.Write((byte)this.ScoreboardId);
+            writer.Write((byte)this.Character);
+            writer.Write((byte)this.PlatformType);
+            writer.Write(this.Rank);
+            writer.Write(this.Score);
+            AddTrailingGuard(writer);
         }
     }
 }

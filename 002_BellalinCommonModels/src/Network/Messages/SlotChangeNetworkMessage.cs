@@ -1,5 +1,4 @@
 using System.IO;
-using Bellalin.Common.Cryptography.Checksums;
 using Bellalin.Common.Models.Players;
 
 namespace Bellalin.Common.Models.Network.Messages
