@@ -5,6 +5,7 @@ namespace Bellalin.Common.Models.Network.Presence
     /// </summary>
     public enum PresenceType
     {
+        InMenu,
         PlayingArcade,
         PlayingStory,
         PlayingPracticePuzzle,
