@@ -1,12 +1,8 @@
-using Bellalin.Common.Client.Resources;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
-using Bellalin.Common.Models.Harness.Scenarios;
-using Bellalin.Common.Models.Harness.Scenarios.Actions;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Matches;
-using Bellalin.Common.Models.Matches.Simulations;
 using Bellalin.Common.Models.Matches.Targeters;
 using Bellalin.Common.Models.Notifications;
 using Bellalin.Common.Models.Persistence;

@@ -2,35 +2,21 @@ namespace Bellalin.Common.Models.Sessions
 {
     using System.Collections.Generic;
 
-    using Common.Models.Avatars;
-    using Common.Models.Catalogs;
     using Common.Models.Challenges;
-    using Common.Models.Community;
-    using Common.Models.Competitions;
     using Common.Models.Entitlements;
-    using Common.Models.Experiments;
-    using Common.Models.GameClient;
-    using Common.Models.GameModification;
     using Common.Models.Input;
     using Common.Models.Matches;
-    using Common.Models.Matches.Helpers;
-    using Common.Models.Matches.PlayerActorTypes;
     using Common.Models.Matches.Targeters;
     using Common.Models.Network;
-    using Common.Models.Network.Enumerations;
     using Common.Models.Network.Messages;
-    using Common.Models.Network.Types;
     using Common.Models.Network.Voice;
     using Common.Models.Players;
     using Common.Models.Players.History;
     using Common.Models.Players.Profiles;
-    using Common.Models.Presets;
     using Common.Models.Replays;
     using Common.Models.Settings;
     using Common.Models.Stats;
-    using Common.Models.Stores;
     using Common.Models.Utilities;
-    using Common.Reflection;
     using Common.Models.Tracing;
     
     public partial class NetworkSession :

@@ -4,7 +4,6 @@ using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Matches;
-using Bellalin.Common.Models.Matches.Events;
 using Bellalin.Common.Models.Matches.Targeters;
 using Bellalin.Common.Models.Network;
 using Bellalin.Common.Models.Network.Graphics;
@@ -13,8 +12,6 @@ using Bellalin.Common.Models.Notifications;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Settings;
-using Bellalin.Common.Models.Systems;
-using Bellalin.Common.Models.Systems.Intents;
 using Bellalin.Common.Models.Tracing;
 using Bellalin.Common.Models.Utilities;
 

@@ -2,12 +2,7 @@
 
 using System.Collections.Generic;
 using System.Linq;
-using Bellalin.Common.Models.Difficulty;
-using Bellalin.Common.Models.Entities;
-using Bellalin.Common.Models.Entities.PuzzleModes;
-using Bellalin.Common.Models.Helpers;
 using Bellalin.Common.Models.Input;
-using Bellalin.Common.Models.Logs;
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Matches.Targeters;
 using Bellalin.Common.Models.Network;
@@ -17,7 +12,6 @@ using Bellalin.Common.Models.Persistence;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Results;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Tracing;
 using Bellalin.Common.Models.Utilities;
