@@ -59,7 +59,7 @@ namespace Bellalin.Common.Models.Games
 
         void DestroyCurrentMatch();
 
-        IGameState CreateGameState(GameStateType gameStateType, IController controller);
+        IGameState CreateGameState(GameStateType gameStateType, IController controller = null);
 
         void ClearMatch();
 

@@ -359,7 +359,7 @@ namespace Bellalin.Common.Models.Games
             }
         }
 
-        public IGameState CreateGameState(GameStateType gameStateType, IController controller)
+        public IGameState CreateGameState(GameStateType gameStateType, IController controller = null)
         {
             // Fallback order is the given controller, then the current host, then the touch
             // controller.
@@ -424,6 +424,7 @@ namespace Bellalin.Common.Models.Games
                 case GameStateType.ConfigureModifiersMenu:
                     return new ConfigureModifiersMenu(activeController, this.soundPlayer, this, this.settings, this.profileManager.PrimaryProfile);
                 case GameStateType.SelectModifierFlow:
+                case GameStateType.PuzzleModifierSelectionMenu:
                     return new SelectModifierFlowMenu(activeController, this.soundPlayer, this, this.settings, this.profileManager.PrimaryProfile);
                 case GameStateType.ChallengeUnlockedMenu:
                     return new ChallengeUnlockedMenu(activeController, this.soundPlayer, this, this.settings, platformServices, recordingRepository);

@@ -41,7 +41,7 @@ namespace Bellalin.Common.Models.PuzzleMode
                 new Level(this.GetLevelId(99), connectingLevel.Column - 1, connectingLevel.Row, LevelType.PracticePuzzle),
                 PracticePuzzleConnectingLevelIndex,
                 new ConfigurationModifierSettings(),
-                false);
+                true);
         }
 
         public int Index { get; private set; }

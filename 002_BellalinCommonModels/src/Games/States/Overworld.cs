@@ -547,8 +547,8 @@ namespace Bellalin.Common.Models.Games.States
                         }
                     }
 
-                    this.Versus.CanShowFireworks = false;
-                    this.Versus.HideAvatars();
+                    Versus.CanShowFireworks = false;
+                    Versus.HideAvatars();
 
                     // These one-shot flags are cleared only after the actions above have read
                     // them, so the same automatic behaviour does not repeat on the next entry.
@@ -674,7 +674,7 @@ namespace Bellalin.Common.Models.Games.States
         {
             this.soundPlayer.Play(SoundEffect.SelectLevel);
 
-            this.Versus.CanShowFireworks = true;
+            Versus.CanShowFireworks = true;
             this.PlayerAvatar.AnimationState = CharacterAnimationState.JustShot;
 
             this.isLevelSelected = true;
