@@ -36,8 +36,6 @@ namespace Bellalin.Common.Models.Lobby
 
         bool ShowProgress { get; }
 
-        bool SupportsLeaderboard { get; }
-
         void Update(float elapsedTime);
 
         bool OnInput(ActionType input);
