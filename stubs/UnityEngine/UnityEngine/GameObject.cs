@@ -42,19 +42,57 @@ namespace UnityEngine
             get { return this.components; }
         }
 
+        /// <summary>A script is woken (Awake) the first time its object is active in the scene.</summary>
         public void SetActive( bool value )
         {
             this.active = value;
+            if( this.activeInHierarchy )
+            {
+                WakeTree( this.transform );
+            }
+        }
+
+        private static void WakeTree( Transform transform )
+        {
+            if( !transform.gameObject.active )
+            {
+                return;
+            }
+
+            foreach( var component in transform.gameObject.components.ToArray() )
+            {
+                Wake( component );
+            }
+
+            for( var i = 0; i < transform.childCount; i++ )
+            {
+                WakeTree( transform.GetChild( i ) );
+            }
+        }
+
+        private static void Wake( Component component )
+        {
+            var behaviour = component as MonoBehaviour;
+            if( behaviour != null && !behaviour.IsAwake )
+            {
+                behaviour.IsAwake = true;
+                behaviour.Invoke( "Awake" );
+            }
         }
 
         public T AddComponent<T>() where T : Component, new()
         {
-            var component = new T();
+            return (T)this.AddComponent( typeof( T ) );
+        }
+
+        /// <summary>Adds a component of that type; a script is woken (Awake) at once if its object is active.</summary>
+        public Component AddComponent( Type componentType )
+        {
+            var component = (Component)Activator.CreateInstance( componentType, true );
             this.Attach( component );
-            var behaviour = component as MonoBehaviour;
-            if( behaviour != null )
+            if( this.activeInHierarchy )
             {
-                behaviour.Invoke( "Awake" );
+                Wake( component );
             }
 
             return component;

@@ -10,6 +10,8 @@ namespace UnityEngine
     {
         private readonly List<Coroutine> coroutines = new List<Coroutine>();
 
+        internal bool IsAwake { get; set; }
+
         public Coroutine StartCoroutine( IEnumerator routine )
         {
             var coroutine = new Coroutine( routine );
