@@ -12,7 +12,7 @@ namespace Bellalin.Common.Models.Boards
         public int Row;
         public IBlock Block;
 
-        public BoardAlteration (AlterationType alterationType, int column, int row, IBlock block)
+        public BoardAlteration (AlterationType alterationType, int column = -1, int row = -1, IBlock block = null)
         {
             AlterationType = alterationType;
             Column = column;

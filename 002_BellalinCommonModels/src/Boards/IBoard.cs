@@ -112,7 +112,7 @@ namespace Bellalin.Common.Models.Boards
 
         IShip AddShip(int column);
 
-        void AddStartingBoard(int startingNumberOfColors, int startingNumberOfRows, RubberBandingType rubberBandingType, PuzzleSettings puzzleSettings, bool forColumnsOnly);
+        void AddStartingBoard(int startingNumberOfColors, int startingNumberOfRows, RubberBandingType rubberBandingType, PuzzleSettings puzzleSettings, bool forColumnsOnly = false);
 
         bool AddNextPuzzleSegment(ISimulation simulation, bool onlyAddUntilLimit);
 

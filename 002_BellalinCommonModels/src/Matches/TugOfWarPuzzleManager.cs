@@ -7,11 +7,20 @@ namespace Bellalin.Common.Models.Matches
 {
     /// <summary>
     /// Gives every board of a tug of war match the same puzzles in the same order: the puzzle ids
-    /// that the session keeps in the puzzle settings, counted from the puzzle floor.
+    /// that the session keeps in the round's puzzle settings, counted from the puzzle floor.
     /// </summary>
     public class TugOfWarPuzzleManager
     {
         private readonly IRandomHelper random = new RandomHelper();
+        private PuzzleSettings puzzleSettings;
+
+        /// <summary>
+        /// Takes the puzzle settings of the round that is being set up.
+        /// </summary>
+        public void Reset(PuzzleSettings puzzleSettings)
+        {
+            this.puzzleSettings = puzzleSettings;
+        }
 
         /// <summary>
         /// The puzzle at a position of the round. A position past the ids known so far draws new
@@ -19,27 +28,25 @@ namespace Bellalin.Common.Models.Matches
         /// </summary>
         public int GetPuzzleId(int index, IPuzzleModeFactory puzzleModeFactory)
         {
-            PuzzleSettings puzzleSettings = Game.Settings.PuzzleSettings;
-            int position = index - puzzleSettings.PuzzleFloor;
+            int position = index - this.puzzleSettings.PuzzleFloor;
             if (position < 0)
             {
                 position = 0;
             }
 
-            while (position >= puzzleSettings.AllPuzzleIds.Count)
+            while (position >= this.puzzleSettings.AllPuzzleIds.Count)
             {
                 ConfigurationModifierSettings modifierSettings = Game.Settings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings;
-                puzzleSettings.AllPuzzleIds.Add(puzzleModeFactory.GetNextPuzzleID(this.random, puzzleSettings, modifierSettings));
-                puzzleSettings.IncrementPuzzleDifficulty();
+                this.puzzleSettings.AllPuzzleIds.Add(puzzleModeFactory.GetNextPuzzleID(this.random, this.puzzleSettings, modifierSettings));
+                this.puzzleSettings.IncrementPuzzleDifficulty();
             }
 
-            return puzzleSettings.AllPuzzleIds[position];
+            return this.puzzleSettings.AllPuzzleIds[position];
         }
 
         public PuzzleSettings GetPuzzleSettings(int puzzleId)
         {
-            PuzzleSettings puzzleSettings = Game.Settings.PuzzleSettings;
-            return new PuzzleSettings(puzzleId, puzzleSettings.MinimumPuzzleDifficulty, puzzleSettings.MaximumPuzzleDifficulty, puzzleSettings.PuzzleFormat);
+            return new PuzzleSettings(puzzleId, this.puzzleSettings.MinimumPuzzleDifficulty, this.puzzleSettings.MaximumPuzzleDifficulty, this.puzzleSettings.PuzzleFormat);
         }
     }
 }

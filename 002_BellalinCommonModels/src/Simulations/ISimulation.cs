@@ -61,6 +61,14 @@ namespace Bellalin.Common.Models.Simulations
 
         float DropOutTime { get; set; }
 
+        float TimeBeforeDropMarathonLine { get; }
+
+        float TimeToDropMarathonLine { get; }
+
+        float TimeBeforePushMarathonLine { get; }
+
+        float TimeToPushMarathonLine { get; }
+
         float Opacity { get; set; }
 
         bool UsingSlot { get; }
@@ -213,7 +221,7 @@ namespace Bellalin.Common.Models.Simulations
 
         void AddPendingRow();
 
-        void AddRow(BlockType? blockTypeToUseInEveryColumn, byte maskToUseForEveryBlock);
+        void AddRow(BlockType? blockTypeToUseInEveryColumn = null, byte maskToUseForEveryBlock = BlockTypeCollisionMaskHelper.ALL_COLORS_COLLISION_MASK);
 
         void AddNextPuzzleSegment(bool onlyAddUntilLimit);
 

@@ -270,6 +270,18 @@ namespace Bellalin.Common.Models.Simulations
 
 		public float DropOutTime { get; set; }
 
+		/// <summary>
+		/// The marathon line drops in from the top when a round starts, and moves a row at a time
+		/// when the glass is pushed.
+		/// </summary>
+		public float TimeBeforeDropMarathonLine => 0.5f;
+
+		public float TimeToDropMarathonLine => 1f;
+
+		public float TimeBeforePushMarathonLine => 0f;
+
+		public float TimeToPushMarathonLine => 0.5f;
+
 		public float Opacity { get; set; }
 
 		public bool UsingSlot
