@@ -17,6 +17,11 @@ namespace Bellalin.Common.Models
         public const byte NullMask = 0xff;
 
         /// <summary>
+        /// The bits of the six standard colours.
+        /// </summary>
+        public const byte ALL_COLORS_COLLISION_MASK = 63;
+
+        /// <summary>
         /// One reusable array per possible colour count, indexed 0 to 6, so a mask with k colours
         /// always gets back the same k-length array.
         /// </summary>
@@ -82,7 +87,7 @@ namespace Bellalin.Common.Models
             return ((value & mask) == mask);
         }
 
-        public static byte GetCollisionMask (BlockType blockType)
+        public static byte GetCollisionMask (this BlockType blockType)
         {
             int index = (int)blockType;
             // Ordinal n gives 1 << n, e.g. ordinal 3 gives 8; ordinals of 8 or more shift out of

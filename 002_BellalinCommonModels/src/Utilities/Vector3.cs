@@ -18,6 +18,11 @@ namespace Bellalin.Common.Models.Utilities
             Z = z;
         }
 
+        public float Length
+        {
+            get { return (float)System.Math.Sqrt(X * X + Y * Y + Z * Z); }
+        }
+
         public static Vector3 operator +(Vector3 a, Vector3 b)
         {
             return new Vector3(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
