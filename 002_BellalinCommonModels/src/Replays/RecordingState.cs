@@ -2,6 +2,7 @@ namespace Bellalin.Common.Models.Replays
 {
     public enum RecordingState
     {
+        Recorded,
         Canceled,
     }
 }
