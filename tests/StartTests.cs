@@ -1,13 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using Bellalin.Common.Models.Boards;
+using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Resources;
+using Bellalin.Unity.Assets.Boards;
+using Bellalin.Unity.Assets.Resources;
+using TouchScript;
+using UnityPlayer;
 using Xunit;
 
 namespace Tests
 {
-    public class StartTests
+    /// <summary>
+    /// The player as a user drives it, its data folder under a temporary home.
+    /// </summary>
+    public class StartTests : IDisposable
     {
-        [Fact]
-        public void PlayerStarts()
+        private readonly string home;
+        private readonly string previousHome;
+
+        public StartTests()
         {
-            Assert.Equal( 0, UnityPlayer.Program.Main( new string[0] ) );
+            this.previousHome = Environment.GetEnvironmentVariable( "HOME" );
+            this.home = Path.Combine( Path.GetTempPath(), "tumblestone-start-" + Guid.NewGuid().ToString( "N" ) );
+            Directory.CreateDirectory( this.home );
+            Environment.SetEnvironmentVariable( "HOME", this.home );
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable( "HOME", this.previousHome );
+        }
+
+        /// <summary>J1: the start shows Title; Exit Game quits, and the services save GameClosed.</summary>
+        [Fact]
+        public void ExitGameOnTitleQuitsAndSavesGameClosed()
+        {
+            using( var player = new Player() )
+            {
+                Assert.StartsWith( "== Title ==", player.Screen() );
+                Choose( player, StringId.ExitGame );
+                Choose( player, StringId.Yes );
+                Assert.True( player.HasQuit );
+            }
+
+            var events = File.ReadAllText( Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.MyDocuments ), "Tumblestone", "AnalyticEvents.xml" ) );
+            Assert.Contains( "GameClosed", events );
+        }
+
+        /// <summary>J14: a touch on the TouchScript stand-in reaches the game's touch events.</summary>
+        [Fact]
+        public void TouchReachesTheGame()
+        {
+            using( new Player() )
+            {
+                TumbleTouchEventArgs began = null;
+                TumbleTouchEventForwarder.Instance.TouchesBegan += ( sender, e ) => began = e;
+                TouchManager.Instance.BeginTouch( new UnityEngine.Vector2( 3f, 4f ) );
+
+                Assert.Equal( 1, began.NumberOfTouches );
+                Assert.Equal( 3f, began.TouchPositions[0].X );
+                Assert.Equal( 4f, began.TouchPositions[0].Y );
+            }
+        }
+
+        private static void Choose( Player player, StringId option )
+        {
+            var text = "> " + Strings.Localize( option );
+            for( var i = 0; i < 12 && !player.Screen().Split( '\n' ).Any( line => line.TrimEnd() == text ); i++ )
+            {
+                player.Enter( "down" );
+            }
+
+            Assert.Contains( text, player.Screen() );
+            player.Enter( "a" );
         }
     }
 }

@@ -1,29 +1,14 @@
-// Stand-in for the Unity player (the engine's host program): loads the scene's start script, runs
-// frames at a fixed frame time, turns typed lines into the Rewired stand-in's buttons, attaches
-// the views (001) to the models on screen, and prints what the screen would show as text.
+// Stand-in for the Unity player (the engine's host program): starts the player, reads typed lines
+// (left right up down a b x y start back, "pN <button>" for pad N, "wait N" seconds, quit) and
+// prints the screen as text after each.
 using System;
-using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
-using System.Text;
-using Bellalin.Common.Models.BoardPieces;
-using Bellalin.Common.Models.Commands;
-using Bellalin.Common.Models.Games;
-using Bellalin.Common.Models.Games.States;
-using Bellalin.Common.Models.Resources;
-using Bellalin.Unity.Assets.Resources;
-using Rewired;
-using Tumblestone;
-using UnityEngine;
 
 namespace UnityPlayer
 {
     public static class Program
     {
         public const float FrameTime = 1f / 60f;
-
-        /// <summary>Time the screen gets to follow a press before it is printed.</summary>
-        private const float SettleTime = 0.25f;
 
         public static int Main( string[] args )
         {
@@ -32,187 +17,30 @@ namespace UnityPlayer
 
         public static int Run( TextReader input )
         {
-            var quitting = false;
-            Action onQuitting = () => quitting = true;
-            Application.quitting += onQuitting;
-            try
+            using( var player = new Player() )
             {
-                ReInput.players.GetPlayer( 0 ).controllers.hasKeyboard = true;
-                var scene = new Scene();
-                var start = scene.Load<GameStart>( "Start" );
-                var views = new ViewBinder( scene, start );
-                scene.Run( SettleTime, views.Bind, () => quitting );
-                Console.Write( Screen( start, views ) );
-
+                Console.Write( player.Screen() );
                 string line;
-                while( !quitting && ( line = input.ReadLine() ) != null )
+                while( !player.HasQuit && ( line = input.ReadLine() ) != null && line.Trim() != "quit" )
                 {
-                    var words = line.Trim().ToLowerInvariant().Split( new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries );
-                    if( words.Length == 0 )
+                    if( line.Trim().Length == 0 )
                     {
                         continue;
                     }
 
-                    if( words[0] == "quit" )
+                    if( !player.Enter( line ) )
                     {
-                        break;
+                        Console.WriteLine( "? left right up down a b x y start back | p1..p4 <button> | wait N | quit" );
                     }
-
-                    if( words[0] == "wait" && words.Length > 1 )
+                    else if( !player.HasQuit )
                     {
-                        scene.Run( float.Parse( words[1], CultureInfo.InvariantCulture ), views.Bind, () => quitting );
-                    }
-                    else if( !Press( words ) )
-                    {
-                        Console.WriteLine( "? left right up down a b x y start back | p2..p4 <button> | wait N | quit" );
-                        continue;
-                    }
-                    else
-                    {
-                        scene.Run( FrameTime, views.Bind, () => quitting );
-                        ClearInput();
-                        scene.Run( SettleTime, views.Bind, () => quitting );
-                    }
-
-                    if( !quitting )
-                    {
-                        Console.Write( Screen( start, views ) );
-                    }
-                }
-
-                scene.Quit();
-                Console.WriteLine( "[quit]" );
-                return 0;
-            }
-            finally
-            {
-                Application.quitting -= onQuitting;
-                ClearInput();
-            }
-        }
-
-        /// <summary>
-        /// Sets the typed button on the keyboard's Rewired player, or on pad N's with a "pN" prefix
-        /// (which plugs that pad in).
-        /// </summary>
-        private static bool Press( string[] words )
-        {
-            var player = ReInput.players.GetPlayer( 0 );
-            var button = words[0];
-            if( button.Length == 2 && button[0] == 'p' && button[1] >= '1' && button[1] <= '4' && words.Length > 1 )
-            {
-                player = ReInput.players.GetPlayer( button[1] - '0' );
-                player.controllers.joystickCount = 1;
-                button = words[1];
-            }
-
-            switch( button )
-            {
-                case "left": player.SetAxis( "Horizontal", -1f ); return true;
-                case "right": player.SetAxis( "Horizontal", 1f ); return true;
-                case "up": player.SetAxis( "Vertical", 1f ); return true;
-                case "down": player.SetAxis( "Vertical", -1f ); return true;
-                case "a": player.SetButton( "A", true ); return true;
-                case "b": player.SetButton( "B", true ); return true;
-                case "x": player.SetButton( "X", true ); return true;
-                case "y": player.SetButton( "Y", true ); return true;
-                case "start": player.SetButton( "Start", true ); return true;
-                case "back": player.SetButton( "Back", true ); return true;
-                default: return false;
-            }
-        }
-
-        private static void ClearInput()
-        {
-            for( var id = 0; id <= 4; id++ )
-            {
-                ReInput.players.GetPlayer( id ).ClearInput();
-            }
-        }
-
-        /// <summary>The screen as text: the state, its menu with the selected entry, the boards in play.</summary>
-        public static string Screen( GameStart start, ViewBinder views )
-        {
-            var game = start.Game;
-            var text = new StringBuilder();
-            var state = game.CurrentAlertState ?? game.CurrentState;
-            text.AppendFormat( "== {0} ==", state.GameStateType ).AppendLine();
-
-            var menu = state as MenuGameStateBase;
-            if( menu != null && menu.Options != null )
-            {
-                if( menu.Title != StringId.Null && menu.Title != StringId.Empty )
-                {
-                    text.AppendLine( Strings.Localize( menu.Title, menu.AdditionalTitleInfo ) );
-                }
-
-                for( var i = 0; i < menu.Options.Length; i++ )
-                {
-                    var option = menu.Options[i];
-                    var commandState = option.GetCommandState();
-                    if( commandState != CommandState.Hidden )
-                    {
-                        text.AppendFormat( "{0} {1}{2}", i == menu.SelectedOptionsIndex ? ">" : " ", Strings.Localize( option.Id, option.GetStringArg ), commandState == CommandState.Disabled ? " (disabled)" : string.Empty ).AppendLine();
+                        Console.Write( player.Screen() );
                     }
                 }
             }
 
-            var match = start.Versus.Match;
-            if( match != null )
-            {
-                text.AppendFormat( "match: {0}", match.MatchState ).AppendLine();
-                for( var s = 0; s < match.Simulations.Count; s++ )
-                {
-                    var simulation = match.Simulations[s];
-                    text.AppendFormat( "board {0}: {1}", s + 1, simulation.SimulationState ).AppendLine();
-                    AppendBoard( text, simulation.Board, simulation.Ship );
-                }
-            }
-
-            if( views.Count > 0 )
-            {
-                text.AppendLine( "views: " + views.Describe() );
-            }
-
-            return text.ToString();
-        }
-
-        private static void AppendBoard( StringBuilder text, Bellalin.Common.Models.Boards.IBoard board, IShip ship )
-        {
-            var rows = 0;
-            foreach( var column in board.Columns )
-            {
-                rows = Math.Max( rows, column.Count );
-            }
-
-            for( var row = 0; row < rows; row++ )
-            {
-                text.Append( " |" );
-                foreach( var column in board.Columns )
-                {
-                    text.Append( row < column.Count && column[row] != null ? Letter( column[row].BlockType ) : '.' );
-                }
-
-                text.AppendLine( "|" );
-            }
-
-            if( ship != null )
-            {
-                text.Append( ' ', 2 + ship.Column ).AppendLine( "^" );
-            }
-        }
-
-        private static char Letter( BlockType blockType )
-        {
-            switch( blockType )
-            {
-                case BlockType.Red: return 'R';
-                case BlockType.Yellow: return 'Y';
-                case BlockType.Blue: return 'B';
-                case BlockType.Green: return 'G';
-                case BlockType.Purple: return 'P';
-                default: return char.ToLowerInvariant( blockType.ToString()[0] );
-            }
+            Console.WriteLine( "[quit]" );
+            return 0;
         }
     }
 }

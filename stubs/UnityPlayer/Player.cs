@@ -1,0 +1,212 @@
+// Stand-in for the Unity player's running instance: the scene with the start script, the typed
+// buttons set on the Rewired stand-in, and the screen printed as text.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using Bellalin.Common.Models.BoardPieces;
+using Bellalin.Common.Models.Commands;
+using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Games.States;
+using Bellalin.Common.Models.Resources;
+using Bellalin.Unity.Assets.Resources;
+using Rewired;
+using Tumblestone;
+using UnityEngine;
+
+namespace UnityPlayer
+{
+    /// <summary>
+    /// The running player: the scene with the start script, the keyboard and pads, the screen.
+    /// </summary>
+    public sealed class Player : IDisposable
+    {
+        /// <summary>Time the screen gets to follow a press before it is printed.</summary>
+        private const float SettleTime = 0.25f;
+
+        private readonly Scene scene = new Scene();
+        private readonly Action onQuitting;
+        private bool quitRun;
+
+        public Player()
+        {
+            this.onQuitting = () => this.HasQuit = true;
+            Application.quitting += this.onQuitting;
+            ReInput.players.GetPlayer( 0 ).controllers.hasKeyboard = true;
+            this.Start = this.scene.Load<GameStart>( "Start" );
+            this.Views = new ViewBinder( this.scene, this.Start );
+            this.Run( SettleTime );
+        }
+
+        public GameStart Start { get; private set; }
+
+        public ViewBinder Views { get; private set; }
+
+        /// <summary>Set once the game asked the application to quit.</summary>
+        public bool HasQuit { get; private set; }
+
+        /// <summary>Runs one typed line: a button pressed for a frame, then time to settle; or "wait N" seconds.</summary>
+        public bool Enter( string line )
+        {
+            var words = line.Trim().ToLowerInvariant().Split( new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries );
+            if( words.Length > 1 && words[0] == "wait" )
+            {
+                this.Run( float.Parse( words[1], CultureInfo.InvariantCulture ) );
+                return true;
+            }
+
+            if( words.Length == 0 || !Press( words ) )
+            {
+                return false;
+            }
+
+            this.Run( Program.FrameTime );
+            ClearInput();
+            this.Run( SettleTime );
+            return true;
+        }
+
+        /// <summary>Closes the player: every script hears OnApplicationQuit once.</summary>
+        public void Dispose()
+        {
+            if( !this.quitRun )
+            {
+                this.quitRun = true;
+                this.scene.Quit();
+                Application.quitting -= this.onQuitting;
+                ClearInput();
+            }
+        }
+
+        private void Run( float seconds )
+        {
+            this.scene.Run( seconds, this.Views.Bind, () => this.HasQuit );
+        }
+
+        /// <summary>
+        /// Sets the typed button on the keyboard's Rewired player, or on pad N's with a "pN" prefix
+        /// (which plugs that pad in).
+        /// </summary>
+        private static bool Press( string[] words )
+        {
+            var player = ReInput.players.GetPlayer( 0 );
+            var button = words[0];
+            if( button.Length == 2 && button[0] == 'p' && button[1] >= '1' && button[1] <= '4' && words.Length > 1 )
+            {
+                player = ReInput.players.GetPlayer( button[1] - '0' );
+                player.controllers.joystickCount = 1;
+                button = words[1];
+            }
+
+            switch( button )
+            {
+                case "left": player.SetAxis( "Horizontal", -1f ); return true;
+                case "right": player.SetAxis( "Horizontal", 1f ); return true;
+                case "up": player.SetAxis( "Vertical", 1f ); return true;
+                case "down": player.SetAxis( "Vertical", -1f ); return true;
+                case "a": player.SetButton( "A", true ); return true;
+                case "b": player.SetButton( "B", true ); return true;
+                case "x": player.SetButton( "X", true ); return true;
+                case "y": player.SetButton( "Y", true ); return true;
+                case "start": player.SetButton( "Start", true ); return true;
+                case "back": player.SetButton( "Back", true ); return true;
+                default: return false;
+            }
+        }
+
+        private static void ClearInput()
+        {
+            for( var id = 0; id <= 4; id++ )
+            {
+                ReInput.players.GetPlayer( id ).ClearInput();
+            }
+        }
+
+        /// <summary>The screen as text: the state, its menu with the selected entry, the boards in play.</summary>
+        public string Screen()
+        {
+            var start = this.Start;
+            var views = this.Views;
+            var game = start.Game;
+            var text = new StringBuilder();
+            var state = game.CurrentAlertState ?? game.CurrentState;
+            text.AppendFormat( "== {0} ==", state.GameStateType ).AppendLine();
+
+            var menu = state as MenuGameStateBase;
+            if( menu != null && menu.Options != null )
+            {
+                if( menu.Title != StringId.Null && menu.Title != StringId.Empty )
+                {
+                    text.AppendLine( Strings.Localize( menu.Title, menu.AdditionalTitleInfo ) );
+                }
+
+                for( var i = 0; i < menu.Options.Length; i++ )
+                {
+                    var option = menu.Options[i];
+                    var commandState = option.GetCommandState();
+                    if( commandState != CommandState.Hidden )
+                    {
+                        text.AppendFormat( "{0} {1}{2}", i == menu.SelectedOptionsIndex ? ">" : " ", Strings.Localize( option.Id, option.GetStringArg ), commandState == CommandState.Disabled ? " (disabled)" : string.Empty ).AppendLine();
+                    }
+                }
+            }
+
+            var match = start.Versus.Match;
+            if( match != null )
+            {
+                text.AppendFormat( "match: {0}", match.MatchState ).AppendLine();
+                for( var s = 0; s < match.Simulations.Count; s++ )
+                {
+                    var simulation = match.Simulations[s];
+                    text.AppendFormat( "board {0}: {1}", s + 1, simulation.SimulationState ).AppendLine();
+                    AppendBoard( text, simulation.Board, simulation.Ship );
+                }
+            }
+
+            if( views.Count > 0 )
+            {
+                text.AppendLine( "views: " + views.Describe() );
+            }
+
+            return text.ToString();
+        }
+
+        private static void AppendBoard( StringBuilder text, Bellalin.Common.Models.Boards.IBoard board, IShip ship )
+        {
+            var rows = 0;
+            foreach( var column in board.Columns )
+            {
+                rows = Math.Max( rows, column.Count );
+            }
+
+            for( var row = 0; row < rows; row++ )
+            {
+                text.Append( " |" );
+                foreach( var column in board.Columns )
+                {
+                    text.Append( row < column.Count && column[row] != null ? Letter( column[row].BlockType ) : '.' );
+                }
+
+                text.AppendLine( "|" );
+            }
+
+            if( ship != null )
+            {
+                text.Append( ' ', 2 + ship.Column ).AppendLine( "^" );
+            }
+        }
+
+        private static char Letter( BlockType blockType )
+        {
+            switch( blockType )
+            {
+                case BlockType.Red: return 'R';
+                case BlockType.Yellow: return 'Y';
+                case BlockType.Blue: return 'B';
+                case BlockType.Green: return 'G';
+                case BlockType.Purple: return 'P';
+                default: return char.ToLowerInvariant( blockType.ToString()[0] );
+            }
+        }
+    }
+}
