@@ -5,7 +5,7 @@ using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Tracing;
-using MatchModeType = Bellalin.Common.Models.Simulations.MatchModeType;
+using MatchModeType = Bellalin.Common.Models.Games.Modes.ModeType;
 using Bellalin.Common.Models.Network.Messages;
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Players.History;
@@ -104,7 +104,7 @@ namespace Bellalin.Common.Models.Sessions
 					if (message.PlayerDefeated)
 					{
 						// Continue the game without new rows if scored already greater than defeated players' scores.
-						if (Settings.MatchModeSettings.ModeType == MatchModeType.NonPaced)
+						if (Settings.MatchModeSettings.ModeType == MatchModeType.Marathon)
 						{
 							int scoreGTLowestScore = message.RowsToAdd;
 							player.Stats.Set(StatType.ScoreGreaterThanLowestScore, scoreGTLowestScore);
