@@ -16,6 +16,21 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
     /// </summary>
     internal class InfinipuzzleSettings : MatchModeSettings
     {
+        /// <summary>
+        /// The segments to clear are chosen by the level's type: 3, 4 or 12.
+        /// </summary>
+        public InfinipuzzleSettings(ConfigurationModifierSettings configurationModifierSettings, StatType totalPlaytime, StatType totalResetsBeforeSolving)
+            : base(ModeType.InfinitePuzzleStory, StringId.StoryModeName, StringId.Null, true, ClearEffect.Pop1Space, BlockType.PuzzleBlock, 5, 14, 0, 5, 6, 4, 1, 1,
+                   StatType.SegmentsClearedInRound, StatType.SegmentsClearedInRound, null, null, new[] { StatType.SegmentsClearedInRound }, 0f, 0f, GetTimeForRespawn, StatType.SegmentsClearedInRound,
+                   StringId.ScoreType_Score, StringId.ScoreType_One_Score, StringId.ScoreType_Score, StringId.ScoreType_One_Score,
+                   false, false, false, true, false, SimulationTargeterType.Null, true, false, null, 100000000, 0, 100000000, true, true, true,
+                   new MatchModeLimitSettings(new[] { 3, 4, 12 }, null, StringId.Empty, StringId.Empty, 0, false, configurationModifierSettings, true),
+                   new MatchModeStatSettings(totalPlaytime, totalResetsBeforeSolving, StatType.Null, StatType.Null, StatType.Null, StatType.Null, StatType.Null),
+                   new PuzzleAvatarSelector(), NewRowAdditionStyle.BurstOfSmallPuzzlesInfinite, 100000, PuzzleFormat.ArcadeInfinipuzzle, true, new MatchPlayerSettings(1, 1, false),
+                   false, 100000, 100, true, true, 2, false, false, true, true, false, false, false, false, true, false, 1f)
+        {
+        }
+
         private static float GetTimeForRespawn(int numberOfDeaths)
         {
             return 0.0f;
