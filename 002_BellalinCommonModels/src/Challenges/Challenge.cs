@@ -28,9 +28,9 @@ namespace Bellalin.Common.Models.Challenges
         /// </summary>
         public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture,
             ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? descriptionContent0,
-            ContentString? descriptionContent1, ContentString? descriptionContent2, ContentString? descriptionContent3, ContentString? descriptionContent4,
-            ChallengeBucketId challengeBucketId, int minimumCompletedStoryLevelIdPrerequisite, StatType[] statsToWatch,ChallengeGameplayEnhancer enhancer,CalculateStartingValueDelegate calculateStartingValue, 
-            TestCompletedDelegate testCompleted)
+            ContentString? descriptionContent1 = null, ContentString? descriptionContent2 = null, ContentString? descriptionContent3 = null, ContentString? descriptionContent4 = null,
+            ChallengeBucketId challengeBucketId = default(ChallengeBucketId), int minimumCompletedStoryLevelIdPrerequisite = -1, StatType[] statsToWatch = null,ChallengeGameplayEnhancer enhancer = null,CalculateStartingValueDelegate calculateStartingValue = null, 
+            TestCompletedDelegate testCompleted = null)
         {
             this.Id = id;
             this.IconBackgroundBigTexture = iconBackgroundBigTexture;

@@ -30,21 +30,21 @@ namespace Bellalin.Common.Models.Challenges
 		public int Value;
 
 		/// <summary>
-		/// Every field must be passed in, including ones that do not apply to this EnhancerType.
+		/// The fields after activeAfterFirstMismatch default to no requirement and no value.
 		/// </summary>
 		public ChallengeGameplayEnhancer(
 			ChallengeGameplayEnhancerType enhancerTyper,
 			ModeType modeType,
 			int storyLevelId,
 			bool activeAfterFirstMismatch,
-			ushort requiredModifierBits,
-			ushort minimumRandomModifiers,
-			byte requiredMinimumPracticePuzzleStars,
-			bool requiresRubberBandingToBeEnabled,
-			PlayerType minimumCompetitorLevel,
-			bool competitorMustBeHigherRanked,
-			int minimumNumberOfCompetitors,
-			int value)
+			ushort requiredModifierBits = 0,
+			ushort minimumRandomModifiers = 0,
+			byte requiredMinimumPracticePuzzleStars = 0,
+			bool requiresRubberBandingToBeEnabled = false,
+			PlayerType minimumCompetitorLevel = PlayerType.None,
+			bool competitorMustBeHigherRanked = false,
+			int minimumNumberOfCompetitors = 0,
+			int value = 0)
 		{
 			this.EnhancerType = enhancerTyper;
 			this.ModeType = modeType;

@@ -116,7 +116,7 @@ namespace Bellalin.Common.Models.Challenges
                     break;
                 }
 
-                challenge.CalculateStartingValue(challenge, this.profile);
+                StartFrom(challenge, this.profile);
                 this.activeChallenges.Add(challenge);
             }
 
@@ -319,7 +319,7 @@ namespace Bellalin.Common.Models.Challenges
             var next = this.bucketManager.GetRandomChallenge(this.profile, this.random, this.activeChallenges.ToArray(), this.justUsedBucketBits);
             if (next != null)
             {
-                next.CalculateStartingValue(next, this.profile);
+                StartFrom(next, this.profile);
                 this.activeChallenges[slot] = next;
             }
             else
@@ -331,6 +331,17 @@ namespace Bellalin.Common.Models.Challenges
             if (this.ChallengeCompleted != null)
             {
                 this.ChallengeCompleted(this, new ChallengeEventArgs(challenge));
+            }
+        }
+
+        /// <summary>
+        /// A challenge without a starting value hook keeps the starting value it has.
+        /// </summary>
+        private static void StartFrom(Challenge challenge, IPlayerProfile profile)
+        {
+            if (challenge.CalculateStartingValue != null)
+            {
+                challenge.CalculateStartingValue(challenge, profile);
             }
         }
 
