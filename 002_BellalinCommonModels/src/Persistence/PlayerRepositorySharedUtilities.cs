@@ -5,6 +5,7 @@ using System.Xml;
 using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.PuzzleMode;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Tracing;

@@ -7,6 +7,9 @@ namespace Bellalin.Common.Models.PuzzleMode
         InfinipuzzleThreeSegment,
         InfinipuzzleFourSegment,
         InfinipuzzleTwelveSegments,
-        PracticePuzzle
+        PracticePuzzle,
+        Tutorial1,
+        Tutorial2,
+        Manual
     }
 }

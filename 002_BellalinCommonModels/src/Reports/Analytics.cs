@@ -16,10 +16,20 @@ namespace Bellalin.Common.Models.Reports
         public static AnalyticEvents Events { get; private set; }
 
         /// <summary>
+        /// While set, no event is added.
+        /// </summary>
+        public static bool DisableAnalytics { get; set; }
+
+        /// <summary>
         /// The name is a format string filled with the arguments.
         /// </summary>
         public static void AddEvent(string name, params object[] args)
         {
+            if (DisableAnalytics)
+            {
+                return;
+            }
+
             Events.Events.Add(new AnalyticEvent
             {
                 Name = string.Format(CultureInfo.InvariantCulture, name, args),

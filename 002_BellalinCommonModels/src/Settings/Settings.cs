@@ -861,21 +861,21 @@ namespace Bellalin.Common.Models.Settings
 	        GameServiceSettings = gameServiceSettings ?? GameServiceSettings.GetNullGameServiceSettings();
         
             ShockWaveSettings = new ShockWaveSettings(
-		        grid: 18,
-		        minimumSpeed: 0.25F,
-		        speedHeadway: 5F,
-		        speedChangeScale: 0.98F,
-		        driftSpeed: 50F,
-		        upperBoundScale: 0.98F,
-		        lowerBoundScale: -3F,
-		        speedChangeIntervalMillis: 10F
+		        numberOfParticles: 18,
+		        transparencyDamping: 0.25F,
+		        smokeLength: 5F,
+		        velocityDamping: 0.98F,
+		        velocityScalar: 50F,
+		        rotationalDamping: 0.98F,
+		        topPosition: -3F,
+		        rotationalScalar: 10F
 	        );
 
 	        AudioSettings = new AudioSettings(
 		        loopbackEnabled: false, 
 		        voiceEnabled: GameServiceSettings.AllowRemotePlayerVoice, 
 		        maxCompressedDataSize: 65536 / 128, // 512
-		        defaultPlaybackRate: 44100 / 4 // 11025
+		        voiceSampleRate: 44100 / 4 // 11025
 	        );
 	        ConfiguringSettings = new ConfiguringSettings(
 		        timeInLobbyBeforeAwayFromKeyboard: 15,
