@@ -188,7 +188,7 @@ namespace Bellalin.Common.Models.Simulations
         /// <param name="block">The block to add.</param>
         /// <param name="previousVirtualBlockType">Type of the previous virtual block that has been added; or null if the previous block was not virtual.</param>
         /// <param name="alterations">A record of the alterations caused by this operation.</param>
-        public void Add(bool runLean, IBlock block, ref BlockType? previousVirtualBlockType, List<BoardAlteration> alterations)
+        public void Add(bool runLean, IBlock block, ref BlockType? previousVirtualBlockType, List<BoardAlteration> alterations = null)
         {
             bool madeFromVirtualBlockThatDissolved = false;
             if (!runLean)
