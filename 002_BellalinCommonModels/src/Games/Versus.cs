@@ -20,6 +20,7 @@ namespace Bellalin.Common.Models.Games
     using Bellalin.Common.Models.Resources;
     using Bellalin.Common.Models.Sessions;
     using Bellalin.Common.Models.Settings;
+    using Bellalin.Common.Models.Simulations;
     using Bellalin.Common.Models.Sounds;
     using Bellalin.Common.Models.Tracing;
     using Bellalin.Common.Models.Utilities;

@@ -182,7 +182,7 @@ namespace Bellalin.Common.Models.Games.States
                 // A slot of -1 keeps this avatar apart from the per-player lobby slots.
                 dancingAvatar.Slot = -1;
                 dancingAvatar.Delay = .1f;
-                Versus.DancingAvatars.Add(dancingAvatar);
+                Games.Versus.DancingAvatars.Add(dancingAvatar);
 
                 if (versus.Match != null)
                 {
@@ -238,7 +238,7 @@ namespace Bellalin.Common.Models.Games.States
             {
                 // Every dancing avatar is hidden, including ones added before this screen was
                 // entered.
-                foreach (DancingAvatar dancingAvatar in Versus.DancingAvatars)
+                foreach (DancingAvatar dancingAvatar in Games.Versus.DancingAvatars)
                 {
                     dancingAvatar.ShouldHide = true;
                 }

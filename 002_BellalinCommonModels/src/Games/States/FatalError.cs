@@ -36,7 +36,7 @@ namespace Bellalin.Common.Models.Games.States
                 settings.GameServiceSettings.PlatformServicesType,
                 StringId.FatalError,
                 new ContentString(additionalInfo),
-                useGameOverImage: true)
+                allowDialog: true)
         {
             this.app = app;
             this.settings = settings;

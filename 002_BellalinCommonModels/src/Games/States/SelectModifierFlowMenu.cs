@@ -209,7 +209,7 @@ namespace Bellalin.Common.Models.Games.States
             // The local session must exist before the practice screen is pushed or the match is
             // created and started.
             this.versus.SessionManager.CreateLocalSession(this.HostController);
-            this.Versus.CanShowFireworks = true;
+            Versus.CanShowFireworks = true;
             this.versus.XOffset = 0f;
             if (this.IsPracticePuzzleModifierSelectionScreen())
             {
@@ -280,7 +280,7 @@ namespace Bellalin.Common.Models.Games.States
                                 return new StringDescription(StringId.ConfigurationModifierMaxReached, argument);
                             }
 
-                            if (argument.IsProp())
+                            if (Bellalin.Common.Models.Settings.ConfigurationModifierSettings.IsProp(argument))
                             {
                                 if (this.ConfigurationModifierSettings.GetNumberWithStatus(true, false, ConfigurationModifierAvailability.Enabled, ConfigurationModifier.None) >= this.ConfigurationModifierSettings.MaximumPropCount)
                                 {
@@ -360,7 +360,7 @@ namespace Bellalin.Common.Models.Games.States
                                 return ConfigurationModifierAvailability.NotCompatible;
                             }
 
-                            if (argument.IsProp())
+                            if (Bellalin.Common.Models.Settings.ConfigurationModifierSettings.IsProp(argument))
                             {
                                 if (this.ConfigurationModifierSettings.GetNumberWithStatus(true, false, ConfigurationModifierAvailability.Enabled, ConfigurationModifier.None) >= this.ConfigurationModifierSettings.MaximumPropCount)
                                 {
@@ -484,7 +484,7 @@ namespace Bellalin.Common.Models.Games.States
             this.activeModifierDescription.IsDirty = true;
 
             bool wouldFillPropsOrModifierss;
-            if (argument.IsProp())
+            if (Bellalin.Common.Models.Settings.ConfigurationModifierSettings.IsProp(argument))
             {
                 // A random entry other than this one holds one slot, so the cap is lowered by one
                 // when any exists; for example, with a prop cap of 2, 1 enabled and 1 random prop,

@@ -161,7 +161,7 @@ namespace Bellalin.Common.Models.Games.States
 
                         if (!isFound)
                         {
-                            DancingAvatar dancingAvatar = DancingAvatar.Create(Players[idx], bringAvatarToForeground: true);
+                            DancingAvatar dancingAvatar = DancingAvatar.Create(Players[idx], isFirstRun: true);
                             Games.Versus.DancingAvatars.Add(dancingAvatar);
                         }
                     }
