@@ -57,7 +57,7 @@ namespace Bellalin.Common.Models
             return (value & 63) == 63;
         }
 
-        public static bool CollidesWith (byte value, IBlock block)
+        public static bool CollidesWith (this byte value, IBlock block)
         {
             return (block.BlockTypeCollisionMask & value) != 0;
         }
@@ -66,7 +66,7 @@ namespace Bellalin.Common.Models
         /// Tests a single type against a mask; wildcards always collide and ordinals above 6 never
         /// do.
         /// </summary>
-        public static bool CollidesWith (byte value, BlockType blockType)
+        public static bool CollidesWith (this byte value, BlockType blockType)
         {
             if (blockType == BlockType.Wildcard)
             {
@@ -111,7 +111,7 @@ namespace Bellalin.Common.Models
         /// <summary>
         /// Counts only the six colour bits, so the result is 0 to 6 and always a valid cache index.
         /// </summary>
-        public static int GetNumberOfColorsInMask (byte value)
+        public static int GetNumberOfColorsInMask (this byte value)
         {
             int numberOfColorsInMask = 0;
 

@@ -92,12 +92,12 @@ namespace Bellalin.Common.Models.Players.Brains
             this.StateManager.Enqueue(PoolManager.GetNewExecuting(this, tick, ActionType.Fire, GetDelayTime(ActionType.Fire)));
         }
 
-        protected void EnqueueSeekAndDestroy(int destinationColumn, int numberOfColumns, bool fire, bool fireAndMiss, bool fireAndWhiff, bool useSnapIfAvailable, uint tick)
+        protected void EnqueueSeekAndDestroy(int destinationColumn, int numberOfColumns, bool fire, bool fireAndMiss, bool fireAndWhiff, bool useSnapIfAvailable, uint tick = 0)
         {
             this.StateManager.Enqueue(PoolManager.GetNewSeekAndDestroy(this, this.Simulation, destinationColumn, numberOfColumns, this.Player.PlayerType == PlayerType.Network, fire, fireAndMiss, fireAndWhiff, useSnapIfAvailable, tick));
         }
 
-        protected void EnqueueNewRandomColumnMovement(Random random, int initialColumnIndex, float firstRandomMovementProbability, float secondaryRandomMovementProbability, bool useSnapIfAvailable, uint tick)
+        protected void EnqueueNewRandomColumnMovement(Random random, int initialColumnIndex, float firstRandomMovementProbability, float secondaryRandomMovementProbability, bool useSnapIfAvailable, uint tick = 0)
         {
             // Moves with probability firstRandomMovementProbability; at 0.3, about three calls in
             // ten enqueue anything.
