@@ -1,12 +1,14 @@
 using System;
 using System.IO;
 using System.Linq;
-using Bellalin.Common.Models.Boards;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Reports;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Unity.Assets.Boards;
 using Bellalin.Unity.Assets.Resources;
 using TouchScript;
+using Tumblestone.PlatformSpecific;
 using UnityPlayer;
 using Xunit;
 
@@ -24,7 +26,7 @@ namespace Tests
         {
             this.previousHome = Environment.GetEnvironmentVariable( "HOME" );
             this.home = Path.Combine( Path.GetTempPath(), "tumblestone-start-" + Guid.NewGuid().ToString( "N" ) );
-            Directory.CreateDirectory( this.home );
+            Directory.CreateDirectory( Path.Combine( this.home, "Documents" ) );
             Environment.SetEnvironmentVariable( "HOME", this.home );
         }
 
@@ -37,16 +39,17 @@ namespace Tests
         [Fact]
         public void ExitGameOnTitleQuitsAndSavesGameClosed()
         {
+            int closedBefore;
             using( var player = new Player() )
             {
+                closedBefore = GameClosedEventsSaved();
                 Assert.StartsWith( "== Title ==", player.Screen() );
                 Choose( player, StringId.ExitGame );
                 Choose( player, StringId.Yes );
                 Assert.True( player.HasQuit );
             }
 
-            var events = File.ReadAllText( Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.MyDocuments ), "Tumblestone", "AnalyticEvents.xml" ) );
-            Assert.Contains( "GameClosed", events );
+            Assert.Equal( closedBefore + 1, GameClosedEventsSaved() );
         }
 
         /// <summary>J14: a touch on the TouchScript stand-in reaches the game's touch events.</summary>
@@ -63,6 +66,14 @@ namespace Tests
                 Assert.Equal( 3f, began.TouchPositions[0].X );
                 Assert.Equal( 4f, began.TouchPositions[0].Y );
             }
+        }
+
+        /// <summary>The data folder is fixed when the platform services are first made.</summary>
+        private static int GameClosedEventsSaved()
+        {
+            var dataFolder = (string)typeof( PlatformServices ).GetField( "BaseDirectory", BindingFlags.NonPublic | BindingFlags.Static ).GetValue( null );
+            var file = Path.Combine( dataFolder, LocalAnalyticEventRepository.FileName );
+            return File.Exists( file ) ? Regex.Matches( File.ReadAllText( file ), ">GameClosed<" ).Count : 0;
         }
 
         private static void Choose( Player player, StringId option )

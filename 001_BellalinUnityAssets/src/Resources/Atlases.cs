@@ -3,12 +3,11 @@ namespace Bellalin.Unity.Assets.Resources
     using System;
     using System.Collections.Generic;
     using Bellalin.Common.Models.Challenges;
-    using Bellalin.Common.Models.Medals;
     using UnityEngine;
 
     /// <summary>
-    /// The sprite tables the views read: challenge art by thumbnail index, medal art in MedalId order
-    /// from LittleRocket. The art is not shipped, so each entry is a blank sprite of its name.
+    /// The sprite tables the views read: challenge art by thumbnail index, medal art in ChallengeAndMedalId order
+    /// from Medal_Winner. The art is not shipped, so each entry is a blank sprite of its name.
     /// </summary>
     public class Atlases
     {
@@ -27,9 +26,9 @@ namespace Bellalin.Unity.Assets.Resources
             this.ChallengeIconSprites = BlankSprites("ChallengeIcon", thumbnailCount);
 
             var medalSprites = new List<Sprite>();
-            foreach (MedalId medalId in Enum.GetValues(typeof(MedalId)))
+            foreach (ChallengeAndMedalId medalId in Enum.GetValues(typeof(ChallengeAndMedalId)))
             {
-                if (medalId >= MedalId.LittleRocket)
+                if (medalId >= ChallengeAndMedalId.Medal_Winner)
                 {
                     medalSprites.Add(new Sprite(medalId.ToString(), 0f, 0f));
                 }

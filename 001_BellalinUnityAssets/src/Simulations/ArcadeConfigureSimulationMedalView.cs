@@ -1,3 +1,4 @@
+using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Medals;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Tracing;
@@ -59,9 +60,9 @@ namespace Bellalin.Unity.Assets.Simulations {
             ActiveContainer.SetActive(true);
 
             // getting medal sprite index
-            var medalIndex = (int)medal.Id - (int)MedalId.LittleRocket;
-            // Sprites are assumed to follow MedalId order starting at LittleRocket, so
-            // LittleRocket maps to 0 and the next id to 1. An id outside the array's range is
+            var medalIndex = (int)medal.Id - (int)ChallengeAndMedalId.Medal_Winner;
+            // Sprites are assumed to follow ChallengeAndMedalId order starting at Medal_Winner, so
+            // Medal_Winner maps to 0 and the next id to 1. An id outside the array's range is
             // logged, not thrown.
             if (medalIndex < 0 || medalIndex >= Atlases.Instance.MedalSprites.Length) {
                 Trace.Log(TraceLevel.Error, TraceComponent.Simulator, "Unexpected sprite id for medal. Index: {0}. Medal: {1}. Medal Sprites Length: {2}", medalIndex, medal.Id, Atlases.Instance.MedalSprites.Length);
