@@ -1,12 +1,14 @@
 namespace Bellalin.Common.Models.Notifications
 {
     /// <summary>
-    /// Holds the notifications waiting to be shown.
+    /// Holds the notifications being shown until their display time has passed.
     /// </summary>
     public interface INotificationManager
     {
         void AddNotification(Notification notification);
 
         void Clear();
+
+        void Update(float elapsedTime);
     }
 }

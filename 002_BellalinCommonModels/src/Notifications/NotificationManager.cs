@@ -1,27 +1,55 @@
 using System.Collections.Generic;
+using Bellalin.Common.Models.Settings;
 
 namespace Bellalin.Common.Models.Notifications
 {
     /// <summary>
-    /// Keeps the notifications, oldest first, until they are cleared.
+    /// Shows the notifications one after another, oldest first, each for the display time of the
+    /// notification settings.
     /// </summary>
     public sealed class NotificationManager : INotificationManager
     {
-        private readonly List<Notification> notifications = new List<Notification>();
+        private readonly Queue<Notification> notifications = new Queue<Notification>();
+        private readonly float displayTime;
+        private float timeShown;
 
-        public IList<Notification> Notifications
+        public NotificationManager(NotificationSettings notificationSettings)
         {
-            get { return notifications.AsReadOnly(); }
+            displayTime = notificationSettings.DisplayTime;
+        }
+
+        /// <summary>
+        /// The notification being shown, or null.
+        /// </summary>
+        public Notification Current
+        {
+            get { return notifications.Count > 0 ? notifications.Peek() : null; }
         }
 
         public void AddNotification(Notification notification)
         {
-            notifications.Add(notification);
+            notifications.Enqueue(notification);
         }
 
         public void Clear()
         {
             notifications.Clear();
+            timeShown = 0f;
+        }
+
+        public void Update(float elapsedTime)
+        {
+            if (notifications.Count == 0)
+            {
+                return;
+            }
+
+            timeShown += elapsedTime;
+            if (timeShown >= displayTime)
+            {
+                notifications.Dequeue();
+                timeShown = 0f;
+            }
         }
     }
 }

@@ -14,5 +14,10 @@ namespace Bellalin.Common.Models.Resources
         public StringId StringId { get; private set; }
 
         public object[] Arguments { get; private set; }
+
+        /// <summary>
+        /// Set when the text changed, so whoever shows it knows to refresh it.
+        /// </summary>
+        public bool IsDirty { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Bellalin.Common.Models.Utilities
 {
     /// <summary>
@@ -21,5 +23,10 @@ namespace Bellalin.Common.Models.Utilities
         /// A value from min (inclusive) to max (exclusive).
         /// </summary>
         int RandomBetweenInt(int min, int max);
+
+        /// <summary>
+        /// Puts the items of the list in a random order.
+        /// </summary>
+        void Shuffle<T>(IList<T> list);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Bellalin.Common.Models.Utilities
 {
@@ -69,6 +70,20 @@ namespace Bellalin.Common.Models.Utilities
         int IRandomHelper.RandomBetweenInt(int min, int max)
         {
             return random.Next(min, max);
+        }
+
+        /// <summary>
+        /// Fisher-Yates: each order is equally likely.
+        /// </summary>
+        public void Shuffle<T>(IList<T> list)
+        {
+            for (int i = list.Count - 1; i > 0; i--)
+            {
+                int j = random.Next(i + 1);
+                T item = list[i];
+                list[i] = list[j];
+                list[j] = item;
+            }
         }
 
         /// <summary>

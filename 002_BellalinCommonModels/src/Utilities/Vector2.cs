@@ -1,3 +1,5 @@
+using System;
+
 namespace Bellalin.Common.Models.Utilities
 {
     /// <summary>
@@ -15,6 +17,11 @@ namespace Bellalin.Common.Models.Utilities
         {
             X = x;
             Y = y;
+        }
+
+        public float Length
+        {
+            get { return (float)Math.Sqrt((X * X) + (Y * Y)); }
         }
 
         public static Vector2 operator +(Vector2 a, Vector2 b)
