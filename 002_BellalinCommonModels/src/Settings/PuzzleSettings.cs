@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.PuzzleMode;
 using Bellalin.Common.Models.PuzzleMode.Cutscenes;
 using Bellalin.Common.Models.Simulations;

@@ -1,4 +1,4 @@
-namespace Bellalin.Common.Models.Settings
+namespace Bellalin.Common.Models.Games.Modes.Puzzle
 {
     public enum PuzzleFormat
     {
