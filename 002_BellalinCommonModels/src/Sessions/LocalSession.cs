@@ -8,6 +8,7 @@ using Bellalin.Common.Models.Notifications;
 using Bellalin.Common.Models.Persistence;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.PuzzleMode;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Stats;
@@ -397,7 +398,7 @@ namespace Bellalin.Common.Models.Sessions
                                 if (player != slotToJoin)
                                 {
                                     player.Stats.ResetMatchStats();
-                                    player.TakeAction(0, ActionType.ResetPuzzle);
+                                    player.TakeAction(0, ActionType.ResetPuzzle, false);
                                 }
                             }
                         }
@@ -409,7 +410,7 @@ namespace Bellalin.Common.Models.Sessions
                 }
 
                 // Turns the chosen slot into a local player driven by this controller.
-                slotToJoin.MakeLocal(null, controller);
+                slotToJoin.MakeLocal(null, controller, null);
                 added = true;
             }
             else
@@ -488,7 +489,7 @@ namespace Bellalin.Common.Models.Sessions
             // Trigger analytics/tutorial event
             if (this.MatchAction != null)
             {
-                MatchAction(this, new MatchActionEventArgs(matchAction));
+                MatchAction(this, new MatchActionEventArgs(matchAction, this.CurrentRound));
             }
         }
 
@@ -544,7 +545,7 @@ namespace Bellalin.Common.Models.Sessions
             // Now raise event to let the client know
             if (this.RoundChange != null)
             {
-                RoundChange(this, new RoundChangeEventArgs(gameTimeEnded ? RoundChangeType.GameOver : RoundChangeType.RoundEnd, winner, taunt));
+                RoundChange(this, new RoundChangeEventArgs(gameTimeEnded ? RoundChangeType.GameOver : RoundChangeType.RoundEnd, winner, taunt, this.CurrentRound));
             }
         }
 
@@ -572,7 +573,7 @@ namespace Bellalin.Common.Models.Sessions
                 // Now raise event to let the client know
                 if (this.RoundChange != null)
                 {
-                    this.RoundChange(this, new RoundChangeEventArgs(RoundChangeType.GameOver, winner, 0));
+                    this.RoundChange(this, new RoundChangeEventArgs(RoundChangeType.GameOver, winner, 0, this.CurrentRound));
                 }
             }
         }
@@ -635,7 +636,7 @@ namespace Bellalin.Common.Models.Sessions
 
                 // The swap action is raised even when no empty slot was found, so playerToSwap2
                 // can be null here.
-                MatchAction matchAction = new MatchAction(MatchActionType.SwapSimulations, 0, null, null, playerToSwap1, playerToSwap2);
+                MatchAction matchAction = new MatchAction(MatchActionType.SwapSimulations, 0, null, null, playerToSwap1, playerToSwap2, 0, 0);
                 this.EnqueueMatchAction(matchAction);
             }
         }
@@ -695,11 +696,11 @@ namespace Bellalin.Common.Models.Sessions
             // cleared here too.
             this.UpdateRoundId(1);
 
-            SessionAnalytics.LogGameStart(settings, this.SessionPrivacy, this.Players, this.IsLocalPlayerHost);
+            SessionAnalytics.LogGameStart(settings, this.SessionPrivacy, this.Players, this.IsLocalPlayerHost, false);
 
             if (this.RoundChange != null)
             {
-                this.RoundChange(this, new RoundChangeEventArgs(RoundChangeType.GameStart, null, 0));
+                this.RoundChange(this, new RoundChangeEventArgs(RoundChangeType.GameStart, null, 0, this.CurrentRound));
             }
         }
 

@@ -81,10 +81,10 @@ namespace Bellalin.Common.Models.Sessions {
                 if (delayedRoundChangeGameTimeEnded != null) {
                     throw new InvalidOperationException("Should not be stopping the local round twice");
                 }
-                // When game time runs out and ly has a subscriber, GameOver is raised directly,
+                // When game time runs out and RoundChange has a subscriber, GameOver is raised directly,
                 // and the winner, taunt and round are not updated or broadcast.
-                if (gameTimeEnded && ly != null) {
-                    ly(this, new RoundChangeEventArgs(RoundChangeType.GameOver, winner, taunt, roundId));
+                if (gameTimeEnded && RoundChange != null) {
+                    RoundChange(this, new RoundChangeEventArgs(RoundChangeType.GameOver, winner, taunt, roundId));
                 } else {
                     UpdateWinner(winner);
                     lastTaunt = taunt;
@@ -126,16 +126,16 @@ namespace Bellalin.Common.Models.Sessions {
                 }
 
                 // Swaps happen only in the lobby, and a target of zero means there is no valid
-                // neighbour. lx is still raised, with a null target player.
+                // neighbour. MatchAction is still raised, with a null target player.
                 if (target > 0) {
                     NetworkMessage message = networkMessageFactory.CreateMatchAction(HostProfile.PlayerId, player.Profile.PlayerId, PlayerId.Empty, target, 0, MatchActionType.SwapSimulations, null, null, roundId, 0, 0);
                     BroadcastMessage(message);
                     targetedPlayer = SwapPlayers(player.Profile.PlayerId, target);
                 }
 
-                if (lx != null) {
+                if (MatchAction != null) {
                     MatchAction matchAction = new MatchAction(MatchActionType.SwapSimulations, 0, null, null, player, targetedPlayer, 0, 0);
-                    lx(this, new MatchActionEventArgs(matchAction, roundId));
+                    MatchAction(this, new MatchActionEventArgs(matchAction, roundId));
                 }
             } else {
                 // Remembered until the host's swap arrives, so the local request can be matched

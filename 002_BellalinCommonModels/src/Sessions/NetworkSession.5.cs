@@ -147,17 +147,18 @@ namespace Bellalin.Common.Models.Sessions
 
         private void UpdateOpenStates()
         {
-            // Without a privacy setting that applies, slots are local-only when local players are
-            // supported, and closed otherwise. FriendsOnly and Public map to their own states
-            // depending on treatBotSlotsAsClosed. Every player gets the same state.
-            var openState = supportsLocalPlayers ? OpenState.LocalOnly : OpenState.Closed;
+            // Without a privacy setting that applies, slots are open locally (shown as disabled
+            // when local players are not supported). FriendsOnly and Public open to friends or the
+            // public, only while no robot sits in the slot when bot slots count as closed. Every
+            // player gets the same state.
+            var openState = OpenState.OpenLocal;
             switch (sessionPrivacy)
             {
                 case SessionPrivacy.FriendsOnly:
-                    openState = treatBotSlotsAsClosed ? OpenState.FriendsOnly : OpenState.Closed;
+                    openState = treatBotSlotsAsClosed ? OpenState.OpenFriendsIfNotBot : OpenState.OpenFriends;
                     break;
                 case SessionPrivacy.Public:
-                    openState = treatBotSlotsAsClosed ? OpenState.Regulated : OpenState.Public;
+                    openState = treatBotSlotsAsClosed ? OpenState.OpenPublicIfNotBot : OpenState.OpenPublic;
                     break;
             }
             foreach (var player in players)

@@ -389,19 +389,19 @@ namespace Bellalin.Common.Models.Sessions
 												networkHost.HistoryAckManager.RowsFromPlayer = senderProfile.PlayerId;
 												networkHost.HistoryAckManager.RowsTick = 0; // reset tick for rows count tracking
 											}
-											IPlayer player = GetPlayer(rowRequest.PlayerId);
-											if (player == null)
+											IPlayer rowPlayer = GetPlayer(rowRequest.PlayerId);
+											if (rowPlayer == null)
 											{
 												break;
 											}
 
-											MatchAction addRowAction = new MatchAction(MatchActionType.AddRow, 0, null, null, null, player);
+											MatchAction addRowAction = new MatchAction(MatchActionType.AddRow, 0, null, null, null, rowPlayer, 0, 0);
 											for (uint j = networkHost.HistoryAckManager.RowsTick; j < rowRequest.RowsToAdd; ++j)
 											{
 												networkHost.HistoryAckManager.RowsTick++;
-												if (lx != null && addRowAction != null)
+												if (MatchAction != null && addRowAction != null)
 												{
-													lx(this, new MatchActionEventArgs(addRowAction, roundId));
+													MatchAction(this, new MatchActionEventArgs(addRowAction, roundId));
 												}
 											}
 											break;
@@ -486,7 +486,7 @@ namespace Bellalin.Common.Models.Sessions
 										players[message.Slot].CharacterIndex = message.Character;
 
 										// Assign the new profile to the player slot
-										players[message.Slot].MakeLocal(matching.Two, matching.One);
+										players[message.Slot].MakeLocal(matching.Two, matching.One, null);
 
 										// Update the profile and player in the UI
 										UpdateLocalProfile(localPlayerStates[message.Slot], true);
@@ -551,7 +551,7 @@ namespace Bellalin.Common.Models.Sessions
 						profile.Slot = message.Slot;
 						// indicate that profile switched to different slot
 						profile.MultiplayerProfileState |= MultiplayerProfileState.Slot;
-						EnsureUniqueCharacters(profile, previousCharacter);
+						EnsureUniqueCharacters(profile, previousCharacter, false);
 						// Only update the first played round ID if a valid one is sent as part of the message. Protects against stale messages, or messages from legacy nodes.
 						if (message.RoundJoined != 0 && profile.FirstPlayedRoundId != message.RoundJoined)
 						{
@@ -568,7 +568,7 @@ namespace Bellalin.Common.Models.Sessions
 						{
 							// indicate that same machine profile switched to different slot
 							profile.MultiplayerProfileState |= MultiplayerProfileState.Slot;
-							EnsureUniqueCharacters(profile, previousCharacter);
+							EnsureUniqueCharacters(profile, previousCharacter, false);
 							profile.FirstPlayedRoundId = GetRoundForJoiningPlayer();
 
 							localStateTick++;

@@ -59,10 +59,10 @@ namespace Bellalin.Common.Models.Sessions
 						UpdatePlayersFromProfiles(false);
 
 						// Trigger a game stop (post-match)!
-						if (RoundChanged != null)
+						if (RoundChange != null)
 						{
 							IPlayer winner = GetPlayer(message.LastWinner);                
-							RoundChanged(this, new RoundChangeEventArgs(RoundChangeType.GameOver, winner, message.Taunt, message.RoundId));
+							RoundChange(this, new RoundChangeEventArgs(RoundChangeType.GameOver, winner, message.Taunt, message.RoundId));
 						}
 						else
 						{
@@ -159,7 +159,7 @@ namespace Bellalin.Common.Models.Sessions
                         }
                     }
 
-                    if (MatchActionPerformed != null)
+                    if (MatchAction != null)
                     {
                         IPlayer player = (message.SourcePlayer != PlayerId.Empty) ? GetPlayer(message.SourcePlayer) : null;
                         if (player != null || targetUpdate != null)
@@ -167,7 +167,7 @@ namespace Bellalin.Common.Models.Sessions
                             MatchAction action = new MatchAction(message.MatchActionType, message.Tick, message.GameState,
                                 message.Scores, player, targetUpdate, message.AdditionalInfo1, message.AdditionalInfo2);
 
-                            MatchActionPerformed(this, new MatchActionEventArgs(action, roundId));
+                            MatchAction(this, new MatchActionEventArgs(action, roundId));
                         }
                     }
                 }
@@ -197,11 +197,11 @@ namespace Bellalin.Common.Models.Sessions
                             BroadcastMessage(swapBack);
                             IPlayer player = SwapPlayers(message.SourcePlayer, slot);
 
-                            if (MatchActionPerformed != null)
+                            if (MatchAction != null)
                             {
                                 MatchAction action = new MatchAction(MatchActionType.SwapSimulations, 0, null, null, GetPlayer(message.SourcePlayer), player, 0, 0);
 
-                                MatchActionPerformed(this, new MatchActionEventArgs(action, roundId));
+                                MatchAction(this, new MatchActionEventArgs(action, roundId));
                             }
                         }
                         else
@@ -426,7 +426,7 @@ namespace Bellalin.Common.Models.Sessions
 
 				if (message.MatchModeLimitSettings != null)
 				{
-                    Settings.MatchModeSettings.MatchLimitSetting.UpdateTo(message.MatchModeLimitSettings);
+                    Settings.MatchModeSettings.MatchLimitSetting.UpdateTo(message.MatchModeLimitSettings, null);
 				}
 
                 if (message.PuzzleSettings != null)
@@ -485,10 +485,10 @@ namespace Bellalin.Common.Models.Sessions
 				lastWinner = message.LastWinner;
 				lastTaunt = message.Taunt;
 
-				if (RoundChanged != null)
+				if (RoundChange != null)
 				{
                     IPlayer winner = GetPlayer(message.LastWinner);
-                    RoundChanged(this, new RoundChangeEventArgs(RoundChangeType.RoundOver, winner, message.Taunt, message.RoundId));
+                    RoundChange(this, new RoundChangeEventArgs(RoundChangeType.RoundOver, winner, message.Taunt, message.RoundId));
                 }
             }
         }
@@ -600,7 +600,7 @@ namespace Bellalin.Common.Models.Sessions
 								pendingLocalPlayers.Remove(pendingTuple);
 
 								players[index].CharacterIndex = message.Characters[index];
-								players[index].MakeLocal(pendingTuple.Two, pendingTuple.One);
+								players[index].MakeLocal(pendingTuple.Two, pendingTuple.One, null);
 
 								UpdateLocalProfile(localPlayerStates[index], true);
 								player = localPlayerStates[index].Profile;

@@ -637,7 +637,7 @@ namespace Bellalin.Common.Models.Sessions
 				this.UpdateOpenStates();
 				if (SessionState.InGame == this.SessionState)
 				{
-					this.SessionAnalytics.LogGameStart(this.Settings, this.SessionPrivacy, this.Players, this.IsLocalPlayerHost, true);
+					SessionAnalytics.LogGameStart(this.Settings, this.SessionPrivacy, this.Players, this.IsLocalPlayerHost, true);
 					NetworkMessage message = this.networkMessageFactory.CreateEventGameStart(this.Settings.MatchModeSettings.ModeType);
 					Trace.Log(TraceLevel.Info, TraceComponent.Network, "Sending join-in-progress game start message. Type: {0}. Sender: {1}. Time Received: {2}. Mode: {3}. # of Players: {4}", new object[]
 					{
