@@ -467,11 +467,11 @@ namespace Bellalin.Common.Models.Players.Profiles {
 
 		/// <summary>
 		/// Eligibility is read from the selected level's status before completion is recorded. Type
-		/// qualifies when it is Puzzle or lies in [SPBase, SPAll), with SPAll excluded.
+		/// qualifies when it is Classic (not attempted) or lies in [SPBase, Win): not cleared yet.
 		/// </summary>
 		public void MarkCurrentLevelAsCompleted(int levelId, int elapsedTime) {
 			LevelStatus status = GetCurrentLevelStatus();
-			bool isEligibleLevel = status.Type == LevelType.Puzzle || (status.Type >= LevelType.SPBase && status.Type < LevelType.SPAll);
+			bool isEligibleLevel = status.Type == LevelStatusType.Classic || (status.Type >= LevelStatusType.SPBase && status.Type < LevelStatusType.Win);
 
 			PlayerSettings.MarkLevelAsCompleted(levelId, elapsedTime);
 

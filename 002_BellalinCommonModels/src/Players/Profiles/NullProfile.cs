@@ -286,7 +286,7 @@ namespace Bellalin.Common.Models.Players.Profiles
             return new LevelStatus
                        {
                            Id = levelId,
-                           Type = SelectionType.Classic
+                           Type = PuzzleMode.LevelStatusType.Classic
                        };
         }
 
@@ -295,7 +295,7 @@ namespace Bellalin.Common.Models.Players.Profiles
             return new LevelStatus
                        {
                            Id = 0,
-                           Type = SelectionType.Classic
+                           Type = PuzzleMode.LevelStatusType.Classic
                        };
         }
 
