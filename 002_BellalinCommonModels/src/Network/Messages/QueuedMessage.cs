@@ -1,9 +1,9 @@
 using System.IO;
 using Bellalin.Common.Models.Matches;
-using Bellalin.Common.Models.Network.Messages;
 using Bellalin.Common.Models.Network.Presence;
+using Bellalin.Common.Models.Players;
 
-namespace Bellalin.Common.Models.Players.History
+namespace Bellalin.Common.Models.Network.Messages
 {
     /// <summary>
     /// A reliable message waiting for its acknowledgement, with the state tick it was sent at.
