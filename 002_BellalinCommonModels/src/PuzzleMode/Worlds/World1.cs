@@ -3,6 +3,7 @@ using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.PuzzleMode.Cutscenes;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
@@ -14,6 +15,7 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
         public World1()
             : base(0, AvatarType.QueenOfTheNile, BackgroundType.QueenOfTheNilePuzzle, Music.QueenOfTheNile, StatType.DateWorld1Completed, GetLevelSpecificMatchModeSettings())
         {
+            this.Levels[0].Cutscenes = new[] { new World1Intro().Create() };
         }
 
         private static List<MatchModeSettings> GetLevelSpecificMatchModeSettings()
