@@ -861,14 +861,14 @@ namespace Bellalin.Common.Models.Settings
 	        GameServiceSettings = gameServiceSettings ?? GameServiceSettings.GetNullGameServiceSettings();
         
             ShockWaveSettings = new ShockWaveSettings(
-		        numberOfParticles: 18,
-		        transparencyDamping: 0.25F,
-		        smokeLength: 5F,
-		        velocityDamping: 0.98F,
-		        velocityScalar: 50F,
-		        rotationalDamping: 0.98F,
-		        topPosition: -3F,
-		        rotationalScalar: 10F
+		        grid: 18,
+		        minimumSpeed: 0.25F,
+		        speedHeadway: 5F,
+		        speedChangeScale: 0.98F,
+		        driftSpeed: 50F,
+		        upperBoundScale: 0.98F,
+		        lowerBoundScale: -3F,
+		        speedChangeIntervalMillis: 10F
 	        );
 
 	        AudioSettings = new AudioSettings(

@@ -2,20 +2,21 @@ namespace Bellalin.Common.Models.Settings
 {
     /// <summary>
     /// The dust of a shock wave: how many grains, where they start, how fast they fly, turn and
-    /// fade. Dampings are per 1/60 second frame; the transparency damping is per second.
+    /// fade. Dampings are per 1/60 second frame; the transparency damping is per second. The
+    /// parameters keep the names that Settings passes them under.
     /// </summary>
     public sealed class ShockWaveSettings
     {
-        public ShockWaveSettings(int numberOfParticles, float transparencyDamping, float smokeLength, float velocityDamping, float velocityScalar, float rotationalDamping, float topPosition, float rotationalScalar)
+        public ShockWaveSettings(int grid, float minimumSpeed, float speedHeadway, float speedChangeScale, float driftSpeed, float upperBoundScale, float lowerBoundScale, float speedChangeIntervalMillis)
         {
-            NumberOfParticles = numberOfParticles;
-            TransparencyDamping = transparencyDamping;
-            SmokeLength = smokeLength;
-            VelocityDamping = velocityDamping;
-            VelocityScalar = velocityScalar;
-            RotationalDamping = rotationalDamping;
-            TopPosition = topPosition;
-            RotationalScalar = rotationalScalar;
+            NumberOfParticles = grid;
+            TransparencyDamping = minimumSpeed;
+            SmokeLength = speedHeadway;
+            VelocityDamping = speedChangeScale;
+            VelocityScalar = driftSpeed;
+            RotationalDamping = upperBoundScale;
+            TopPosition = lowerBoundScale;
+            RotationalScalar = speedChangeIntervalMillis;
         }
 
         public int NumberOfParticles { get; set; }
