@@ -25,6 +25,12 @@ namespace Bellalin.Common.Models.Matches
             AdditionalInfo1 = additionalInfo1;
             AdditionalInfo2 = additionalInfo2;
         }
+
+        public MatchAction(MatchActionType matchActionType, uint tick,
+            byte[] gameState, int[] scores, IPlayer sourcePlayer, IPlayer targetPlayer)
+            : this(matchActionType, tick, gameState, scores, sourcePlayer, targetPlayer, 0, 0)
+        {
+        }
         #endregion
 
         #region Properties

@@ -72,9 +72,9 @@ namespace Bellalin.Common.Models.Players
 
         IAvatarSelector AvatarSelector { get; set; }
 
-        void UpdateControllerHint(IController controller, bool hintOnly);
+        void UpdateControllerHint(IController controller, bool showControllerHint);
 
-        void MakeLocal(IPlayerProfile profile, IController controller, int? position);
+        void MakeLocal(IPlayerProfile profile, IController controller, int? position = null);
 
         void MakeNetwork(IPlayerProfile profile, IController controller, int? position);
 
@@ -90,7 +90,7 @@ namespace Bellalin.Common.Models.Players
 
         void AdvanceToPreviousType();
 
-        ActionType TakeAction(uint tick, ActionType action, bool testingOnly);
+        ActionType TakeAction(uint tick, ActionType action, bool testingOnly = false);
 
         void Clear(bool clearForRespawn);
 

@@ -24,7 +24,7 @@ namespace Bellalin.Common.Models.Sessions
 
         bool HasGameStarted { get; }
 
-        IPlayer Host { get; }
+        IPlayer Host { get; set; }
 
         IPlayer LastWinner { get; }
 

@@ -398,7 +398,7 @@ namespace Bellalin.Common.Models.Sessions
                                 if (player != slotToJoin)
                                 {
                                     player.Stats.ResetMatchStats();
-                                    player.TakeAction(0, ActionType.ResetPuzzle, false);
+                                    player.TakeAction(0, ActionType.ResetPuzzle);
                                 }
                             }
                         }
@@ -410,7 +410,7 @@ namespace Bellalin.Common.Models.Sessions
                 }
 
                 // Turns the chosen slot into a local player driven by this controller.
-                slotToJoin.MakeLocal(null, controller, null);
+                slotToJoin.MakeLocal(null, controller);
                 added = true;
             }
             else
@@ -489,7 +489,7 @@ namespace Bellalin.Common.Models.Sessions
             // Trigger analytics/tutorial event
             if (this.MatchAction != null)
             {
-                MatchAction(this, new MatchActionEventArgs(matchAction, this.CurrentRound));
+                MatchAction(this, new MatchActionEventArgs(matchAction));
             }
         }
 
@@ -545,7 +545,7 @@ namespace Bellalin.Common.Models.Sessions
             // Now raise event to let the client know
             if (this.RoundChange != null)
             {
-                RoundChange(this, new RoundChangeEventArgs(gameTimeEnded ? RoundChangeType.GameOver : RoundChangeType.RoundEnd, winner, taunt, this.CurrentRound));
+                RoundChange(this, new RoundChangeEventArgs(gameTimeEnded ? RoundChangeType.GameOver : RoundChangeType.RoundEnd, winner, taunt));
             }
         }
 
@@ -573,7 +573,7 @@ namespace Bellalin.Common.Models.Sessions
                 // Now raise event to let the client know
                 if (this.RoundChange != null)
                 {
-                    this.RoundChange(this, new RoundChangeEventArgs(RoundChangeType.GameOver, winner, 0, this.CurrentRound));
+                    this.RoundChange(this, new RoundChangeEventArgs(RoundChangeType.GameOver, winner, 0));
                 }
             }
         }
@@ -636,7 +636,7 @@ namespace Bellalin.Common.Models.Sessions
 
                 // The swap action is raised even when no empty slot was found, so playerToSwap2
                 // can be null here.
-                MatchAction matchAction = new MatchAction(MatchActionType.SwapSimulations, 0, null, null, playerToSwap1, playerToSwap2, 0, 0);
+                MatchAction matchAction = new MatchAction(MatchActionType.SwapSimulations, 0, null, null, playerToSwap1, playerToSwap2);
                 this.EnqueueMatchAction(matchAction);
             }
         }
@@ -696,11 +696,11 @@ namespace Bellalin.Common.Models.Sessions
             // cleared here too.
             this.UpdateRoundId(1);
 
-            SessionAnalytics.LogGameStart(settings, this.SessionPrivacy, this.Players, this.IsLocalPlayerHost, false);
+            SessionAnalytics.LogGameStart(settings, this.SessionPrivacy, this.Players, this.IsLocalPlayerHost);
 
             if (this.RoundChange != null)
             {
-                this.RoundChange(this, new RoundChangeEventArgs(RoundChangeType.GameStart, null, 0, this.CurrentRound));
+                this.RoundChange(this, new RoundChangeEventArgs(RoundChangeType.GameStart, null, 0));
             }
         }
 

@@ -30,5 +30,14 @@ namespace Bellalin.Common.Models.Sessions
             MatchAction = matchAction;
             RoundId = roundId;
         }
+
+        /// <summary>
+        /// Constructor for a match action outside any counted round.
+        /// </summary>
+        /// <param name="matchAction">New match action to perform.</param>
+        public MatchActionEventArgs(MatchAction matchAction)
+            : this(matchAction, 0)
+        {
+        }
     }
 }

@@ -395,7 +395,7 @@ namespace Bellalin.Common.Models.Sessions
 												break;
 											}
 
-											MatchAction addRowAction = new MatchAction(MatchActionType.AddRow, 0, null, null, null, rowPlayer, 0, 0);
+											MatchAction addRowAction = new MatchAction(MatchActionType.AddRow, 0, null, null, null, rowPlayer);
 											for (uint j = networkHost.HistoryAckManager.RowsTick; j < rowRequest.RowsToAdd; ++j)
 											{
 												networkHost.HistoryAckManager.RowsTick++;
@@ -486,7 +486,7 @@ namespace Bellalin.Common.Models.Sessions
 										players[message.Slot].CharacterIndex = message.Character;
 
 										// Assign the new profile to the player slot
-										players[message.Slot].MakeLocal(matching.Two, matching.One, null);
+										players[message.Slot].MakeLocal(matching.Two, matching.One);
 
 										// Update the profile and player in the UI
 										UpdateLocalProfile(localPlayerStates[message.Slot], true);
@@ -551,7 +551,7 @@ namespace Bellalin.Common.Models.Sessions
 						profile.Slot = message.Slot;
 						// indicate that profile switched to different slot
 						profile.MultiplayerProfileState |= MultiplayerProfileState.Slot;
-						EnsureUniqueCharacters(profile, previousCharacter, false);
+						EnsureUniqueCharacters(profile, previousCharacter);
 						// Only update the first played round ID if a valid one is sent as part of the message. Protects against stale messages, or messages from legacy nodes.
 						if (message.RoundJoined != 0 && profile.FirstPlayedRoundId != message.RoundJoined)
 						{
@@ -568,7 +568,7 @@ namespace Bellalin.Common.Models.Sessions
 						{
 							// indicate that same machine profile switched to different slot
 							profile.MultiplayerProfileState |= MultiplayerProfileState.Slot;
-							EnsureUniqueCharacters(profile, previousCharacter, false);
+							EnsureUniqueCharacters(profile, previousCharacter);
 							profile.FirstPlayedRoundId = GetRoundForJoiningPlayer();
 
 							localStateTick++;

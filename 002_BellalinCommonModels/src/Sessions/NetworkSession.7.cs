@@ -426,7 +426,7 @@ namespace Bellalin.Common.Models.Sessions
 
 				if (message.MatchModeLimitSettings != null)
 				{
-                    Settings.MatchModeSettings.MatchLimitSetting.UpdateTo(message.MatchModeLimitSettings, null);
+                    Settings.MatchModeSettings.MatchLimitSetting.UpdateTo(message.MatchModeLimitSettings);
 				}
 
                 if (message.PuzzleSettings != null)
@@ -600,7 +600,7 @@ namespace Bellalin.Common.Models.Sessions
 								pendingLocalPlayers.Remove(pendingTuple);
 
 								players[index].CharacterIndex = message.Characters[index];
-								players[index].MakeLocal(pendingTuple.Two, pendingTuple.One, null);
+								players[index].MakeLocal(pendingTuple.Two, pendingTuple.One);
 
 								UpdateLocalProfile(localPlayerStates[index], true);
 								player = localPlayerStates[index].Profile;

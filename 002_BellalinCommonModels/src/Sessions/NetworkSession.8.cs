@@ -14,6 +14,11 @@ namespace Bellalin.Common.Models.Sessions
 	public partial class NetworkSession : ISession, IDisposable
 	{
 		// Methods
+		private void EnsureUniqueCharacters(INetworkProfile changedProfile, int previousCharacter)
+		{
+			this.EnsureUniqueCharacters(changedProfile, previousCharacter, false);
+		}
+
 		private void EnsureUniqueCharacters(INetworkProfile changedProfile, int previousCharacter, bool preserveBots)
 		{
 			// Only the host reassigns characters, so peers never pick conflicting replacements of

@@ -60,7 +60,7 @@ namespace Bellalin.Common.Models.Sessions
 				else
 				{
 					// A robot player - inactive controller
-					player.UpdateControllerHint(NullController.Instance, hintOnly:true);
+					player.UpdateControllerHint(NullController.Instance, showControllerHint:true);
 				}
 			}
 
@@ -112,7 +112,7 @@ namespace Bellalin.Common.Models.Sessions
 
 				if (shouldHint(player))
 				{
-					player.UpdateControllerHint(connectedControllers[0], hintOnly: true);
+					player.UpdateControllerHint(connectedControllers[0], showControllerHint: true);
 					connectedControllers.RemoveAt(0);
 				}
 			}

@@ -23,5 +23,10 @@ namespace Bellalin.Common.Models.Sessions
             this.Taunt = taunt;
             this.RoundId = roundId;
         }
+
+        public RoundChangeEventArgs(RoundChangeType roundChangeType, IPlayer winner, byte taunt)
+            : this(roundChangeType, winner, taunt, 0)
+        {
+        }
     }
 }

@@ -31,6 +31,15 @@ namespace Bellalin.Common.Models.Sessions
         }
 
         /// <summary>
+        /// Log the start of a game that was not joined in progress.
+        /// </summary>
+        [Conditional("TRACE")]
+        public static void LogGameStart(ISettings settings, SessionPrivacy sessionPrivacy, IEnumerable<IPlayer> players, bool isLocalPlayerHost)
+        {
+            LogGameStart(settings, sessionPrivacy, players, isLocalPlayerHost, false);
+        }
+
+        /// <summary>
         /// Log game end location.
         /// </summary>
         /// <param name="settings">Main settings manager.</param>

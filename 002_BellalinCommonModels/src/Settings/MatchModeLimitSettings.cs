@@ -163,6 +163,14 @@ namespace Bellalin.Common.Models.Settings
 		}
 
 		/// <summary>
+		/// Copies each differing field without reporting it. Returns true if anything changed.
+		/// </summary>
+		public bool UpdateTo(MatchModeLimitSettings otherSettings)
+		{
+			return this.UpdateTo(otherSettings, null);
+		}
+
+		/// <summary>
 		/// Copies each differing field and reports it through the callback. Returns true if
 		/// anything changed.
 		/// </summary>
