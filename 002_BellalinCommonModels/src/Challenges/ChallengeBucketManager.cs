@@ -1,4 +1,5 @@
 using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Tracing;
 using Bellalin.Common.Models.Utilities;
 using System;

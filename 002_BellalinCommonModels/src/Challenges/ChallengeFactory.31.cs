@@ -1,6 +1,7 @@
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
+using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.Challenges
@@ -46,7 +47,7 @@ namespace Bellalin.Common.Models.Challenges
                                 noEnhancer,
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
-                                    5, (int)ConfigModifier.ModifierRowShift)
+                                    5, (int)ConfigurationModifier.RowShift)
                             );
 
                         // Completed form: the display arguments and the level 709 must stay equal
@@ -96,7 +97,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierRowShift,
+                                    (ushort)ConfigurationModifier.RowShift,
                                     0,
                                     0,
                                     false,
@@ -107,7 +108,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
                                     2,
-                                    (int)ConfigModifier.ModifierRowShift)
+                                    (int)ConfigurationModifier.RowShift)
                             );
 
                         // Completed form of the timed row-shift challenge. Keep it in step with
@@ -154,7 +155,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierRowShift,
+                                    (ushort)ConfigurationModifier.RowShift,
                                     0,
                                     0,
                                     false,
@@ -165,7 +166,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     5,
-                                    (int)ConfigModifier.ModifierRowShift)
+                                    (int)ConfigurationModifier.RowShift)
                             );
 
                         // Completed form: same display data and level 709 as the open form, with
@@ -186,8 +187,8 @@ namespace Bellalin.Common.Models.Challenges
                             709);
                     }
 
-                // This case takes its modifier from ShapeModifier, not ConfigModifier. The
-                // enhancer and the test both use ShapeModifier.ModifierWildcards, and any change
+                // The
+                // enhancer and the test both use ConfigurationModifier.Wildcards, and any change
                 // must keep the two the same. The shown "60" pairs with the timer value 60, and
                 // the "10" pairs with the test count 10.
                 case ChallengeAndMedalId.F10_InfinipuzzleSegmentsClearedModifierTimer_2W:
@@ -212,7 +213,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ShapeModifier.ModifierWildcards,
+                                    (ushort)ConfigurationModifier.Wildcards,
                                     0,
                                     0,
                                     false,
@@ -223,7 +224,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     10,
-                                    (int)ShapeModifier.ModifierWildcards)
+                                    (int)ConfigurationModifier.Wildcards)
                             );
 
                         // Completed form of the wildcard challenge. Its level stays at 309, as in
@@ -269,7 +270,7 @@ namespace Bellalin.Common.Models.Challenges
                                 noEnhancer,
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
-                                    5, (int)ConfigModifier.ModifierDoubleShot)
+                                    5, (int)ConfigurationModifier.DoubleShot)
                             );
 
                         // Completed form. It keeps level 809 and the display values of the open
@@ -314,7 +315,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierDoubleShot,
+                                    (ushort)ConfigurationModifier.DoubleShot,
                                     0,
                                     0,
                                     false,
@@ -325,7 +326,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
                                     2,
-                                    (int)ConfigModifier.ModifierDoubleShot)
+                                    (int)ConfigurationModifier.DoubleShot)
                             );
 
                         // Completed form of the timed double-shot blocks challenge, at level 809.
@@ -370,7 +371,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierDoubleShot,
+                                    (ushort)ConfigurationModifier.DoubleShot,
                                     0,
                                     0,
                                     false,
@@ -381,7 +382,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     5,
-                                    (int)ConfigModifier.ModifierDoubleShot)
+                                    (int)ConfigurationModifier.DoubleShot)
                             );
 
                         // Completed form, with level 809 and the same texts as the open form.
@@ -426,7 +427,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierRepeatedColorLock,
+                                    (ushort)ConfigurationModifier.RepeatedColorLock,
                                     0,
                                     0,
                                     false,
@@ -437,7 +438,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     10,
-                                    (int)ConfigModifier.ModifierRepeatedColorLock)
+                                    (int)ConfigurationModifier.RepeatedColorLock)
                             );
 
                         // Completed form of the repeated-colour-lock challenge, at level 409.
@@ -479,7 +480,7 @@ namespace Bellalin.Common.Models.Challenges
                                 noEnhancer,
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
-                                    5, (int)ConfigModifier.ModifierColumnFlip)
+                                    5, (int)ConfigurationModifier.ColumnFlip)
                             );
 
                         // Completed form at level 909, matching the open form.
@@ -524,7 +525,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierColumnFlip,
+                                    (ushort)ConfigurationModifier.ColumnFlip,
                                     0,
                                     0,
                                     false,
@@ -535,7 +536,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
                                     2,
-                                    (int)ConfigModifier.ModifierColumnFlip)
+                                    (int)ConfigurationModifier.ColumnFlip)
                             );
 
                         // Completed form of the timed column-flip blocks challenge.
@@ -580,7 +581,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierColumnFlip,
+                                    (ushort)ConfigurationModifier.ColumnFlip,
                                     0,
                                     0,
                                     false,
@@ -591,7 +592,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     5,
-                                    (int)ConfigModifier.ModifierColumnFlip)
+                                    (int)ConfigurationModifier.ColumnFlip)
                             );
 
                         // Completed form at level 909.
@@ -635,7 +636,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierSprouts,
+                                    (ushort)ConfigurationModifier.Sprouts,
                                     0,
                                     0,
                                     false,
@@ -646,7 +647,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     10,
-                                    (int)ConfigModifier.ModifierSprouts)
+                                    (int)ConfigurationModifier.Sprouts)
                             );
 
                         // Completed form of the sprouts challenge, at level 509.
@@ -688,7 +689,7 @@ namespace Bellalin.Common.Models.Challenges
                                 noEnhancer,
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
-                                    5, (int)ConfigModifier.ModifierSecondShotPassThrough)
+                                    5, (int)ConfigurationModifier.SecondShotPassThrough)
                             );
 
                         // Completed form at level 1009.
@@ -733,7 +734,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierSecondShotPassThrough,
+                                    (ushort)ConfigurationModifier.SecondShotPassThrough,
                                     0,
                                     0,
                                     false,
@@ -744,7 +745,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
                                     2,
-                                    (int)ConfigModifier.ModifierSecondShotPassThrough)
+                                    (int)ConfigurationModifier.SecondShotPassThrough)
                             );
 
                         // Completed form of the timed pass-through blocks challenge.
@@ -789,7 +790,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierSecondShotPassThrough,
+                                    (ushort)ConfigurationModifier.SecondShotPassThrough,
                                     0,
                                     0,
                                     false,
@@ -800,7 +801,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     5,
-                                    (int)ConfigModifier.ModifierSecondShotPassThrough)
+                                    (int)ConfigurationModifier.SecondShotPassThrough)
                             );
 
                         // Completed form at level 1009.
@@ -845,7 +846,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierStaggeredBlockLock,
+                                    (ushort)ConfigurationModifier.StaggeredBlockLock,
                                     0,
                                     0,
                                     false,
@@ -856,7 +857,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     10,
-                                    (int)ConfigModifier.ModifierStaggeredBlockLock)
+                                    (int)ConfigurationModifier.StaggeredBlockLock)
                             );
 
                         // Completed form of the staggered-block-lock challenge, at level 609.
@@ -898,7 +899,7 @@ namespace Bellalin.Common.Models.Challenges
                                 noEnhancer,
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
-                                    5, (int)ConfigModifier.ModifierNoRepeatedColumns3)
+                                    5, (int)ConfigurationModifier.NoRepeatedColumns3)
                             );
 
                         // Completed form at level 1109.
@@ -942,7 +943,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierNoRepeatedColumns3,
+                                    (ushort)ConfigurationModifier.NoRepeatedColumns3,
                                     0,
                                     0,
                                     false,
@@ -953,7 +954,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
                                     2,
-                                    (int)ConfigModifier.ModifierNoRepeatedColumns3)
+                                    (int)ConfigurationModifier.NoRepeatedColumns3)
                             );
 
                         // Completed form of the timed NoRepeatedColumns3 blocks challenge.
@@ -998,7 +999,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigModifier.ModifierNoRepeatedColumns3,
+                                    (ushort)ConfigurationModifier.NoRepeatedColumns3,
                                     0,
                                     0,
                                     false,
@@ -1009,7 +1010,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     5,
-                                    (int)ConfigModifier.ModifierNoRepeatedColumns3)
+                                    (int)ConfigurationModifier.NoRepeatedColumns3)
                             );
 
                         // Completed form at level 1109.

@@ -535,7 +535,7 @@ namespace Bellalin.Common.Models.Challenges
                         enhancer: isCompleted ? null : noEnhancer,
                         calculateStartingValue: isCompleted ? null : StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanElimination),
                         testCompleted: isCompleted
-                            ? (TestStatAndResetStartingValueWhenQueried)null
+                            ? (Challenge.TestCompletedDelegate)null
                             : TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanElimination, 3, StatType.MismatchesInSession));
 
                 // A timed elimination case: 60 seconds at handicap level 2, with 2 wins over
