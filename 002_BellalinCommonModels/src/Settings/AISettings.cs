@@ -6,11 +6,11 @@ namespace Bellalin.Common.Models.Settings
     /// </summary>
     public sealed class AISettings
     {
-        public AISettings(float roundStartTime, float postMoveTime, float postFireTime, float postBadMatchTime, float postGoodMatchTime,
-                          float postGoodMatchTimeForPuzzle, float postGoodBlockTimeForPuzzle,
-                          float delayChance, float minDelayTime, float maxDelayTime, float firstRandomMovementProbability,
-                          float secondaryRandomMovementProbability, bool knowsHowToSnap,
-                          bool resetWhenPuzzleImpossible, bool resetWhenPuzzleHasNoSetOfThreeOnSurface,
+        public AISettings(float scoringBoundaryMultiplier, float generalAbilityMultiplierMax, float generalAbilityMultiplierMin, float patternAttentionMultiplier, float columnPatienceMultiplier,
+                          float twoRowThreshold, float threeRowThreshold,
+                          float rowPatience, float dynamicTickGrowth, float twoRowDynamicPatienceGrowth, float threeRowDynamicPatienceGrowth,
+                          float patternCountBackoff, bool cascadingPuzzleThemeIsCovered,
+                          bool rampAIAbilityInSession, bool limitEarlyPicsToFloatAmountOfValidMatches,
                           float[][] aboveBlockDifferentWeight, float[][] secondShotPassThroughGapWeight,
                           float[][] countdownBlockerSameColorInColumnWeight, float[][] gappedColumnWeight,
                           float[][] sproutsWellWeightForFirstShot, float[][] sproutsNonwellWeightForNextShots,
@@ -29,27 +29,27 @@ namespace Bellalin.Common.Models.Settings
                           float shipTravelDistanceReductionMultiplier,
                           string name)
         {
-            RoundStartTime = roundStartTime;
-            PostMoveTime = postMoveTime;
-            PostFireTime = postFireTime;
-            PostBadMatchTime = postBadMatchTime;
-            PostGoodMatchTime = postGoodMatchTime;
-            PostGoodMatchTimeForPuzzle = postGoodMatchTimeForPuzzle;
-            PostGoodBlockTimeForPuzzle = postGoodBlockTimeForPuzzle;
+            RoundStartTime = scoringBoundaryMultiplier;
+            PostMoveTime = generalAbilityMultiplierMax;
+            PostFireTime = generalAbilityMultiplierMin;
+            PostBadMatchTime = patternAttentionMultiplier;
+            PostGoodMatchTime = columnPatienceMultiplier;
+            PostGoodMatchTimeForPuzzle = twoRowThreshold;
+            PostGoodBlockTimeForPuzzle = threeRowThreshold;
 
             // DelayChance decides whether a delay happens; the delay length then falls between
             // MinDelayTime and MaxDelayTime.
-            DelayChance = delayChance;
-            MinDelayTime = minDelayTime;
-            MaxDelayTime = maxDelayTime;
+            DelayChance = rowPatience;
+            MinDelayTime = dynamicTickGrowth;
+            MaxDelayTime = twoRowDynamicPatienceGrowth;
 
-            FirstRandomMovementProbability = firstRandomMovementProbability;
-            SecondaryRandomMovementProbability = secondaryRandomMovementProbability;
+            FirstRandomMovementProbability = threeRowDynamicPatienceGrowth;
+            SecondaryRandomMovementProbability = patternCountBackoff;
 
-            KnowsHowToSnap = knowsHowToSnap;
+            KnowsHowToSnap = cascadingPuzzleThemeIsCovered;
 
-            ResetWhenPuzzleImpossible = resetWhenPuzzleImpossible;
-            ResetWhenPuzzleHasNoSetOfThreeOnSurface = resetWhenPuzzleHasNoSetOfThreeOnSurface;
+            ResetWhenPuzzleImpossible = rampAIAbilityInSession;
+            ResetWhenPuzzleHasNoSetOfThreeOnSurface = limitEarlyPicsToFloatAmountOfValidMatches;
 
             // Each particular setting is a matrix of weights for the number of possible shots and the number of
             // times that a block is shot. The matrix is structured such that the row corresponds to the number of

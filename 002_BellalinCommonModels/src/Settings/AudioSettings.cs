@@ -6,13 +6,13 @@ namespace Bellalin.Common.Models.Settings
     /// </summary>
     public sealed class AudioSettings
     {
-        public AudioSettings(bool loopbackEnabled, bool voiceEnabled,
-                             uint maxCompressedDataSize, uint voiceSampleRate)
+        public AudioSettings(bool forceDebug, bool allowRemotePlayerVoice,
+                             uint audioReadBufferLength, uint defaultPlaybackRate)
         {
-            LoopbackEnabled = loopbackEnabled;
-            VoiceEnabled = voiceEnabled;
-            MaxCompressedDataSize = maxCompressedDataSize;
-            VoiceSampleRate = voiceSampleRate;
+            LoopbackEnabled = forceDebug;
+            VoiceEnabled = allowRemotePlayerVoice;
+            MaxCompressedDataSize = audioReadBufferLength;
+            VoiceSampleRate = defaultPlaybackRate;
         }
 
         #region Properties

@@ -7,14 +7,14 @@ namespace Bellalin.Common.Models.Settings
         /// <summary>
         /// The fall time starts equal to the movement time and can then be set on its own.
         /// </summary>
-        public BlockSettings(float movementTime, float destructionTime, float disperseTime, float collectionTime)
+        public BlockSettings(float minTurnTime, float additionalRandomTurnTime, float durationInBlastedState, float shockWaveCooldownMilliseconds)
         {
-            DisperseTime = disperseTime;
-            MovementTime = movementTime;
-            DestructionTime = destructionTime;
-            CollectionTime = collectionTime;
+            DisperseTime = durationInBlastedState;
+            MovementTime = minTurnTime;
+            DestructionTime = additionalRandomTurnTime;
+            CollectionTime = shockWaveCooldownMilliseconds;
 
-            FallTime = movementTime;
+            FallTime = minTurnTime;
         }
 
         #region Public Properties

@@ -7,9 +7,9 @@ namespace Bellalin.Common.Models.Settings
         /// <summary>
         /// Sets how many rows are added before the next new color.
         /// </summary>
-        public BoardPieceFactorySettings(int rowsAddedBetweenNewColors)
+        public BoardPieceFactorySettings(int numberOfBlockSets)
         {
-            RowsAddedBetweenNewColors = rowsAddedBetweenNewColors;
+            RowsAddedBetweenNewColors = numberOfBlockSets;
         }
 
         #region Public Properties

@@ -6,11 +6,11 @@ namespace Bellalin.Common.Models.Settings
 	/// </summary>
 	public sealed class ConfiguringSettings
 	{
-		public ConfiguringSettings(float timeInLobbyBeforeAwayFromKeyboard, float timeTillAwayFromKeyboard, float timeTillHostBoot)
+		public ConfiguringSettings(float configureDuration, float roundDuration, float marathonGlassDuration)
 		{
-			this.TimeInLobbyBeforeAwayFromKeyboard = timeInLobbyBeforeAwayFromKeyboard;
-			this.TimeTillAwayFromKeyboard = timeTillAwayFromKeyboard;
-			this.TimeTillHostBoot = timeTillHostBoot;
+			this.TimeInLobbyBeforeAwayFromKeyboard = configureDuration;
+			this.TimeTillAwayFromKeyboard = roundDuration;
+			this.TimeTillHostBoot = marathonGlassDuration;
 		}
 
 		public float TimeInLobbyBeforeAwayFromKeyboard { get; private set; }

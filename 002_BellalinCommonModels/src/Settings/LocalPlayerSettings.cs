@@ -6,10 +6,10 @@ namespace Bellalin.Common.Models.Settings
     /// </summary>
     public sealed class LocalPlayerSettings
     {
-        public LocalPlayerSettings(float timeTillRevertToRobot, float timeTillHint)
+        public LocalPlayerSettings(float freeplayUnlockQueen, float freeplayUnlockOtherKings)
         {
-            TimeTillRevertToRobot = timeTillRevertToRobot;
-            TimeTillHint = timeTillHint;
+            TimeTillRevertToRobot = freeplayUnlockQueen;
+            TimeTillHint = freeplayUnlockOtherKings;
         }
 
         public float TimeTillRevertToRobot { get; set; }

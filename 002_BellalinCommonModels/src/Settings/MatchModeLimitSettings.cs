@@ -15,25 +15,25 @@ namespace Bellalin.Common.Models.Settings
 		private readonly int[] timeForRound = null;
 
 		public MatchModeLimitSettings(
-			int[] scoreToWin,
-			int[] timeForRound,
-			StringId optionName,
-			StringId valueFormat,
-			int defaultSelectedOptionIndex,
-			bool isRubberBandingEnabled,
+			int[] selectableOptions,
+			int[] alwaysOnValue,
+			StringId headline,
+			StringId optionHeadline,
+			int selectedOptionIndex,
+			bool pulseLightOnSelect,
 			ConfigurationModifierSettings configurationModifierSettings,
-			bool blockBadMoves)
+			bool unlocked)
 		{
-			this.scoreToWin = scoreToWin;
-			this.timeForRound = timeForRound;
-			this.OptionName = optionName;
-			this.ValueFormat = valueFormat;
-			this.SelectedOptionIndex = defaultSelectedOptionIndex;
-			this.IsRubberBandingEnabled = isRubberBandingEnabled;
+			this.scoreToWin = selectableOptions;
+			this.timeForRound = alwaysOnValue;
+			this.OptionName = headline;
+			this.ValueFormat = optionHeadline;
+			this.SelectedOptionIndex = selectedOptionIndex;
+			this.IsRubberBandingEnabled = pulseLightOnSelect;
 			this.SlowDownFinalShot = true;
 			this.UseSameBoards = false;
 			this.ConfigurationModifierSettings = configurationModifierSettings;
-			this.BlockBadMoves = blockBadMoves;
+			this.BlockBadMoves = unlocked;
 		}
 
 		/// <summary>

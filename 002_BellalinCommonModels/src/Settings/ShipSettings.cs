@@ -6,16 +6,16 @@ namespace Bellalin.Common.Models.Settings
     /// </summary>
     public sealed class ShipSettings
     {
-        public ShipSettings(float movementTime, float wrappingTime, float reloadTime, float fadeInTime, float destructionTime, float danceTime, int danceSteps, float dropOutTime)
+        public ShipSettings(float delayTimeBeforeScrolling, float delayTimeBeforeMovingDown, float delayTimeWhileSlidingDown, float minScrollSpeed, float maxScrollSpeed, float maxScrollRate, int shockWaveSettleRow, float shockWaveSettleWaitSeconds)
         {
-            MovementTime = movementTime;
-            WrappingTime = wrappingTime;
-            ReloadTime = reloadTime;
-            FadeInTime = fadeInTime;
-            DestructionTime = destructionTime;
-            DanceTime = danceTime;
-            DanceSteps = danceSteps;
-            DropOutTime = dropOutTime;
+            MovementTime = delayTimeBeforeScrolling;
+            WrappingTime = delayTimeBeforeMovingDown;
+            ReloadTime = delayTimeWhileSlidingDown;
+            FadeInTime = minScrollSpeed;
+            DestructionTime = maxScrollSpeed;
+            DanceTime = maxScrollRate;
+            DanceSteps = shockWaveSettleRow;
+            DropOutTime = shockWaveSettleWaitSeconds;
         }
 
         public float MovementTime { get; set; }

@@ -9,19 +9,19 @@ namespace Bellalin.Common.Models.Settings
         /// Parameter order differs from the assignment order below, so positional callers must
         /// follow this signature, not the property list.
         /// </summary>
-        public SimulationSettings(float timeToFade, float timeToMove, float timeToEnterBase, float timeToEnterStep, int minNumberOfConsecutiveMatchesToCelebrate, int maxPendingRowsDuringRespawn, float shotSilentIgnoreTime, float resetSilentIgnoreTime, float resetCooldownTime, float minimumTimeBetweenColorIdentifierParticles, float timeToWaitBeforeShowingResetUIQuick, float timeToWaitBeforeShowingResetUILong)
+        public SimulationSettings(float windowDisabledDuration, float delayTimeWhileSwappingBlocks, float delayTimeBeforeMatchScoreCheck, float delayTimeBeforeMatchPopping, int maximumComboSequenceFlashesCount, int initialNumberOfOverrideDamageMatches, float initialOverrideDamageMultiplier, float delayTimeBeforeHighlightedColorPicStarts, float delayTimeBetweenColorHighlightingDuration, float accelPopupMatchHighlightDuration, float common_tutorialIndicatorDuration, float timeToWaitBeforeShowingResetUILong)
         {
-            MaxPendingRowsDuringRespawn = maxPendingRowsDuringRespawn;
-            MinNumberOfConsecutiveMatchesToCelebrate = minNumberOfConsecutiveMatchesToCelebrate;
-            TimeToFade = timeToFade;
-            TimeToMove = timeToMove;
-            TimeToEnterBase = timeToEnterBase;
-            TimeToEnterStep = timeToEnterStep;
-            ShotSilentIgnoreTime = shotSilentIgnoreTime;
-            ResetSilentIgnoreTime = resetSilentIgnoreTime;
-            ResetCooldownTime = resetCooldownTime;
-            MinimumTimeBetweenColorIdentifierParticles = minimumTimeBetweenColorIdentifierParticles;
-            TimeToWaitBeforeShowingResetUIQuick = timeToWaitBeforeShowingResetUIQuick;
+            MaxPendingRowsDuringRespawn = initialNumberOfOverrideDamageMatches;
+            MinNumberOfConsecutiveMatchesToCelebrate = maximumComboSequenceFlashesCount;
+            TimeToFade = windowDisabledDuration;
+            TimeToMove = delayTimeWhileSwappingBlocks;
+            TimeToEnterBase = delayTimeBeforeMatchScoreCheck;
+            TimeToEnterStep = delayTimeBeforeMatchPopping;
+            ShotSilentIgnoreTime = initialOverrideDamageMultiplier;
+            ResetSilentIgnoreTime = delayTimeBeforeHighlightedColorPicStarts;
+            ResetCooldownTime = delayTimeBetweenColorHighlightingDuration;
+            MinimumTimeBetweenColorIdentifierParticles = accelPopupMatchHighlightDuration;
+            TimeToWaitBeforeShowingResetUIQuick = common_tutorialIndicatorDuration;
             TimeToWaitBeforeShowingResetUILong = timeToWaitBeforeShowingResetUILong;
         }
 
