@@ -57,7 +57,7 @@ namespace Tumblestone
 
             var inputManager = new InputManager( controllers );
             var notificationFactory = new NotificationFactory();
-            var notificationManager = new NotificationManager();
+            var notificationManager = new NotificationManager( settings.NotificationSettings );
             var networkMessageFactory = new NetworkMessageFactory();
             var presenceFactory = new PresenceFactory();
             var puzzleModeFactory = new PuzzleModeFactory();
