@@ -84,8 +84,8 @@ namespace Bellalin.Common.Models.Persistence
                 }
 
                 // Local data is merged as the latest copy; network merges below pass false.
-                Bellalin.Common.Models.Persistence.PlayerSettings.Merge(localSettings, this.PlayerSettings, overwriteDelta: true);
-                StatTracker.Merge(localStats, this.Stats, overwriteDelta:true);
+                Bellalin.Common.Models.Persistence.PlayerSettings.Merge(localSettings, this.PlayerSettings, setToLatest: true);
+                StatTracker.Merge(localStats, this.Stats, setToLatest:true);
                 ChallengeMaker.Merge(localChallenges, this.Challenges);
 
                 Trace.Log(TraceLevel.Info, TraceComponent.Persistence, "Merged local data. Version: {3}-{2}, XP: {0}, Challenges: {1}", Challenges.Progress.Experience, Challenges.CompletedChallengeIds.Count, Stats.DateLastSynced, Stats.Id);
@@ -109,8 +109,8 @@ namespace Bellalin.Common.Models.Persistence
                     this.Stats.ResetAll();
                     this.Challenges.Reset();
 
-                    Bellalin.Common.Models.Persistence.PlayerSettings.Merge(settings, this.PlayerSettings, overwriteDelta: false);
-                    StatTracker.Merge(stats, Stats, overwriteDelta: false);
+                    Bellalin.Common.Models.Persistence.PlayerSettings.Merge(settings, this.PlayerSettings, setToLatest: false);
+                    StatTracker.Merge(stats, Stats, setToLatest: false);
                     ChallengeMaker.Merge(challenges, this.Challenges);
                     this.hasMergedNetworkData = true;
                     MarkLoadAsFinished();
@@ -124,8 +124,8 @@ namespace Bellalin.Common.Models.Persistence
                 }
                 else
                 {
-                    Bellalin.Common.Models.Persistence.PlayerSettings.Merge(settings, this.PlayerSettings, overwriteDelta: false);
-                    StatTracker.Merge(stats, Stats, overwriteDelta: false);
+                    Bellalin.Common.Models.Persistence.PlayerSettings.Merge(settings, this.PlayerSettings, setToLatest: false);
+                    StatTracker.Merge(stats, Stats, setToLatest: false);
                     ChallengeMaker.Merge(challenges, this.Challenges);
                     Trace.Log(TraceLevel.Info, TraceComponent.Persistence, "Merged network data. Version: {3}-{2}, XP: {0}, Challenges: {1}", Challenges.Progress.Experience, Challenges.CompletedChallengeIds.Count, Stats.DateLastSynced, Stats.Id);
                 }
@@ -165,8 +165,8 @@ namespace Bellalin.Common.Models.Persistence
                 this.Stats.ResetAll();
                 this.Challenges.Reset();
 
-                Bellalin.Common.Models.Persistence.PlayerSettings.Merge(networkSettings, this.PlayerSettings, overwriteDelta: false);
-                StatTracker.Merge(networkStats, Stats, overwriteDelta: false);
+                Bellalin.Common.Models.Persistence.PlayerSettings.Merge(networkSettings, this.PlayerSettings, setToLatest: false);
+                StatTracker.Merge(networkStats, Stats, setToLatest: false);
                 ChallengeMaker.Merge(networkChallenges, this.Challenges);
                 this.hasMergedNetworkData = true;
                 MarkLoadAsFinished();
@@ -189,8 +189,8 @@ namespace Bellalin.Common.Models.Persistence
                     return;
                 }
 
-                Bellalin.Common.Models.Persistence.PlayerSettings.Merge(networkSettings, this.PlayerSettings, overwriteDelta: false);
-                StatTracker.Merge(networkStats, Stats, overwriteDelta: false);
+                Bellalin.Common.Models.Persistence.PlayerSettings.Merge(networkSettings, this.PlayerSettings, setToLatest: false);
+                StatTracker.Merge(networkStats, Stats, setToLatest: false);
                 ChallengeMaker.Merge(networkChallenges, this.Challenges);
                 this.hasMergedNetworkData = true;
                 MarkLoadAsFinished();

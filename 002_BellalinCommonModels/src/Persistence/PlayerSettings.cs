@@ -701,7 +701,7 @@ namespace Bellalin.Common.Models.Persistence
         /// stamp is strictly higher, so equal stamps keep the target. One-way flags and unlocks are
         /// combined with OR, and levels are merged one by one.
         /// </summary>
-        public static void Merge(IPlayerSettings from, IPlayerSettings to, bool overwriteDelta)
+        public static void Merge(IPlayerSettings from, IPlayerSettings to, bool setToLatest)
         {
             ////CharacterIndex
             if (from.CharacterIndexVersion > to.CharacterIndexVersion)
@@ -1017,7 +1017,7 @@ namespace Bellalin.Common.Models.Persistence
 
                     // With overwriteDelta the other copy's unsent counts replace this one's, so
                     // they are not sent twice.
-                    if (overwriteDelta)
+                    if (setToLatest)
                     {
                         toLevel.DeltaAttempts = fromLevel.DeltaAttempts;
                         toLevel.DeltaTimeSpent = fromLevel.DeltaTimeSpent;
@@ -1033,7 +1033,7 @@ namespace Bellalin.Common.Models.Persistence
 
                     // Without overwriteDelta the added level's unsent counts are zeroed, on the
                     // shared instance, so they are not reported again from here.
-                    if (!overwriteDelta)
+                    if (!setToLatest)
                     {
                         fromStatus.Value.DeltaAttempts = 0;
                         fromStatus.Value.DeltaTimeSpent = 0;

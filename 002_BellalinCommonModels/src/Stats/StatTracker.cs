@@ -3131,7 +3131,7 @@ namespace Bellalin.Common.Models.Stats
 			}
 		}
 
-		public static void Merge(IStatTracker from, IStatTracker to, bool overwriteDelta)
+		public static void Merge(IStatTracker from, IStatTracker to, bool setToLatest)
 		{
 			// While IsMerging is set, Set, Add and the TrySet methods neither raise
 			// StatIncremented, set HasChanges nor clear achievements. Merged values therefore do
@@ -3162,7 +3162,7 @@ namespace Bellalin.Common.Models.Stats
 					// With overwriteDelta, the delta comes from the source tracker and the local
 					// unsent amount is dropped. Otherwise the local delta is added back on top of
 					// the source value.
-					if (overwriteDelta)
+					if (setToLatest)
 					{
 						int fromDeltaValue = from.GetDelta(stat);
 						to.SetDelta(stat, fromDeltaValue);
@@ -3238,7 +3238,7 @@ namespace Bellalin.Common.Models.Stats
 
 					//Assign the new value, and then add the difference
 					to.Set(stat, fromValue);
-					if (overwriteDelta)
+					if (setToLatest)
 					{
 						int fromDeltaValue = from.GetDelta(stat);
 						to.SetDelta(stat, fromDeltaValue);
