@@ -78,6 +78,48 @@ namespace Bellalin.Common.Models.Pooling
             return particle;
         }
 
+        /// <summary>
+        /// The after image of a block: an after image that carries the block's type instead of a
+        /// character.
+        /// </summary>
+        public static AfterImageParticle GetNewBlockAfterImageParticle(uint id, BlockType blockType, float x, float y, float z, float rotationZ)
+        {
+            AfterImageParticle particle = new AfterImageParticle();
+            particle.Reset(id, -1, x, y, z, rotationZ, 1f);
+            particle.BlockType = blockType;
+            return particle;
+        }
+
+        /// <summary>
+        /// The count of a block in the shot sequence, shown like a colour identifier.
+        /// </summary>
+        public static ColorIdentifierParticle GetNewSequenceCountParticle(uint id, byte colorMask, float x, float y, StringId text)
+        {
+            ColorIdentifierParticle particle = new ColorIdentifierParticle();
+            particle.Reset(id, colorMask, x, y, text);
+            return particle;
+        }
+
+        /// <summary>
+        /// A completed pattern celebrates in every colour.
+        /// </summary>
+        public static CelebrationParticle GetNewPatternCompleteParticle(uint id, float x, float y)
+        {
+            CelebrationParticle particle = new CelebrationParticle();
+            particle.Reset(id, BlockTypeCollisionMaskHelper.ALL_COLORS_COLLISION_MASK, x, y);
+            return particle;
+        }
+
+        /// <summary>
+        /// A broken pattern falls apart in gray.
+        /// </summary>
+        public static CelebrationParticle GetNewPatternBrokenParticle(uint id, float x, float y)
+        {
+            CelebrationParticle particle = new CelebrationParticle();
+            particle.Reset(id, BlockType.Gray.GetCollisionMask(), x, y);
+            return particle;
+        }
+
         public static ShockWaveDust GetNewShockWaveDust(uint id, ShockWaveSettings shockWaveSettings, float x, float y, float z, float vx, float vy, float vz, float rotation, float rotationalVelocity, bool isFront)
         {
             ShockWaveDust particle = new ShockWaveDust();
