@@ -2,7 +2,7 @@ namespace Bellalin.Common.Models.Replays
 {
     public enum RecordingState
     {
-        Recorded,
         Canceled,
+        Recorded,
     }
 }
