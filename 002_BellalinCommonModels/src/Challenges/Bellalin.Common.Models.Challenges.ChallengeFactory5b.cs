@@ -36,7 +36,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 44));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 44));
 				}
 				// This has the same id, images, reward, description, modifiers, bucket and 1219 as
 				// the branch above, with the last four arguments null. The two calls are separate
@@ -63,7 +63,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: false, 80));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: false, 80));
 				}
 				// The completed copy drops the WithReset statistics along with the test. A
 				// finished B30_ challenge and a finished B3_ challenge therefore differ only in
@@ -88,7 +88,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 769));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 769));
 				}
 				// All twenty-five cases use PracticePuzzlesBucket and 1219 in both branches. Only
 				// the images, reward, descriptions, modifiers and completion test vary from case
@@ -111,7 +111,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 162));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 162));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_SB_S_CF, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallCopper10, ChallengeImage.ForegroundPracticePuzzles, 4900, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierShotBlockers, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierColumnFlip)
 				, null
@@ -129,7 +129,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 644));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 644));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_FB_CF_CB, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallCopper11, ChallengeImage.ForegroundPracticePuzzles, 4900, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierTogglingBlockers, StringId.ConfigurationModifierColumnFlip, StringId.ConfigurationModifierNoRepeatedColumns3)
 				, null
@@ -145,7 +145,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 656));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 656));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_RCL_CF_CB, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallSilver01, ChallengeImage.ForegroundPracticePuzzles, 4900, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierColumnFlip, StringId.ConfigurationModifierNoRepeatedColumns3)
 				, null
@@ -161,7 +161,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 268));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 268));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_FB_DS_SSPT, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallSilver03, ChallengeImage.ForegroundPracticePuzzles, 4900, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierTogglingBlockers, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierSecondShotPassThrough)
 				, null
@@ -177,7 +177,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 138));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 138));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_SB_DS_CF, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallSilver04, ChallengeImage.ForegroundPracticePuzzles, 4900, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierShotBlockers, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierColumnFlip)
 				, null
@@ -198,7 +198,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: false, 320));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: false, 320));
 				}
 				return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SBL_SSPT, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallSilver06, ChallengeImage.ForegroundPracticePuzzles, 4925, StringId.Quest3StarPracticePuzzleModifierNoMismatch, new ContentString(StringId.ConfigurationModifier2Union, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierSecondShotPassThrough)
 				, null
@@ -215,7 +215,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 137));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 137));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_W_DS_CF, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallSilver07, ChallengeImage.ForegroundPracticePuzzles, 4950, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierWildcards, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierColumnFlip)
 				, null
@@ -231,7 +231,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: false, 272));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: false, 272));
 				}
 				return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_SSPT, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallSilver08, ChallengeImage.ForegroundPracticePuzzles, 4950, StringId.Quest3StarPracticePuzzleModifierNoMismatch, new ContentString(StringId.ConfigurationModifier2Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSecondShotPassThrough)
 				, null
@@ -250,7 +250,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 770));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 770));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_SB_SSPT_CB, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallSilver10, ChallengeImage.ForegroundPracticePuzzles, 4925, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierShotBlockers, StringId.ConfigurationModifierSecondShotPassThrough, StringId.ConfigurationModifierNoRepeatedColumns3)
 				, null
@@ -266,7 +266,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 145));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 145));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_W_RCL_CF, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallSilver11, ChallengeImage.ForegroundPracticePuzzles, 4925, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierWildcards, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierColumnFlip)
 				, null
@@ -284,7 +284,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 56));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 56));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_RCL_S_DS, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallGold02, ChallengeImage.ForegroundPracticePuzzles, 4950, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierDoubleShot)
 				, null
@@ -300,7 +300,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 1792));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 1792));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_RS_SSPT_CB, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallGold03, ChallengeImage.ForegroundPracticePuzzles, 4975, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierSecondShotPassThrough, StringId.ConfigurationModifierNoRepeatedColumns3)
 				, null
@@ -316,7 +316,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 49));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 49));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_W_RCL_S, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallGold04, ChallengeImage.ForegroundPracticePuzzles, 4975, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierWildcards, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSprouts)
 				, null
@@ -332,7 +332,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 1282));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 1282));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_SB_RS_SSPT, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallGold06, ChallengeImage.ForegroundPracticePuzzles, 4975, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierShotBlockers, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierSecondShotPassThrough)
 				, null
@@ -348,7 +348,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 529));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 529));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_W_RCL_CB, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallGold07, ChallengeImage.ForegroundPracticePuzzles, 4975, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierWildcards, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierNoRepeatedColumns3)
 				, null
@@ -369,7 +369,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: false, 1280));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: false, 1280));
 				}
 				return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RS_SSPT, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallGold09, ChallengeImage.ForegroundPracticePuzzles, 5000, StringId.Quest3StarPracticePuzzleModifierNoMismatch, new ContentString(StringId.ConfigurationModifier2Union, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierSecondShotPassThrough)
 				, null
@@ -385,7 +385,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 224));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 224));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_S_SBL_CF, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallGold10, ChallengeImage.ForegroundPracticePuzzles, 5000, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierColumnFlip)
 				, null
@@ -401,7 +401,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 1552));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 1552));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_RCL_RS_CB, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallGold11, ChallengeImage.ForegroundPracticePuzzles, 5000, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierNoRepeatedColumns3)
 				, null
@@ -417,7 +417,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 296));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 296));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_S_DS_SSPT, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallPlatinum02, ChallengeImage.ForegroundPracticePuzzles, 5000, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierSprouts, StringId.ConfigurationModifierDoubleShot, StringId.ConfigurationModifierSecondShotPassThrough)
 				, null
@@ -435,7 +435,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: false, 1088));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: false, 1088));
 				}
 				return new Challenge(ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SBL_RS, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallPlatinum03, ChallengeImage.ForegroundPracticePuzzles, 5000, StringId.Quest3StarPracticePuzzleModifierNoMismatch, new ContentString(StringId.ConfigurationModifier2Union, StringId.ConfigurationModifierStaggeredBlockLock, StringId.ConfigurationModifierRowShift)
 				, null
@@ -451,7 +451,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 784));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 784));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_RCL_SSPT_CB, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallPlatinum05, ChallengeImage.ForegroundPracticePuzzles, 5000, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierRepeatedColorLock, StringId.ConfigurationModifierSecondShotPassThrough, StringId.ConfigurationModifierNoRepeatedColumns3)
 				, null
@@ -467,7 +467,7 @@ namespace Bellalin.Common.Models.Challenges
 					, null
 					, null
 					, null
-					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, canReset: true, 1033));
+					, ChallengeBucketId.PracticePuzzlesBucket, 1219, statsBPP3Star, noEnhancer, StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, forward: true, 1033));
 				}
 				return new Challenge(ChallengeAndMedalId.B3_PP3Star_11_W_RS_DS, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallPlatinum06, ChallengeImage.ForegroundPracticePuzzles, 5000, StringId.Quest3StarPracticePuzzleModifier, new ContentString(StringId.ConfigurationModifier3Union, StringId.ConfigurationModifierWildcards, StringId.ConfigurationModifierRowShift, StringId.ConfigurationModifierDoubleShot)
 				, null

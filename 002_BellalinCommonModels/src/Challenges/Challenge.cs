@@ -27,8 +27,8 @@ namespace Bellalin.Common.Models.Challenges
         /// reads its Length.
         /// </summary>
         public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture,
-            ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? descriptionContent0,
-            ContentString? descriptionContent1 = null, ContentString? descriptionContent2 = null, ContentString? descriptionContent3 = null, ContentString? descriptionContent4 = null,
+            ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1,
+            ContentString? supplemental2 = null, ContentString? supplemental3 = null, ContentString? supplemental4 = null, ContentString? supplemental5 = null,
             ChallengeBucketId challengeBucketId = default(ChallengeBucketId), int minimumCompletedStoryLevelIdPrerequisite = -1, StatType[] statsToWatch = null,ChallengeGameplayEnhancer enhancer = null,CalculateStartingValueDelegate calculateStartingValue = null, 
             TestCompletedDelegate testCompleted = null)
         {
@@ -38,11 +38,11 @@ namespace Bellalin.Common.Models.Challenges
             this.IconForegroundTexture = iconForegroundTexture;
             this.Xp = xp;
             this.Description = description;
-            this.DescriptionContent0 = descriptionContent0;
-            this.DescriptionContent1 = descriptionContent1;
-            this.DescriptionContent2 = descriptionContent2;
-            this.DescriptionContent3 = descriptionContent3;
-            this.DescriptionContent4 = descriptionContent4;
+            this.DescriptionContent0 = supplemental1;
+            this.DescriptionContent1 = supplemental2;
+            this.DescriptionContent2 = supplemental3;
+            this.DescriptionContent3 = supplemental4;
+            this.DescriptionContent4 = supplemental5;
             this.ChallengeBucketId = challengeBucketId;
             this.MinimumCompletedStoryLevelIdPrerequisite = minimumCompletedStoryLevelIdPrerequisite;
             // The array is stored without copying, so changes the caller makes later show up in
@@ -54,6 +54,147 @@ namespace Bellalin.Common.Models.Challenges
         }
 
         #endregion Constructor
+
+        #region Constructors in the forms the challenge builders call
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1,
+            ChallengeBucketId challengeBucketId, int requiredLevel)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, null, null, null, null, challengeBucketId, requiredLevel)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1,
+            ChallengeBucketId challengeBucketId, int minimumCompletedStoryLevelIdPrerequisite, StatType[] statsToWatch, ChallengeGameplayEnhancer enhancer, CalculateStartingValueDelegate calculateStartingValue, TestCompletedDelegate testCompleted)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, null, null, null, null, challengeBucketId, minimumCompletedStoryLevelIdPrerequisite, statsToWatch, enhancer, calculateStartingValue, testCompleted)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1,
+            ChallengeBucketId challengeBucketId, int requiredLevel, ChallengeGameplayEnhancer gameplayEnhancer, StatType[] statsForQuestCompletion, CalculateStartingValueDelegate startingValue, TestCompletedDelegate testCompleted)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, null, null, null, null, challengeBucketId, requiredLevel, statsForQuestCompletion, gameplayEnhancer, startingValue, testCompleted)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1, ContentString? supplemental2,
+            ChallengeBucketId challengeBucketId, int requiredLevel)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, supplemental2, null, null, null, challengeBucketId, requiredLevel)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1, ContentString? supplemental2,
+            ChallengeBucketId challengeBucketId, int requiredLevel, ChallengeGameplayEnhancer gameplayEnhancer, StatType[] statsForQuestCompletion, CalculateStartingValueDelegate startingValue, TestCompletedDelegate testCompleted)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, supplemental2, null, null, null, challengeBucketId, requiredLevel, statsForQuestCompletion, gameplayEnhancer, startingValue, testCompleted)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1, ContentString? supplemental2,
+            ChallengeBucketId bucketId, int position, StatType[] statsGPuzzleRaceMatchVictories = null, ChallengeGameplayEnhancer enhancer = null, CalculateStartingValueDelegate startingValueFromStat = null, TestCompletedDelegate testStat = null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, supplemental2, null, null, null, bucketId, position, statsGPuzzleRaceMatchVictories, enhancer, startingValueFromStat, testStat)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1, ContentString? supplemental2, ContentString? supplemental3,
+            ChallengeBucketId bucketId, int position, StatType[] statsGPuzzleRaceMatchVictories = null, ChallengeGameplayEnhancer enhancer = null, CalculateStartingValueDelegate startingValueFromStat = null, TestCompletedDelegate testStat = null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, supplemental2, supplemental3, null, null, bucketId, position, statsGPuzzleRaceMatchVictories, enhancer, startingValueFromStat, testStat)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1, ContentString? supplemental2, ContentString? supplemental3, ContentString? supplemental4,
+            ChallengeBucketId bucketId, int position, StatType[] statsGPuzzleRaceMatchVictories = null, ChallengeGameplayEnhancer enhancer = null, CalculateStartingValueDelegate startingValueFromStat = null, TestCompletedDelegate testStat = null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, supplemental2, supplemental3, supplemental4, null, bucketId, position, statsGPuzzleRaceMatchVictories, enhancer, startingValueFromStat, testStat)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1, ContentString? supplemental2, ContentString? supplemental3, ContentString? supplemental4,
+            ChallengeBucketId bucketId, int position, StatType[] statsGPuzzleRaceMatchVictories, ChallengeGameplayEnhancer enhancer, TestCompletedDelegate testStatAndResetStartingValueWhenQueried, CalculateStartingValueDelegate startingValueFromStat)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, supplemental2, supplemental3, supplemental4, null, bucketId, position, statsGPuzzleRaceMatchVictories, enhancer, startingValueFromStat, testStatAndResetStartingValueWhenQueried)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1, ContentString? supplemental2, ContentString? supplemental3,
+            StatType[] statsGPuzzleRaceMatchVictories, ChallengeGameplayEnhancer enhancer, CalculateStartingValueDelegate startingValueFromStat, TestCompletedDelegate testStatAndResetStartingValueWhenQueried)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, supplemental2, supplemental3, null, null, default(ChallengeBucketId), -1, statsGPuzzleRaceMatchVictories, enhancer, startingValueFromStat, testStatAndResetStartingValueWhenQueried)
+        {
+        }
+
+        /// <summary>
+        /// The reward ids are not kept.
+        /// </summary>
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1, ContentString? supplemental2, ContentString? supplemental3, ContentString? supplemental4, ContentString? supplemental5,
+            ChallengeBucketId challengeBucketId, StatType[] statsEvent, ChallengeGameplayEnhancer gameplayEnhancer, ChallengeAndMedalId[] rewardIds, TestCompletedDelegate testStat)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, supplemental2, supplemental3, supplemental4, supplemental5, challengeBucketId, -1, statsEvent, gameplayEnhancer, null, testStat)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? supplemental1, ContentString? supplemental2, ContentString? supplemental3, ContentString? supplemental4, ContentString? supplemental5,
+            ChallengeBucketId challengeBucketId, int minimumCompletedStoryLevelIdPrerequisite, StatType[] statsToWatch, ChallengeGameplayEnhancer enhancer, TestCompletedDelegate testStat)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, supplemental2, supplemental3, supplemental4, supplemental5, challengeBucketId, minimumCompletedStoryLevelIdPrerequisite, statsToWatch, enhancer, null, testStat)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description,
+            ChallengeBucketId bucketId, int order, StatType[] statList, ChallengeGameplayEnhancer enhancer, CalculateStartingValueDelegate singleTestDelegate, TestCompletedDelegate completedTestDelegate,
+            ContentString? supplemental1 = null, ContentString? supplemental2 = null, ContentString? supplemental3 = null, ContentString? supplemental4 = null, ContentString? supplemental5 = null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, supplemental1, supplemental2, supplemental3, supplemental4, supplemental5, bucketId, order, statList, enhancer, singleTestDelegate, completedTestDelegate)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId id, ChallengeImage iconBackgroundBigTexture, ChallengeImage iconForegroundSmallTexture, ChallengeImage iconForegroundTexture, int xp, StringId description, ContentString? firstSupplemental,
+            ChallengeBucketId bucketId, int order, StatType[] statList, ChallengeGameplayEnhancer enhancer, CalculateStartingValueDelegate singleTestDelegate, TestCompletedDelegate completedTestDelegate,
+            ContentString? supplemental2 = null, ContentString? supplemental3 = null, ContentString? supplemental4 = null, ContentString? supplemental5 = null)
+            : this(id, iconBackgroundBigTexture, iconForegroundSmallTexture, iconForegroundTexture, xp, description, firstSupplemental, supplemental2, supplemental3, supplemental4, supplemental5, bucketId, order, statList, enhancer, singleTestDelegate, completedTestDelegate)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId challengeAndMedalId, ChallengeImage backgroundBig, ChallengeImage backgroundSmall, ChallengeImage foreground, StringId completeText, int rewardCoins,
+            ContentString? holographicChallengeText, ContentString? holographicDefaultText, ContentString? holographicIncompleteText, ContentString? holographicInProgressText, ContentString? holographicCompleteText,
+            ChallengeBucketId bucketId, int order, StatType[] startingProgressData, ChallengeGameplayEnhancer inProgressData, CalculateStartingValueDelegate startingValue, TestCompletedDelegate completionPredicate)
+            : this(challengeAndMedalId, backgroundBig, backgroundSmall, foreground, rewardCoins, completeText, holographicChallengeText, holographicDefaultText, holographicIncompleteText, holographicInProgressText, holographicCompleteText, bucketId, order, startingProgressData, inProgressData, startingValue, completionPredicate)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId challengeId, ChallengeImage backgroundBigImageId, ChallengeImage backgroundSmallImageId, ChallengeImage foregroundImageId, int displayOrder, StringId questStringId,
+            ContentString? value, ContentString? value2, ContentString? value3, ContentString? value4, ContentString? value5,
+            int groupIndex, ChallengeBucketId bucketId, StatType[] statFunctionData, ChallengeGameplayEnhancer enhancer, CalculateStartingValueDelegate personalBestMetric, TestCompletedDelegate testStatNotBit)
+            : this(challengeId, backgroundBigImageId, backgroundSmallImageId, foregroundImageId, displayOrder, questStringId, value, value2, value3, value4, value5, bucketId, groupIndex, statFunctionData, enhancer, personalBestMetric, testStatNotBit)
+        {
+        }
+
+        public Challenge(ChallengeImage backgroundImageBigBackgroundCard, ChallengeAndMedalId challengeId, ChallengeImage backgroundImageSmallBackgroundCard, ChallengeImage challengeImageForegroundCard, int rewardCoinWins, StringId customCompletionStringId,
+            ContentString? customRequirementAString, ContentString? customRequirementBString, ContentString? customRequirementCString, ContentString? customRequirementDString, ContentString? customRequirementEString,
+            ChallengeBucketId challengeBucketId, int displayOrder, StatType[] statsThatCanEnableChallenge, ChallengeGameplayEnhancer statsThatCanUpgradeChallenge, CalculateStartingValueDelegate startingValueFn, TestCompletedDelegate testChallenge)
+            : this(challengeId, backgroundImageBigBackgroundCard, backgroundImageSmallBackgroundCard, challengeImageForegroundCard, rewardCoinWins, customCompletionStringId, customRequirementAString, customRequirementBString, customRequirementCString, customRequirementDString, customRequirementEString, challengeBucketId, displayOrder, statsThatCanEnableChallenge, statsThatCanUpgradeChallenge, startingValueFn, testChallenge)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId challengeId, ChallengeImage backgroundBigImageId, ChallengeImage backgroundSmallImageId, ChallengeImage foregroundImageId, int price, StringId nameStringId, ContentString? nameExtra1,
+            ChallengeBucketId bucketId, int displayPriority, ContentString? nameExtra2 = null, ContentString? nameExtra3 = null, ContentString? nameExtra4 = null,
+            StatType[] statTypeGroupId = null, ChallengeGameplayEnhancer gameplayEnhancer = null, CalculateStartingValueDelegate startingValueSqlFunction = null, TestCompletedDelegate testStatFunction = null)
+            : this(challengeId, backgroundBigImageId, backgroundSmallImageId, foregroundImageId, price, nameStringId, nameExtra1, nameExtra2, nameExtra3, nameExtra4, null, bucketId, displayPriority, statTypeGroupId, gameplayEnhancer, startingValueSqlFunction, testStatFunction)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId challengeId, ChallengeImage backgroundBigRibbonColor, ChallengeImage backgroundSmallTrophyColor, ChallengeImage foregroundImage, StringId descriptionId, int number,
+            ContentString? params1, ContentString? params2, ContentString? params3,
+            ChallengeBucketId bucketId, int targetValue, StatType[] progressStatTypes, ChallengeGameplayEnhancer gameplayEnhancer, CalculateStartingValueDelegate startingValue, TestCompletedDelegate testStatAndResetStartingValueWhenQueried,
+            ContentString? params4 = null)
+            : this(challengeId, backgroundBigRibbonColor, backgroundSmallTrophyColor, foregroundImage, number, descriptionId, params1, params2, params3, params4, null, bucketId, targetValue, progressStatTypes, gameplayEnhancer, startingValue, testStatAndResetStartingValueWhenQueried)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId challengeId, ChallengeImage bigFrameId, ChallengeImage smallFrameId, ChallengeImage frontImageId, int ratPosition, StringId challengeConditions, ContentString? configurationModifiers,
+            ChallengeBucketId bucketId, int eventId, StatType[] statsTracker = null, ChallengeGameplayEnhancer enhancerToUnlock = null, TestCompletedDelegate testIfCompleted = null, CalculateStartingValueDelegate startingValueFromStat = null)
+            : this(challengeId, bigFrameId, smallFrameId, frontImageId, ratPosition, challengeConditions, configurationModifiers, null, null, null, null, bucketId, eventId, statsTracker, enhancerToUnlock, startingValueFromStat, testIfCompleted)
+        {
+        }
+
+        public Challenge(ChallengeAndMedalId challengeId, ChallengeImage challengeBackgroundImageId, ChallengeImage medalImageId, ChallengeImage foregroundImageId, int order, StringId description, ContentString? configElements,
+            ChallengeBucketId bucketId, int puzzleId, TestCompletedDelegate completionTestFunction = null, CalculateStartingValueDelegate startingValueFunction = null, StatType[] statusValueFunction = null, ChallengeGameplayEnhancer medalizationFunction = null)
+            : this(challengeId, challengeBackgroundImageId, medalImageId, foregroundImageId, order, description, configElements, null, null, null, null, bucketId, puzzleId, statusValueFunction, medalizationFunction, startingValueFunction, completionTestFunction)
+        {
+        }
+
+        #endregion
 
         /// <summary>
         /// Gets the ChallengeImage that represents the background and is the larger image of the challenge

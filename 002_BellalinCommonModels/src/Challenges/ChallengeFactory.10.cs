@@ -34,36 +34,36 @@ namespace Bellalin.Common.Models.Challenges
                 // only one makes the goal look different once it is completed.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallGold08,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4250,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallGold08,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4250,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierRowShift),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.RowShift)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.RowShift)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallGold08,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4250,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallGold08,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4250,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierRowShift),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the first B3_ goal. It is tested with isExactMatch true and tracked with
                 // statsBPP3Star instead of the reset variant. Its test list is Union_2,
@@ -75,38 +75,38 @@ namespace Bellalin.Common.Models.Challenges
                 // value and the test still read the same counter.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_W_CB,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallGold09,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4275,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_W_CB,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallGold09,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4275,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierNoRepeatedColumns3),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.Wildcards,ModifierType.NoRepeatedColumns3)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3Star,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.Wildcards,ModifierType.NoRepeatedColumns3)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3Star,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_W_CB,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallGold09,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4275,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_W_CB,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallGold09,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4275,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierNoRepeatedColumns3),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This goal has order 4275 and the test list Union_2, TogglingBlockers,
                 // SecondShotPassThrough. Gold10 is the last Gold medal in this block; the goals
@@ -118,36 +118,36 @@ namespace Bellalin.Common.Models.Challenges
                 // shown differ from the combination the test checks.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallGold10,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4275,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallGold10,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4275,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.SecondShotPassThrough)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.SecondShotPassThrough)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallGold10,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4275,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallGold10,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4275,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is a B3_ goal at order 4275 and the first to use a Platinum medal. Its test
                 // list is Union_2, ShotBlockers, TogglingBlockers, DoubleShot. SB_DS at order 4425
@@ -158,38 +158,38 @@ namespace Bellalin.Common.Models.Challenges
                 // progress without touching its test.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_DS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum01,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4275,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_DS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum01,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4275,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierDoubleShot),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.TogglingBlockers,ModifierType.DoubleShot)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3Star,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.TogglingBlockers,ModifierType.DoubleShot)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3Star,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_DS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum01,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4275,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_DS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum01,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4275,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierDoubleShot),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the last of the four goals at order 4275. The test list is Union_2,
                 // Wildcards, ColumnFlip. ColumnFlip appears in only one other case, FB_CF at order
@@ -199,36 +199,36 @@ namespace Bellalin.Common.Models.Challenges
                 // strings: 2Union, Wildcards, ColumnFlip.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_CF,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum02,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4275,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_CF,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum02,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4275,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierColumnFlip),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.Wildcards,ModifierType.ColumnFlip)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.Wildcards,ModifierType.ColumnFlip)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_CF,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum02,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4275,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_CF,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum02,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4275,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierColumnFlip),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the first of five goals at order 4300: SB_SSPT, FB_CF, FB_W_SSPT, W_CB
                 // and SB_S. The test list is Union_2, ShotBlockers, SecondShotPassThrough.
@@ -239,36 +239,36 @@ namespace Bellalin.Common.Models.Challenges
                 // case.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum04,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4300,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum04,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4300,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.SecondShotPassThrough)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.SecondShotPassThrough)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum04,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4300,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum04,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4300,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This goal has order 4300 and the test list Union_2, TogglingBlockers,
                 // ColumnFlip. It differs from W_CF only in TogglingBlockers replacing Wildcards
@@ -279,36 +279,36 @@ namespace Bellalin.Common.Models.Challenges
                 // earned with.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_CF,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum05,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4300,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_CF,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum05,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4300,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierColumnFlip),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.ColumnFlip)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.ColumnFlip)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_CF,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum05,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4300,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_CF,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum05,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4300,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierColumnFlip),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the only four-item B3_ goal at order 4300. The test list is Union_2,
                 // TogglingBlockers, Wildcards, SecondShotPassThrough, so it pairs isExactMatch
@@ -319,38 +319,38 @@ namespace Bellalin.Common.Models.Challenges
                 // test list order after Union_2.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_FB_W_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum06,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4300,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_FB_W_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum06,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4300,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.Wildcards,ModifierType.SecondShotPassThrough)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3Star,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.Wildcards,ModifierType.SecondShotPassThrough)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3Star,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_FB_W_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum06,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4300,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_FB_W_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum06,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4300,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This goal has order 4300 and the test list Union_2, Wildcards,
                 // NoRepeatedColumns3. The same two modifiers appear with ShotBlockers in SB_W_CB
@@ -360,36 +360,36 @@ namespace Bellalin.Common.Models.Challenges
                 // Quest3StarPracticePuzzleModifierNoMismatch, as for every B30_ id.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_CB,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum08,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4300,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_CB,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum08,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4300,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierNoRepeatedColumns3),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.Wildcards,ModifierType.NoRepeatedColumns3)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.Wildcards,ModifierType.NoRepeatedColumns3)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_CB,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum08,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4300,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_CB,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum08,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4300,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierNoRepeatedColumns3),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the last of the five goals at order 4300. The test list is Union_2,
                 // ShotBlockers, Sprouts. Sprouts also appears in the B3_ goals SB_FB_S at 4375 and
@@ -399,36 +399,36 @@ namespace Bellalin.Common.Models.Challenges
                 // as for every case up to SB_CB.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_S,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum09,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4300,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_S,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum09,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4300,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierSprouts),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.Sprouts)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.Sprouts)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_S,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum09,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4300,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_S,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum09,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4300,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierSprouts),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the only goal at order 4325. It is a B3_ goal with the test list
                 // Union_2, ShotBlockers, Wildcards, SecondShotPassThrough.
@@ -437,38 +437,38 @@ namespace Bellalin.Common.Models.Challenges
                 // isExactMatch true, matching the other B3_ cases.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_W_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum11,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4325,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_W_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum11,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4325,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.Wildcards,ModifierType.SecondShotPassThrough)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3Star,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.Wildcards,ModifierType.SecondShotPassThrough)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3Star,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_W_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallPlatinum11,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4325,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_W_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallPlatinum11,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4325,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This goal has order 4350 and is the first to use a Rainbow medal. It is a B3_
                 // goal with the test list Union_2, ShotBlockers, TogglingBlockers,
@@ -478,38 +478,38 @@ namespace Bellalin.Common.Models.Challenges
                 // ConfigurationModifier3Union, as in every B3_ case.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow01,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4350,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow01,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4350,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.TogglingBlockers,ModifierType.SecondShotPassThrough)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3Star,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.TogglingBlockers,ModifierType.SecondShotPassThrough)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3Star,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow01,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4350,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow01,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4350,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This goal has order 4350 and the test list Union_2, Wildcards,
                 // SecondShotPassThrough. This B30_ goal sits at the same order value as two B3_
@@ -519,36 +519,36 @@ namespace Bellalin.Common.Models.Challenges
                 // as in every B30_ case.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow02,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4350,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow02,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4350,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.Wildcards,ModifierType.SecondShotPassThrough)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.Wildcards,ModifierType.SecondShotPassThrough)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_SSPT,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow02,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4350,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_SSPT,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow02,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4350,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierSecondShotPassThrough),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 
                 // This is the last of three goals at order 4350. It is a B3_ goal with the test
@@ -560,38 +560,38 @@ namespace Bellalin.Common.Models.Challenges
                 // ModifierType.RepeatedColorLock last in the test list.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_RCL,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow04,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4350,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_RCL,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow04,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4350,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierRepeatedColorLock),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.TogglingBlockers,ModifierType.RepeatedColorLock)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3Star,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.TogglingBlockers,ModifierType.RepeatedColorLock)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3Star,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_RCL,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow04,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4350,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_RCL,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow04,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4350,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierRepeatedColorLock),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the first of four goals at order 4375: SB_FB_S, SB_RS, SB_FB_RS and
                 // W_RCL. It is a B3_ goal with the test list Union_2, ShotBlockers,
@@ -601,38 +601,38 @@ namespace Bellalin.Common.Models.Challenges
                 // TotalPracticePuzzleVictories3Star, the same stat the test takes.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_S,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow05,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4375,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_S,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow05,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4375,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierSprouts),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.TogglingBlockers,ModifierType.Sprouts)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3Star,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.TogglingBlockers,ModifierType.Sprouts)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3Star,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_S,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow05,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4375,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_S,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow05,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4375,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierSprouts),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This goal has order 4375 and the test list Union_2, ShotBlockers, RowShift.
                 // SB_FB_RS, the next case, adds TogglingBlockers to this pair and moves to the B3_
@@ -642,36 +642,36 @@ namespace Bellalin.Common.Models.Challenges
                 // as in every B30_ case.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_RS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow07,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4375,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_RS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow07,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4375,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierRowShift),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.RowShift)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.RowShift)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_RS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow07,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4375,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_RS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow07,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4375,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierRowShift),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This goal has order 4375 and the test list Union_2, ShotBlockers,
                 // TogglingBlockers, RowShift. It has the same order as SB_RS, which has one
@@ -682,38 +682,38 @@ namespace Bellalin.Common.Models.Challenges
                 // the display list of both branches and in the test list.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_RS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow08,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4375,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_RS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow08,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4375,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierRowShift),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.TogglingBlockers,ModifierType.RowShift)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3Star,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.TogglingBlockers,ModifierType.RowShift)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3Star,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_RS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow08,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4375,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_SB_FB_RS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow08,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4375,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierRowShift),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the last of the four goals at order 4375. The test list is Union_2,
                 // Wildcards, RepeatedColorLock.
@@ -722,36 +722,36 @@ namespace Bellalin.Common.Models.Challenges
                 // the reset variant, as for the other B30_ ids.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_RCL,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow10,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4375,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_RCL,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow10,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4375,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierRepeatedColorLock),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.Wildcards,ModifierType.RepeatedColorLock)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.Wildcards,ModifierType.RepeatedColorLock)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_RCL,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow10,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4375,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_RCL,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow10,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4375,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierRepeatedColorLock),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the first of three goals at order 4400. Rainbow11 is the last Rainbow
                 // medal in this block, and this is the last case on the BackgroundBigSilver02
@@ -761,36 +761,36 @@ namespace Bellalin.Common.Models.Challenges
                 // functions.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_CB,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow11,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4400,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_CB,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow11,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4400,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierNoRepeatedColumns3),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.NoRepeatedColumns3)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.NoRepeatedColumns3)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_CB,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigSilver02,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallRainbow11,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4400,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_CB,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigSilver02,
+                    medalImageId:ChallengeImage.BackgroundSmallRainbow11,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4400,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierNoRepeatedColumns3),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the first case on BackgroundBigGold01 and the first with a Copper medal.
                 // It has the same order, 4400, as SB_CB, which stays on silver, so the background
@@ -801,36 +801,36 @@ namespace Bellalin.Common.Models.Challenges
                 // completed goal would show a different background from the same goal in progress.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_RS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper01,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4400,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_RS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper01,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4400,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierRowShift),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.Wildcards,ModifierType.RowShift)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.Wildcards,ModifierType.RowShift)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_RS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper01,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4400,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_RS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper01,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4400,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierRowShift),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the last of three goals at order 4400. It is the only case with
                 // StaggeredBlockLock, and its test list is Union_2, ShotBlockers,
@@ -841,36 +841,36 @@ namespace Bellalin.Common.Models.Challenges
                 // ModifierType.StaggeredBlockLock both come last.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_SBL,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper03,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4400,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_SBL,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper03,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4400,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierStaggeredBlockLock),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.StaggeredBlockLock)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.StaggeredBlockLock)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_SBL,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper03,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4400,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_SBL,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper03,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4400,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierStaggeredBlockLock),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the first of three goals at order 4425. It is a B3_ goal with the test
                 // list Union_2, TogglingBlockers, Wildcards, Sprouts.
@@ -879,38 +879,38 @@ namespace Bellalin.Common.Models.Challenges
                 // statsBPP3Star, as for every B3_ id.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_FB_W_S,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper04,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4425,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_FB_W_S,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper04,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4425,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierSprouts),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.Wildcards,ModifierType.Sprouts)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3Star,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.Wildcards,ModifierType.Sprouts)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3Star,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_FB_W_S,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper04,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4425,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_FB_W_S,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper04,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4425,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierSprouts),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This goal has order 4425 and the test list Union_2, ShotBlockers, DoubleShot.
                 // SB_FB_DS at 4275 covers DoubleShot with ShotBlockers and TogglingBlockers in the
@@ -920,36 +920,36 @@ namespace Bellalin.Common.Models.Challenges
                 // with the three-item list.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_DS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper06,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4425,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_DS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper06,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4425,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierDoubleShot),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.DoubleShot)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.ShotBlockers,ModifierType.DoubleShot)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_DS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper06,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4425,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_DS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper06,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4425,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierShotBlockers,
                         StringId.ConfigurationModifierDoubleShot),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the last of three goals at order 4425. It is a B3_ goal with the test
                 // list Union_2, TogglingBlockers, Wildcards, RowShift.
@@ -958,38 +958,38 @@ namespace Bellalin.Common.Models.Challenges
                 // case from W_RS on does.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_FB_W_RS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper07,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4425,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_FB_W_RS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper07,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4425,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierRowShift),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.Wildcards,ModifierType.RowShift)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3Star,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:true,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.Wildcards,ModifierType.RowShift)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3Star,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B3_PP3Star_11_FB_W_RS,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper07,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4425,
+                    challengeId:ChallengeAndMedalId.B3_PP3Star_11_FB_W_RS,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper07,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4425,
                     description:StringId.Quest3StarPracticePuzzleModifier,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier3Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier3Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierWildcards,
                         StringId.ConfigurationModifierRowShift),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // This is the highest order in the block (4450) and the only goal at that value.
                 // The test list is Union_2, TogglingBlockers, NoRepeatedColumns3.
@@ -998,36 +998,36 @@ namespace Bellalin.Common.Models.Challenges
                 // value 11 as every other case here.
                 return !isCompleted ? new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_CB,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper08,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4450,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_CB,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper08,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4450,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierNoRepeatedColumns3),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219,
-                    testCompleted:TestCompletedPracticePuzzle(
-                        StatType.TotalPracticePuzzleVictories3Star,11,canReset:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.NoRepeatedColumns3)),
-                    calculateStartingValue:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                    statsToWatch:statsBPP3StarWithReset,
-                    enhancer:noEnhancer
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219,
+                    completionTestFunction:TestCompletedPracticePuzzle(
+                        StatType.TotalPracticePuzzleVictories3Star,11,isExactMatch:false,GetTestPracticePuzzleConfig(ModifierType.Union_2,ModifierType.TogglingBlockers,ModifierType.NoRepeatedColumns3)),
+                    startingValueFunction:StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
+                    statusValueFunction:statsBPP3StarWithReset,
+                    medalizationFunction:noEnhancer
                     
                 ) : new Challenge
                 (
-                    id:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_CB,
-                    iconBackgroundBigTexture:ChallengeImage.BackgroundBigGold01,
-                    iconForegroundSmallTexture:ChallengeImage.BackgroundSmallCopper08,
-                    iconForegroundTexture:ChallengeImage.ForegroundPracticePuzzles,
-                    xp:4450,
+                    challengeId:ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_CB,
+                    challengeBackgroundImageId:ChallengeImage.BackgroundBigGold01,
+                    medalImageId:ChallengeImage.BackgroundSmallCopper08,
+                    foregroundImageId:ChallengeImage.ForegroundPracticePuzzles,
+                    order:4450,
                     description:StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-                    descriptionContent0:new ContentString(StringId.ConfigurationModifier2Union,
+                    configElements:new ContentString(StringId.ConfigurationModifier2Union,
                         StringId.ConfigurationModifierTogglingBlockers,
                         StringId.ConfigurationModifierNoRepeatedColumns3),
-                    challengeBucketId:ChallengeBucketId.PracticePuzzlesBucket,
-                    minimumCompletedStoryLevelIdPrerequisite:1219
+                    bucketId:ChallengeBucketId.PracticePuzzlesBucket,
+                    puzzleId:1219
                 );
                 // Any id without a case here, including ids handled by other blocks, gets null
                 // rather than an exception, so callers must check the result before use.

@@ -45,40 +45,40 @@ namespace Bellalin.Common.Models.Challenges
 						// second test argument is 11 in every case. The last one differs per case,
 						// and no two cases here share it.
 						return new Challenge(
-							id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_DS,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallCopper10,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4450,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_DS,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallCopper10,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4450,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierDoubleShot),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3StarWithReset,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 9));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3StarWithReset,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 9));
 					}
 
 					// The completed form has no tracker, enhancer, starting value or test, so only
 					// the listed display fields are set. eventId is 1219 in every case of this
 					// method, open or completed.
 					return new Challenge(
-						id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_DS,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallCopper10,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4450,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_DS,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallCopper10,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4450,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierDoubleShot),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 35. Shot Blockers/Column Flip - Win a puzzle with exactly 3 stars where the mismatch penalty is turned off.
 				case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_CF:
@@ -91,40 +91,40 @@ namespace Bellalin.Common.Models.Challenges
 						// that many modifiers: the three-modifier cases use
 						// ConfigurationModifier3Union.
 						return new Challenge(
-							id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_CF,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallCopper11,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4450,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_CF,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallCopper11,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4450,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierColumnFlip),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3StarWithReset,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 130));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3StarWithReset,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 130));
 					}
 
 					// Copper11 is the last copper small frame. From the next case on, the small
 					// frames move to the silver tier. No two cases in this method reuse a small
 					// frame.
 					return new Challenge(
-						id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_CF,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallCopper11,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4450,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SB_CF,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallCopper11,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4450,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierColumnFlip),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 36. Walls/Sprouts - Win a puzzle with exactly 3 stars where the mismatch penalty is turned off.
 				case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_S:
@@ -134,37 +134,37 @@ namespace Bellalin.Common.Models.Challenges
 						// This shares Wildcards with case 34. Only the second modifier, the small
 						// frame and the last test argument tell the two apart.
 						return new Challenge(
-							id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_S,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver02,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4450,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_S,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallSilver02,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4450,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierSprouts),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3StarWithReset,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 33));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3StarWithReset,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 33));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_S,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver02,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4450,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_S,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallSilver02,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4450,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierSprouts),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 37. Flipping Blockers/Repeated Color Lock - Win a puzzle with exactly 3 stars where the mismatch penalty is turned off.
 				case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RCL:
@@ -173,37 +173,37 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RCL,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver03,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4475,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RCL,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallSilver03,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4475,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierRepeatedColorLock),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3StarWithReset,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 20));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3StarWithReset,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 20));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RCL,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver03,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4475,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_RCL,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallSilver03,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4475,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierRepeatedColorLock),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 38. Walls/Column Flip/Sprouts - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_W_S_CF:
@@ -213,41 +213,41 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_W_S_CF,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver04,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4475,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_W_S_CF,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallSilver04,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4475,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierSprouts,
 								StringId.ConfigurationModifierColumnFlip),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 161));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 161));
 					}
 
 					// The completed form keeps the same four-entry modifier list as the open form,
 					// union entry included.
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_W_S_CF,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver04,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4475,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_W_S_CF,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallSilver04,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4475,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierSprouts,
 								StringId.ConfigurationModifierColumnFlip),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 39. Shot Blockers/Flipping Blockers/No Repeated Columns 3 - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_SB_FB_CB:
@@ -256,39 +256,39 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_SB_FB_CB,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver06,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4475,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_FB_CB,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallSilver06,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4475,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierNoRepeatedColumns3),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 518));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 518));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_SB_FB_CB,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver06,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4475,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_FB_CB,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallSilver06,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4475,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierNoRepeatedColumns3),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 40. Walls/Staggered Block Lock - Win a puzzle with exactly 3 stars where the mismatch penalty is turned off.
 				case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_SBL:
@@ -297,37 +297,37 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_SBL,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver07,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4500,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_SBL,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallSilver07,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4500,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierStaggeredBlockLock),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3StarWithReset,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 65));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3StarWithReset,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 65));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_SBL,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver07,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4500,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_W_SBL,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallSilver07,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4500,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierStaggeredBlockLock),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 41. Flipping Blockers/Repeated Color Lock/Sprouts - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_FB_RCL_S:
@@ -336,39 +336,39 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_FB_RCL_S,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver09,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4500,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_FB_RCL_S,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallSilver09,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4500,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierRepeatedColorLock,
 								StringId.ConfigurationModifierSprouts),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 52));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 52));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_FB_RCL_S,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver09,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4500,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_FB_RCL_S,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallSilver09,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4500,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierRepeatedColorLock,
 								StringId.ConfigurationModifierSprouts),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 42. Shot Blockers/Staggered Block Lock/Wildcards, - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_SB_W_SBL:
@@ -377,39 +377,39 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_SB_W_SBL,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver10,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4500,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_W_SBL,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallSilver10,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4500,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierStaggeredBlockLock),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 67));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 67));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_SB_W_SBL,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver10,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4500,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_W_SBL,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallSilver10,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4500,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierStaggeredBlockLock),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 43. Double Shot/Second Shot Pass-Through - Win a puzzle with exactly 3 stars where the mismatch penalty is turned off.
 				case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_DS_SSPT:
@@ -418,37 +418,37 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_DS_SSPT,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver11,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4500,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_DS_SSPT,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallSilver11,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4500,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierDoubleShot,
 								StringId.ConfigurationModifierSecondShotPassThrough),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3StarWithReset,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 264));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3StarWithReset,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 264));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_DS_SSPT,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver11,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4500,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_DS_SSPT,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallSilver11,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4500,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+						configurationModifiers: new ContentString(
 							StringId.ConfigurationModifier2Union,
 							StringId.ConfigurationModifierDoubleShot,
 							StringId.ConfigurationModifierSecondShotPassThrough),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 44. Repeated Color Lock/Row Shift - Win a puzzle with exactly 3 stars where the mismatch penalty is turned off.
 				case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_RS:
@@ -457,37 +457,37 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_RS,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold02,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4500,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_RS,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallGold02,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4500,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierRepeatedColorLock,
 								StringId.ConfigurationModifierRowShift),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3StarWithReset,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 1040));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3StarWithReset,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 1040));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_RS,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold02,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4500,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_RCL_RS,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallGold02,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4500,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierRepeatedColorLock,
 								StringId.ConfigurationModifierRowShift),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 45. Walls/Flipping Blockers/Repeated Color Lock - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_FB_W_RCL:
@@ -495,40 +495,40 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_FB_W_RCL,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold03,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4500,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_FB_W_RCL,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallGold03,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4500,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierRepeatedColorLock),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 21));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 21));
 
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_FB_W_RCL,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold03,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4500,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_FB_W_RCL,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallGold03,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4500,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierRepeatedColorLock),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 46. Shot Blockers/Column Flip/Second Shot Pass-Through - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_SB_CF_SSPT:
@@ -536,39 +536,39 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_SB_CF_SSPT,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold05,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4500,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_CF_SSPT,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallGold05,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4500,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierColumnFlip,
 								StringId.ConfigurationModifierSecondShotPassThrough),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 386));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 386));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_SB_CF_SSPT,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold05,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4500,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_CF_SSPT,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallGold05,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4500,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierColumnFlip,
 								StringId.ConfigurationModifierSecondShotPassThrough),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 47. Flipping Blockers/Row Shift/Double Shot - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_FB_RS_DS:
@@ -576,39 +576,39 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_FB_RS_DS,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold06,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4525,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_FB_RS_DS,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallGold06,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4525,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierRowShift,
 								StringId.ConfigurationModifierDoubleShot),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 1036));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 1036));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_FB_RS_DS,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold06,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4525,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_FB_RS_DS,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallGold06,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4525,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierRowShift,
 								StringId.ConfigurationModifierDoubleShot),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 48. Walls/Repeated Color Lock/Staggered Block Lock - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_W_RCL_SBL:
@@ -616,39 +616,39 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_W_RCL_SBL,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold07,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4525,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_W_RCL_SBL,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallGold07,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4525,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierRepeatedColorLock,
 								StringId.ConfigurationModifierStaggeredBlockLock),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 81));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 81));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_W_RCL_SBL,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold07,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4525,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_W_RCL_SBL,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallGold07,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4525,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierRepeatedColorLock,
 								StringId.ConfigurationModifierStaggeredBlockLock),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 49. Sprouts/Second Shot Pass-Through - Win a puzzle with exactly 3 stars where the mismatch penalty is turned off.
 				case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_SSPT:
@@ -657,37 +657,37 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_SSPT,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold09,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4525,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_SSPT,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallGold09,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4525,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierSprouts,
 								StringId.ConfigurationModifierSecondShotPassThrough),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3StarWithReset,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 288));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3StarWithReset,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 288));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_SSPT,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold09,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4525,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_S_SSPT,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallGold09,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4525,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierSprouts,
 								StringId.ConfigurationModifierSecondShotPassThrough),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 50. Shot Blockers/Row Shift/No Repeated Columns 3 - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_SB_RS_CB:
@@ -695,38 +695,38 @@ namespace Bellalin.Common.Models.Challenges
 					// starts on the same line as the challenge id, which changes only the layout.
 					if (!isCompleted)
 					{
-						return new Challenge(id: ChallengeAndMedalId.B3_PP3Star_11_SB_RS_CB,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold10,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4550,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+						return new Challenge(challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_RS_CB,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallGold10,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4550,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierRowShift,
 								StringId.ConfigurationModifierNoRepeatedColumns3),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 1538));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 1538));
 					}
 
-					return new Challenge(id: ChallengeAndMedalId.B3_PP3Star_11_SB_RS_CB,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold10,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4550,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+					return new Challenge(challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_RS_CB,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallGold10,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4550,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierRowShift,
 								StringId.ConfigurationModifierNoRepeatedColumns3),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 51. Flipping Blockers/Sprouts/Second Shot Pass-Through - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_FB_S_SSPT:
@@ -735,39 +735,39 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_FB_S_SSPT,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum01,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4550,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_FB_S_SSPT,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallPlatinum01,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4550,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierSprouts,
 								StringId.ConfigurationModifierSecondShotPassThrough),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 292));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 292));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_FB_S_SSPT,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum01,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4550,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_FB_S_SSPT,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallPlatinum01,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4550,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierSprouts,
 								StringId.ConfigurationModifierSecondShotPassThrough),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 52. Shot Blockers/Wildcards/Row Shift - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_SB_W_RS:
@@ -775,39 +775,39 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_SB_W_RS,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum02,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4550,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_W_RS,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallPlatinum02,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4550,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierRowShift),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 1027));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 1027));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_SB_W_RS,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum02,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4550,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_W_RS,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallPlatinum02,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4550,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierRowShift),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 53. Second Shot Pass-Through/No Repeated Columns 3 - Win a puzzle with exactly 3 stars where the mismatch penalty is turned off.
 				case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SSPT_CB:
@@ -816,37 +816,37 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SSPT_CB,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum04,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4575,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SSPT_CB,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallPlatinum04,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4575,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierSecondShotPassThrough,
 								StringId.ConfigurationModifierNoRepeatedColumns3),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3StarWithReset,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 768));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3StarWithReset,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 768));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SSPT_CB,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum04,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4575,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_SSPT_CB,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallPlatinum04,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4575,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierSecondShotPassThrough,
 								StringId.ConfigurationModifierNoRepeatedColumns3),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 54. Walls/Repeated Color Lock/Row Shift - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_W_RCL_RS:
@@ -854,39 +854,39 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_W_RCL_RS,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum05,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4575,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_W_RCL_RS,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallPlatinum05,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4575,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierRepeatedColorLock,
 								StringId.ConfigurationModifierRowShift),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 1041));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 1041));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_W_RCL_RS,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum05,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4575,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_W_RCL_RS,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallPlatinum05,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4575,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierRepeatedColorLock,
 								StringId.ConfigurationModifierRowShift),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 55. Flipping Blockers/Sprouts - Win a puzzle with exactly 3 stars where the mismatch penalty is turned off.
 				case ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_S:
@@ -894,37 +894,37 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_S,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum06,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4575,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_S,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallPlatinum06,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4575,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierSprouts),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3StarWithReset,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 36));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3StarWithReset,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, false, 36));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_S,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum06,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4575,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B30_PP3StarNoMismatch_11_FB_S,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallPlatinum06,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4575,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifierNoMismatch,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier2Union,
 								StringId.ConfigurationModifierTogglingBlockers,
 								StringId.ConfigurationModifierSprouts),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 56. Walls/Column Flip/No Repeated Columns 3 - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_W_CF_CB:
@@ -932,39 +932,39 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_W_CF_CB,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum08,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4575,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_W_CF_CB,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallPlatinum08,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4575,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierColumnFlip,
 								StringId.ConfigurationModifierNoRepeatedColumns3),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 641));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 641));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_W_CF_CB,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum08,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4575,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_W_CF_CB,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallPlatinum08,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4575,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierWildcards,
 								StringId.ConfigurationModifierColumnFlip,
 								StringId.ConfigurationModifierNoRepeatedColumns3),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// 57. Shot Blockers/Sprouts/Second Shot Pass-Through - Win a puzzle with exactly 3 stars.
 				case ChallengeAndMedalId.B3_PP3Star_11_SB_S_SSPT:
@@ -972,39 +972,39 @@ namespace Bellalin.Common.Models.Challenges
 					if (!isCompleted)
 					{
 						return new Challenge(
-							id: ChallengeAndMedalId.B3_PP3Star_11_SB_S_SSPT,
-							iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-							iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum09,
-							iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-							xp: 4600,
-							description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-							descriptionContent0: new ContentString(
+							challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_S_SSPT,
+							bigFrameId: ChallengeImage.BackgroundBigGold01,
+							smallFrameId: ChallengeImage.BackgroundSmallPlatinum09,
+							frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+							ratPosition: 4600,
+							challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+							configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierSprouts,
 								StringId.ConfigurationModifierSecondShotPassThrough),
-							challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-							minimumCompletedStoryLevelIdPrerequisite: 1219,
-							statsToWatch: statsBPP3Star,
-							enhancer: noEnhancer,
-							calculateStartingValue: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
-							testCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 290));
+							bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+							eventId: 1219,
+							statsTracker: statsBPP3Star,
+							enhancerToUnlock: noEnhancer,
+							startingValueFromStat: StartingValueFromStat(Stats.StatType.TotalPracticePuzzleVictories3Star),
+							testIfCompleted: TestCompletedPracticePuzzle(Stats.StatType.TotalPracticePuzzleVictories3Star, 11, true, 290));
 					}
 
 					return new Challenge(
-						id: ChallengeAndMedalId.B3_PP3Star_11_SB_S_SSPT,
-						iconBackgroundBigTexture: ChallengeImage.BackgroundBigGold01,
-						iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum09,
-						iconForegroundTexture: ChallengeImage.ForegroundPracticePuzzles,
-						xp: 4600,
-						description: Resources.StringId.Quest3StarPracticePuzzleModifier,
-						descriptionContent0: new ContentString(
+						challengeId: ChallengeAndMedalId.B3_PP3Star_11_SB_S_SSPT,
+						bigFrameId: ChallengeImage.BackgroundBigGold01,
+						smallFrameId: ChallengeImage.BackgroundSmallPlatinum09,
+						frontImageId: ChallengeImage.ForegroundPracticePuzzles,
+						ratPosition: 4600,
+						challengeConditions: Resources.StringId.Quest3StarPracticePuzzleModifier,
+						configurationModifiers: new ContentString(
 								StringId.ConfigurationModifier3Union,
 								StringId.ConfigurationModifierShotBlockers,
 								StringId.ConfigurationModifierSprouts,
 								StringId.ConfigurationModifierSecondShotPassThrough),
-						challengeBucketId: ChallengeBucketId.PracticePuzzlesBucket,
-						minimumCompletedStoryLevelIdPrerequisite: 1219);
+						bucketId: ChallengeBucketId.PracticePuzzlesBucket,
+						eventId: 1219);
 
 				// Every id not listed above reaches this branch. It is the method's only path that
 				// returns null.

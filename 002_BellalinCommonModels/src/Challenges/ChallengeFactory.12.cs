@@ -32,7 +32,7 @@ namespace Bellalin.Common.Models.Challenges
     4600, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierColumnFlip), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -48,7 +48,7 @@ else return new Challenge(
     4600, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierColumnFlip), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -67,7 +67,7 @@ else return new Challenge(
     4600, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierStaggeredBlockLock,StringId.ConfigurationModifierRowShift), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -83,7 +83,7 @@ else return new Challenge(
     4600, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierStaggeredBlockLock,StringId.ConfigurationModifierRowShift), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -101,7 +101,7 @@ else return new Challenge(
     4600, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierStaggeredBlockLock,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -117,7 +117,7 @@ else return new Challenge(
     4600, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierStaggeredBlockLock,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -136,7 +136,7 @@ else return new Challenge(
     4600, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierDoubleShot,StringId.ConfigurationModifierColumnFlip), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3StarWithReset, 
     noEnhancer,
@@ -152,7 +152,7 @@ else return new Challenge(
     4600, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierDoubleShot,StringId.ConfigurationModifierColumnFlip), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -168,7 +168,7 @@ else return new Challenge(
     4600, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierStaggeredBlockLock), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -184,7 +184,7 @@ else return new Challenge(
     4600, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierStaggeredBlockLock), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -201,7 +201,7 @@ else return new Challenge(
     4625, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierSprouts,StringId.ConfigurationModifierColumnFlip), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3StarWithReset, 
     noEnhancer,
@@ -217,7 +217,7 @@ else return new Challenge(
     4625, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierSprouts,StringId.ConfigurationModifierColumnFlip), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -232,7 +232,7 @@ else return new Challenge(
     4625, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierRowShift), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -248,7 +248,7 @@ else return new Challenge(
     4625, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierRowShift), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -263,7 +263,7 @@ else return new Challenge(
     4625, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierStaggeredBlockLock,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -279,7 +279,7 @@ else return new Challenge(
     4625, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierStaggeredBlockLock,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -293,7 +293,7 @@ else return new Challenge(
     4625, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierSprouts,StringId.ConfigurationModifierColumnFlip), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -309,7 +309,7 @@ else return new Challenge(
     4625, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierSprouts,StringId.ConfigurationModifierColumnFlip), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -324,7 +324,7 @@ else return new Challenge(
     4650, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierColumnFlip,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -340,7 +340,7 @@ else return new Challenge(
     4650, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierColumnFlip,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -355,7 +355,7 @@ else return new Challenge(
     4650, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierRowShift,StringId.ConfigurationModifierDoubleShot), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -371,7 +371,7 @@ else return new Challenge(
     4650, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierRowShift,StringId.ConfigurationModifierDoubleShot), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -386,7 +386,7 @@ else return new Challenge(
     4650, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -402,7 +402,7 @@ else return new Challenge(
     4650, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -416,7 +416,7 @@ else return new Challenge(
     4650, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierSprouts,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -432,7 +432,7 @@ else return new Challenge(
     4650, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierSprouts,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -446,7 +446,7 @@ else return new Challenge(
     4650, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierColumnFlip), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -462,7 +462,7 @@ else return new Challenge(
     4650, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierColumnFlip), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -476,7 +476,7 @@ else return new Challenge(
     4675, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierRowShift,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -492,7 +492,7 @@ else return new Challenge(
     4675, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierRowShift,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -507,7 +507,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierSprouts), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3StarWithReset, 
     noEnhancer,
@@ -523,7 +523,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierSprouts), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -537,7 +537,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierColumnFlip,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -553,7 +553,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierColumnFlip,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -568,7 +568,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3StarWithReset, 
     noEnhancer,
@@ -584,7 +584,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -598,7 +598,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierRowShift,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -614,7 +614,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierRowShift,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -629,7 +629,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierColumnFlip,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3StarWithReset, 
     noEnhancer,
@@ -645,7 +645,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierColumnFlip,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -659,7 +659,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierDoubleShot,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -675,7 +675,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierDoubleShot,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -689,7 +689,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierSecondShotPassThrough,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -705,7 +705,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierTogglingBlockers,StringId.ConfigurationModifierSecondShotPassThrough,StringId.ConfigurationModifierNoRepeatedColumns3), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -719,7 +719,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierSprouts,StringId.ConfigurationModifierDoubleShot), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -735,7 +735,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierSprouts,StringId.ConfigurationModifierDoubleShot), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -749,7 +749,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -765,7 +765,7 @@ else return new Challenge(
     4700, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierWildcards,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierSecondShotPassThrough), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -779,7 +779,7 @@ else return new Challenge(
     4725, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierRowShift,StringId.ConfigurationModifierDoubleShot), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3StarWithReset, 
     noEnhancer,
@@ -795,7 +795,7 @@ else return new Challenge(
     4725, 
     StringId.Quest3StarPracticePuzzleModifierNoMismatch, 
     new ContentString(StringId.ConfigurationModifier2Union,StringId.ConfigurationModifierRowShift,StringId.ConfigurationModifierDoubleShot), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 
@@ -809,7 +809,7 @@ else return new Challenge(
     4750, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierSprouts), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219,
     statsBPP3Star, 
     noEnhancer,
@@ -825,7 +825,7 @@ else return new Challenge(
     4750, 
     StringId.Quest3StarPracticePuzzleModifier, 
     new ContentString(StringId.ConfigurationModifier3Union,StringId.ConfigurationModifierShotBlockers,StringId.ConfigurationModifierRepeatedColorLock,StringId.ConfigurationModifierSprouts), 
-    null, null, null, null, ChallengeBucketId.PracticePuzzlesBucket, 
+    ChallengeBucketId.PracticePuzzlesBucket, 
     1219
 );
 

@@ -144,12 +144,12 @@ namespace Bellalin.Common.Models.Challenges
             };
         }
 
-        static Challenge.TestCompletedDelegate TestCompletedPracticePuzzle(StatType statType, int worldIndex, bool canReset, ushort requiredModifierBits)
+        static Challenge.TestCompletedDelegate TestCompletedPracticePuzzle(StatType statType, int worldIndex, bool forward, ushort requiredModifierBits)
         {
             return (Challenge challenge, IPlayerProfile profile) =>
             {
 				// Ensure that we only test whether the stat is reached when the user is on the correct puzzle.
-				if(profile.SelectedWorld != worldIndex || (!canReset && profile.Stats.Get(StatType.StoryPracticePuzzleResetsInSession) > 0))
+				if(profile.SelectedWorld != worldIndex || (!forward && profile.Stats.Get(StatType.StoryPracticePuzzleResetsInSession) > 0))
                 {
                     challenge.CalculateStartingValue(challenge, profile);
                     return false;

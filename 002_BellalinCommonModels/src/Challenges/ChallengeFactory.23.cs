@@ -52,9 +52,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShot,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, value: 40),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatScoreInRound, 100)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShot,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, timeLimit: 40),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatScoreInRound, 100)
 					);
 
 				case ChallengeAndMedalId.E0_HeartbeatTimer_5:
@@ -75,9 +76,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShot,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, value: 70),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatScoreInRound, 200)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShot,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, timeLimit: 70),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatScoreInRound, 200)
 					);
 
 				// The test reads HeartbeatScoreBeforeMismatch rather than the round score, so the
@@ -101,9 +103,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShot,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatScoreBeforeMismatch, 200)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShot,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatScoreBeforeMismatch, 200)
 					);
 
 				// The no-mismatch timer variants pass false as the fourth enhancer argument, while
@@ -127,9 +130,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShot,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, false, value: 90),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatScoreBeforeMismatch, 150)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShot,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, false, timeLimit: 90),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatScoreBeforeMismatch, 150)
 					);
 
 				// The streak goal is 75 triplets. This entry counts triplets rather than shots and
@@ -153,9 +157,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatTriplets,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatTripletStreak, 75)
+						statsEvent: isCompleted ? null : statsEHeartbeatTriplets,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatTripletStreak, 75)
 					);
 
 				#endregion
@@ -191,9 +196,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksCleared,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksCleared, 2)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksCleared, 2)
 					);
 
 				// The displayed parameters are 50 and 300, and the test compares the triplet
@@ -219,9 +225,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatTriplets,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatTripletStreak, 50, StatType.HeartbeatScoreInRound, 150)
+						statsEvent: isCompleted ? null : statsEHeartbeatTriplets,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatTripletStreak, 50, StatType.HeartbeatScoreInRound, 150)
 					);
 
 				// Singular strings are paired with a test count of 1, and the only parameter is
@@ -246,9 +253,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksCleared,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, value: 30),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksCleared, 1)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, timeLimit: 30),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksCleared, 1)
 					);
 
 				// The goal of 47 counts blocks removed before the first removal from the centre.
@@ -272,9 +280,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShot,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStat(StatType.BlocksRemovedBeforeRemovingFromCenter, 47)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShot,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.BlocksRemovedBeforeRemovingFromCenter, 47)
 					);
 
 				// The after-score tests need the round score as well as the clear count, so this
@@ -300,9 +309,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShotBlocksCleared,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatAllBlocksCleared, 1, StatType.HeartbeatScoreInRound, 300)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShotBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatAllBlocksCleared, 1, StatType.HeartbeatScoreInRound, 300)
 					);
 
 				case ChallengeAndMedalId.E40_HeartbeatWildcardTripletTimer_0:
@@ -324,9 +334,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatWildcardTriplet,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, value: 60),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatWildcardTriplets, 1)
+						statsEvent: isCompleted ? null : statsEHeartbeatWildcardTriplet,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, timeLimit: 60),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatWildcardTriplets, 1)
 					);
 
 				// This entry combines a gate of 100 on round score with the clear being counted
@@ -350,9 +361,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShotBlocksCleared,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 1, StatType.HeartbeatScoreInRound, 100)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShotBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 1, StatType.HeartbeatScoreInRound, 100)
 					);
 
 				case ChallengeAndMedalId.E32_HeartbeatBlocksClearedTimerNoMismatch_0:
@@ -374,9 +386,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksCleared,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, false, value: 60),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 1)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, false, timeLimit: 60),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 1)
 					);
 
 				// This entry passes no description parameters at all, because the singular string
@@ -402,9 +415,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksCleared,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatAllBlocksCleared, 1, StatType.BlocksReachedBottomPlayableRow, 0)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatAllBlocksCleared, 1, StatType.BlocksReachedBottomPlayableRow, 0)
 					);
 
 				#endregion
@@ -442,9 +456,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksCleared,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, value: 60),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksCleared, 2)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, timeLimit: 60),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksCleared, 2)
 					);
 
 				// This is the harder tier of the centre rule, with the goal raised from 47 to 52.
@@ -467,9 +482,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShot,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStat(StatType.BlocksRemovedBeforeRemovingFromCenter, 52)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShot,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.BlocksRemovedBeforeRemovingFromCenter, 52)
 					);
 
 				case ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_1:
@@ -491,9 +507,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksCleared,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 2)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 2)
 					);
 
 				// Like the other after-score entries, this needs the shot event for the score, so
@@ -518,9 +535,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShotWildcardTriplet,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatWildcardTriplets, 1, StatType.HeartbeatScoreInRound, 300)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShotWildcardTriplet,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatWildcardTriplets, 1, StatType.HeartbeatScoreInRound, 300)
 					);
 
 				case ChallengeAndMedalId.E32_HeartbeatBlocksClearedTimerNoMismatch_1:
@@ -542,9 +560,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksCleared,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, false, value: 30),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 1)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, false, timeLimit: 30),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 1)
 					);
 
 				case ChallengeAndMedalId.E4_HeartbeatWildcardTriplet_1:
@@ -566,9 +585,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatWildcardTriplet,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatWildcardTriplets, 2)
+						statsEvent: isCompleted ? null : statsEHeartbeatWildcardTriplet,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatWildcardTriplets, 2)
 					);
 
 				// This enhancer is built from positional arguments instead of the named timeLimit
@@ -594,9 +614,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShot,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.HorizontalMovesCounter, ModeType.Heartbeat, -1, true, 0, 0, 0, false, PlayerType.None, false, 0, 130),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatScoreBeforeMismatch, 150)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShot,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.HorizontalMovesCounter, ModeType.Heartbeat, -1, true, 0, 0, 0, false, PlayerType.None, false, 0, 130),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatScoreBeforeMismatch, 150)
 					);
 
 				case ChallengeAndMedalId.E33_HeartbeatBlocksClearedAfterScore_2:
@@ -618,9 +639,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShotBlocksCleared,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatAllBlocksCleared, 1, StatType.HeartbeatScoreInRound, 500)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShotBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatAllBlocksCleared, 1, StatType.HeartbeatScoreInRound, 500)
 					);
 
 				// This is the shortest timer in this group: one clear within 15 seconds. The
@@ -644,9 +666,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksCleared,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, value: 15),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksCleared, 1)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, timeLimit: 15),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksCleared, 1)
 					);
 
 				case ChallengeAndMedalId.E43_HeartbeatWildcardTripletAfterScore_1:
@@ -668,9 +691,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksShotWildcardTriplet,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatWildcardTriplets, 1, StatType.HeartbeatScoreInRound, 500)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksShotWildcardTriplet,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatWildcardTriplets, 1, StatType.HeartbeatScoreInRound, 500)
 					);
 
 				case ChallengeAndMedalId.E32_HeartbeatBlocksClearedTimerNoMismatch_2:
@@ -692,9 +716,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksCleared,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, false, value: 60),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 2)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, false, timeLimit: 60),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksClearedBeforeMismatch, 2)
 					);
 
 				case ChallengeAndMedalId.E40_HeartbeatWildcardTripletTimer_1:
@@ -716,9 +741,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatWildcardTriplet,
-						enhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, value: 45),
-						testCompleted: isCompleted ? null : TestStat(StatType.HeartbeatWildcardTriplets, 1)
+						statsEvent: isCompleted ? null : statsEHeartbeatWildcardTriplet,
+						gameplayEnhancer: isCompleted ? null : new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.Heartbeat, -1, true, timeLimit: 45),
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStat(StatType.HeartbeatWildcardTriplets, 1)
 					);
 
 				// This is the plural counterpart of the entry above. It passes "2" as a parameter
@@ -742,9 +768,10 @@ namespace Bellalin.Common.Models.Challenges
 						null,
 						ChallengeBucketId.HeartbeatBucket,
 						
-						statsToWatch: isCompleted ? null : statsEHeartbeatBlocksCleared,
-						enhancer: isCompleted ? null : noEnhancer,
-						testCompleted: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatAllBlocksCleared, 2, StatType.BlocksReachedBottomPlayableRow, 0)
+						statsEvent: isCompleted ? null : statsEHeartbeatBlocksCleared,
+						gameplayEnhancer: isCompleted ? null : noEnhancer,
+						rewardIds: null,
+						testStat: isCompleted ? null : TestStatAfterScore(StatType.HeartbeatAllBlocksCleared, 2, StatType.BlocksReachedBottomPlayableRow, 0)
 					);
 
 				#endregion

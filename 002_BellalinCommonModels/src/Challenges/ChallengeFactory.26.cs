@@ -48,8 +48,8 @@ namespace Bellalin.Common.Models.Challenges
                                 PlayerType.None,
                                 false,
                                 0,
-                                value: 80),
-                            testCompleted: TestStat(StatType.MarathonScoreInRound, 200));
+                                eventCountdownTimerRoundOverAmountInSeconds: 80),
+                            testStat: TestStat(StatType.MarathonScoreInRound, 200));
                     }
                     // Completed form: it has no stat list, no enhancer and no test, so nothing is
                     // tracked once the challenge is done.
@@ -76,7 +76,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             ChallengeBucketId.MarathonBucket,
                             -1, statsDMarathonGlassRaised,
-                            noEnhancer, testCompleted: TestStat(StatType.MarathonGlassRaised, 20));
+                            noEnhancer, testStat: TestStat(StatType.MarathonGlassRaised, 20));
                     }
                     return new Challenge(ChallengeAndMedalId.D3_MarathonGlassRaised_2,
                         ChallengeImage.BackgroundBigSilver02, ChallengeImage.BackgroundSmallGold09,
@@ -101,7 +101,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             ChallengeBucketId.MarathonBucket,
                             -1, statsDMarathonTriplets, noEnhancer,
-                            testCompleted: TestStat(StatType.MarathonTripletStreak, 130));
+                            testStat: TestStat(StatType.MarathonTripletStreak, 130));
                     }
                     return new Challenge(ChallengeAndMedalId.D1_MarathonTripletStreak_1,
                         ChallengeImage.BackgroundBigSilver02, ChallengeImage.BackgroundSmallPlatinum04,
@@ -129,8 +129,8 @@ namespace Bellalin.Common.Models.Challenges
                             new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer,
                                 ModeType.Marathon, -1,
                                 true, 0, 0, 0, false, PlayerType.None, false, 0,
-                                value: 60),
-                            testCompleted: TestStat(StatType.MarathonGlassRaised, 5));
+                                eventCountdownTimerRoundOverAmountInSeconds: 60),
+                            testStat: TestStat(StatType.MarathonGlassRaised, 5));
                     }
                     return new Challenge(ChallengeAndMedalId.D30_MarathonGlassRaisedTimer_1,
                         ChallengeImage.BackgroundBigSilver02, ChallengeImage.BackgroundSmallPlatinum10,
@@ -158,8 +158,8 @@ namespace Bellalin.Common.Models.Challenges
                             new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer,
                                 ModeType.Marathon, -1,
                                 true, 0, 0, 0, false, PlayerType.None, false, 0,
-                                value: 90),
-                            testCompleted: TestStat(StatType.MarathonWildcardTriplets, 2));
+                                eventCountdownTimerRoundOverAmountInSeconds: 90),
+                            testStat: TestStat(StatType.MarathonWildcardTriplets, 2));
                     }
                     return new Challenge(ChallengeAndMedalId.D50_MarathonWildcardTripletTimer_2,
                         ChallengeImage.BackgroundBigSilver02, ChallengeImage.BackgroundSmallRainbow05,
@@ -187,8 +187,8 @@ namespace Bellalin.Common.Models.Challenges
                             new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer,
                                 ModeType.Marathon, -1,
                                 false, 0, 0, 0, false, PlayerType.None, false, 0,
-                                value: 15),
-                            testCompleted: TestStat(StatType.MarathonGlassRaisedBeforeMismatch, 2));
+                                eventCountdownTimerRoundOverAmountInSeconds: 15),
+                            testStat: TestStat(StatType.MarathonGlassRaisedBeforeMismatch, 2));
                     }
                     return new Challenge(ChallengeAndMedalId.D32_MarathonGlassRaisedTimerNoMismatch_1,
                         ChallengeImage.BackgroundBigSilver02, ChallengeImage.BackgroundSmallRainbow11,
@@ -216,8 +216,8 @@ namespace Bellalin.Common.Models.Challenges
                             new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer,
                                 ModeType.Marathon, -1,
                                 false, 0, 0, 0, false, PlayerType.None, false, 0,
-                                value: 90),
-                            testCompleted: TestStat(StatType.MarathonScoreBeforeMismatch, 200));
+                                eventCountdownTimerRoundOverAmountInSeconds: 90),
+                            testStat: TestStat(StatType.MarathonScoreBeforeMismatch, 200));
                     }
                     return new Challenge(ChallengeAndMedalId.D01_MarathonNoMismatchTimer_1,
                         ChallengeImage.BackgroundBigGold01, ChallengeImage.BackgroundSmallCopper07,
@@ -241,7 +241,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             null,
                             ChallengeBucketId.MarathonBucket, -1, statsDMarathonBlocksShotGlassRaised, noEnhancer,
-                            testCompleted: TestStatAfterScore(StatType.MarathonGlassRaised, 1,
+                            testStat: TestStatAfterScore(StatType.MarathonGlassRaised, 1,
                                 StatType.MarathonScoreInRound, 500));
                     }
                     return new Challenge(ChallengeAndMedalId.D33_MarathonGlassRaisedAfterScore_2,
@@ -266,7 +266,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             ChallengeBucketId.MarathonBucket,
                             -1, statsDMarathonBlocksCleared, noEnhancer,
-                            testCompleted: TestStat(StatType.MarathonAllBlocksCleared, 2));
+                            testStat: TestStat(StatType.MarathonAllBlocksCleared, 2));
                     }
                     return new Challenge(ChallengeAndMedalId.D4_MarathonBlocksCleared_1,
                         ChallengeImage.BackgroundBigGold01, ChallengeImage.BackgroundSmallSilver08,
@@ -290,7 +290,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             null,
                             ChallengeBucketId.MarathonBucket, -1, statsDMarathonBlocksShotGlassRaised, noEnhancer,
-                            testCompleted: TestStatAfterScore(StatType.MarathonGlassRaisedBeforeMismatch, 2,
+                            testStat: TestStatAfterScore(StatType.MarathonGlassRaisedBeforeMismatch, 2,
                                 StatType.MarathonScoreInRound, 200));
                     }
                     return new Challenge(ChallengeAndMedalId.D34_MarathonGlassRaisedAfterScoreNoMismatch_1,
@@ -317,8 +317,8 @@ namespace Bellalin.Common.Models.Challenges
                             new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer,
                                 ModeType.Marathon, -1,
                                 true, 0, 0, 0, false, PlayerType.None, false, 0,
-                                value: 60),
-                            testCompleted: TestStat(StatType.MarathonAllBlocksCleared, 1));
+                                eventCountdownTimerRoundOverAmountInSeconds: 60),
+                            testStat: TestStat(StatType.MarathonAllBlocksCleared, 1));
                     }
                     return new Challenge(ChallengeAndMedalId.D40_MarathonBlocksClearedTimer_1,
                         ChallengeImage.BackgroundBigGold01, ChallengeImage.BackgroundSmallPlatinum04,
@@ -341,7 +341,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             null,
                             ChallengeBucketId.MarathonBucket, -1, statsDMarathonBlocksShotGlassRaised, noEnhancer,
-                            testCompleted: TestStatAfterScore(StatType.MarathonGlassRaisedBeforeMismatch, 1,
+                            testStat: TestStatAfterScore(StatType.MarathonGlassRaisedBeforeMismatch, 1,
                                 StatType.MarathonScoreInRound, 350));
                     }
                     return new Challenge(ChallengeAndMedalId.D34_MarathonGlassRaisedAfterScoreNoMismatch_2,
@@ -369,7 +369,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             null,
                             ChallengeBucketId.MarathonBucket, -1, statsDMarathonBlocksShotBlocksCleared, noEnhancer,
-                            testCompleted: TestStatAfterScore(StatType.MarathonAllBlocksCleared, 1,
+                            testStat: TestStatAfterScore(StatType.MarathonAllBlocksCleared, 1,
                                 StatType.MarathonScoreInRound, 300));
                     }
                     return new Challenge(ChallengeAndMedalId.D43_MarathonBlocksClearedAfterScore_0,
@@ -393,7 +393,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             null,
                             ChallengeBucketId.MarathonBucket, -1, statsDMarathonBlocksShotBlocksCleared, noEnhancer,
-                            testCompleted: TestStatAfterScore(StatType.MarathonAllBlocksCleared, 1,
+                            testStat: TestStatAfterScore(StatType.MarathonAllBlocksCleared, 1,
                                 StatType.MarathonScoreInRound, 500));
                     }
                     return new Challenge(ChallengeAndMedalId.D43_MarathonBlocksClearedAfterScore_1,
@@ -417,7 +417,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             ChallengeBucketId.MarathonBucket, -1, statsDMarathonWildcardTriplet,
                             noEnhancer,
-                            testCompleted: TestStat(StatType.MarathonWildcardTripletsBeforeMismatch, 2));
+                            testStat: TestStat(StatType.MarathonWildcardTripletsBeforeMismatch, 2));
                     }
                     return new Challenge(ChallengeAndMedalId.D51_MarathonWildcardTripletNoMismatch_1,
                         ChallengeImage.BackgroundBigSilver02, ChallengeImage.BackgroundSmallSilver08,
@@ -442,8 +442,8 @@ namespace Bellalin.Common.Models.Challenges
                             new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer,
                                 ModeType.Marathon, -1,
                                 false, 0, 0, 0, false, PlayerType.None, false, 0,
-                                value: 90),
-                            testCompleted: TestStat(StatType.MarathonAllBlocksClearedBeforeMismatch, 1));
+                                eventCountdownTimerRoundOverAmountInSeconds: 90),
+                            testStat: TestStat(StatType.MarathonAllBlocksClearedBeforeMismatch, 1));
                     }
                     return new Challenge(ChallengeAndMedalId.D42_MarathonBlocksClearedTimerNoMismatch_0,
                         ChallengeImage.BackgroundBigSilver02, ChallengeImage.BackgroundSmallSilver02,
@@ -467,7 +467,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             ChallengeBucketId.MarathonBucket, -1, statsDMarathonBlocksShotWildcardTriplet,
                             noEnhancer,
-                            testCompleted: TestStatAfterScore(StatType.MarathonWildcardTripletsBeforeMismatch, 1,
+                            testStat: TestStatAfterScore(StatType.MarathonWildcardTripletsBeforeMismatch, 1,
                                 StatType.MarathonScoreInRound, 150));
                     }
                     return new Challenge(ChallengeAndMedalId.D54_MarathonWildcardTripletAfterScoreNoMismatch_0,
@@ -492,7 +492,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             ChallengeBucketId.MarathonBucket, -1, statsDMarathonBlocksShotWildcardTriplet,
                             noEnhancer,
-                            testCompleted: TestStatAfterScore(StatType.MarathonWildcardTriplets, 1,
+                            testStat: TestStatAfterScore(StatType.MarathonWildcardTriplets, 1,
                                 StatType.MarathonScoreInRound, 300));
                     }
                     return new Challenge(ChallengeAndMedalId.D53_MarathonWildcardTripletAfterScore_1,
@@ -516,7 +516,7 @@ namespace Bellalin.Common.Models.Challenges
                             null,
                             null,
                             ChallengeBucketId.MarathonBucket, -1, statsDMarathonBlocksCleared, noEnhancer,
-                            testCompleted: TestStat(StatType.MarathonAllBlocksClearedBeforeMismatch, 1));
+                            testStat: TestStat(StatType.MarathonAllBlocksClearedBeforeMismatch, 1));
                     }
                     return new Challenge(ChallengeAndMedalId.D41_MarathonBlocksClearedNoMismatch_0,
                         ChallengeImage.BackgroundBigSilver01, ChallengeImage.BackgroundSmallPlatinum10,
@@ -542,8 +542,8 @@ namespace Bellalin.Common.Models.Challenges
                             new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer,
                                 ModeType.Marathon, -1,
                                 false, 0, 0, 0, false, PlayerType.None, false, 0,
-                                value: 30),
-                            testCompleted: TestStat(StatType.MarathonWildcardTripletsBeforeMismatch, 1));
+                                eventCountdownTimerRoundOverAmountInSeconds: 30),
+                            testStat: TestStat(StatType.MarathonWildcardTripletsBeforeMismatch, 1));
                     }
                     return new Challenge(ChallengeAndMedalId.D52_MarathonWildcardTripletTimerNoMismatch_1,
                         ChallengeImage.BackgroundBigGold01, ChallengeImage.BackgroundSmallGold09,

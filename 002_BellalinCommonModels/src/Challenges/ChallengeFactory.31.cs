@@ -1,7 +1,6 @@
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.Challenges
@@ -47,7 +46,7 @@ namespace Bellalin.Common.Models.Challenges
                                 noEnhancer,
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
-                                    5, (int)ConfigurationModifier.RowShift)
+                                    5, (int)ConfigModifier.ModifierRowShift)
                             );
 
                         // Completed form: the display arguments and the level 709 must stay equal
@@ -97,7 +96,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.RowShift,
+                                    (ushort)ConfigModifier.ModifierRowShift,
                                     0,
                                     0,
                                     false,
@@ -108,7 +107,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
                                     2,
-                                    (int)ConfigurationModifier.RowShift)
+                                    (int)ConfigModifier.ModifierRowShift)
                             );
 
                         // Completed form of the timed row-shift challenge. Keep it in step with
@@ -155,7 +154,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.RowShift,
+                                    (ushort)ConfigModifier.ModifierRowShift,
                                     0,
                                     0,
                                     false,
@@ -166,7 +165,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     5,
-                                    (int)ConfigurationModifier.RowShift)
+                                    (int)ConfigModifier.ModifierRowShift)
                             );
 
                         // Completed form: same display data and level 709 as the open form, with
@@ -187,8 +186,8 @@ namespace Bellalin.Common.Models.Challenges
                             709);
                     }
 
-                // The
-                // enhancer and the test both use ConfigurationModifier.Wildcards, and any change
+                // This case takes its modifier from ShapeModifier, not ConfigModifier. The
+                // enhancer and the test both use ShapeModifier.ModifierWildcards, and any change
                 // must keep the two the same. The shown "60" pairs with the timer value 60, and
                 // the "10" pairs with the test count 10.
                 case ChallengeAndMedalId.F10_InfinipuzzleSegmentsClearedModifierTimer_2W:
@@ -213,7 +212,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.Wildcards,
+                                    (ushort)ShapeModifier.ModifierWildcards,
                                     0,
                                     0,
                                     false,
@@ -224,7 +223,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     10,
-                                    (int)ConfigurationModifier.Wildcards)
+                                    (int)ShapeModifier.ModifierWildcards)
                             );
 
                         // Completed form of the wildcard challenge. Its level stays at 309, as in
@@ -270,7 +269,7 @@ namespace Bellalin.Common.Models.Challenges
                                 noEnhancer,
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
-                                    5, (int)ConfigurationModifier.DoubleShot)
+                                    5, (int)ConfigModifier.ModifierDoubleShot)
                             );
 
                         // Completed form. It keeps level 809 and the display values of the open
@@ -315,7 +314,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.DoubleShot,
+                                    (ushort)ConfigModifier.ModifierDoubleShot,
                                     0,
                                     0,
                                     false,
@@ -326,7 +325,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
                                     2,
-                                    (int)ConfigurationModifier.DoubleShot)
+                                    (int)ConfigModifier.ModifierDoubleShot)
                             );
 
                         // Completed form of the timed double-shot blocks challenge, at level 809.
@@ -371,7 +370,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.DoubleShot,
+                                    (ushort)ConfigModifier.ModifierDoubleShot,
                                     0,
                                     0,
                                     false,
@@ -382,7 +381,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     5,
-                                    (int)ConfigurationModifier.DoubleShot)
+                                    (int)ConfigModifier.ModifierDoubleShot)
                             );
 
                         // Completed form, with level 809 and the same texts as the open form.
@@ -427,7 +426,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.RepeatedColorLock,
+                                    (ushort)ConfigModifier.ModifierRepeatedColorLock,
                                     0,
                                     0,
                                     false,
@@ -438,7 +437,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     10,
-                                    (int)ConfigurationModifier.RepeatedColorLock)
+                                    (int)ConfigModifier.ModifierRepeatedColorLock)
                             );
 
                         // Completed form of the repeated-colour-lock challenge, at level 409.
@@ -480,7 +479,7 @@ namespace Bellalin.Common.Models.Challenges
                                 noEnhancer,
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
-                                    5, (int)ConfigurationModifier.ColumnFlip)
+                                    5, (int)ConfigModifier.ModifierColumnFlip)
                             );
 
                         // Completed form at level 909, matching the open form.
@@ -525,7 +524,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.ColumnFlip,
+                                    (ushort)ConfigModifier.ModifierColumnFlip,
                                     0,
                                     0,
                                     false,
@@ -536,7 +535,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
                                     2,
-                                    (int)ConfigurationModifier.ColumnFlip)
+                                    (int)ConfigModifier.ModifierColumnFlip)
                             );
 
                         // Completed form of the timed column-flip blocks challenge.
@@ -581,7 +580,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.ColumnFlip,
+                                    (ushort)ConfigModifier.ModifierColumnFlip,
                                     0,
                                     0,
                                     false,
@@ -592,7 +591,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     5,
-                                    (int)ConfigurationModifier.ColumnFlip)
+                                    (int)ConfigModifier.ModifierColumnFlip)
                             );
 
                         // Completed form at level 909.
@@ -636,7 +635,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.Sprouts,
+                                    (ushort)ConfigModifier.ModifierSprouts,
                                     0,
                                     0,
                                     false,
@@ -647,7 +646,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     10,
-                                    (int)ConfigurationModifier.Sprouts)
+                                    (int)ConfigModifier.ModifierSprouts)
                             );
 
                         // Completed form of the sprouts challenge, at level 509.
@@ -689,7 +688,7 @@ namespace Bellalin.Common.Models.Challenges
                                 noEnhancer,
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
-                                    5, (int)ConfigurationModifier.SecondShotPassThrough)
+                                    5, (int)ConfigModifier.ModifierSecondShotPassThrough)
                             );
 
                         // Completed form at level 1009.
@@ -734,7 +733,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.SecondShotPassThrough,
+                                    (ushort)ConfigModifier.ModifierSecondShotPassThrough,
                                     0,
                                     0,
                                     false,
@@ -745,7 +744,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
                                     2,
-                                    (int)ConfigurationModifier.SecondShotPassThrough)
+                                    (int)ConfigModifier.ModifierSecondShotPassThrough)
                             );
 
                         // Completed form of the timed pass-through blocks challenge.
@@ -790,7 +789,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.SecondShotPassThrough,
+                                    (ushort)ConfigModifier.ModifierSecondShotPassThrough,
                                     0,
                                     0,
                                     false,
@@ -801,7 +800,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     5,
-                                    (int)ConfigurationModifier.SecondShotPassThrough)
+                                    (int)ConfigModifier.ModifierSecondShotPassThrough)
                             );
 
                         // Completed form at level 1009.
@@ -846,7 +845,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.StaggeredBlockLock,
+                                    (ushort)ConfigModifier.ModifierStaggeredBlockLock,
                                     0,
                                     0,
                                     false,
@@ -857,7 +856,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     10,
-                                    (int)ConfigurationModifier.StaggeredBlockLock)
+                                    (int)ConfigModifier.ModifierStaggeredBlockLock)
                             );
 
                         // Completed form of the staggered-block-lock challenge, at level 609.
@@ -899,7 +898,7 @@ namespace Bellalin.Common.Models.Challenges
                                 noEnhancer,
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
-                                    5, (int)ConfigurationModifier.NoRepeatedColumns3)
+                                    5, (int)ConfigModifier.ModifierNoRepeatedColumns3)
                             );
 
                         // Completed form at level 1109.
@@ -943,7 +942,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.NoRepeatedColumns3,
+                                    (ushort)ConfigModifier.ModifierNoRepeatedColumns3,
                                     0,
                                     0,
                                     false,
@@ -954,7 +953,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleAllBlocksCleared,
                                     2,
-                                    (int)ConfigurationModifier.NoRepeatedColumns3)
+                                    (int)ConfigModifier.ModifierNoRepeatedColumns3)
                             );
 
                         // Completed form of the timed NoRepeatedColumns3 blocks challenge.
@@ -999,7 +998,7 @@ namespace Bellalin.Common.Models.Challenges
                                     ModeType.InfinitePuzzle,
                                     -1,
                                     false,
-                                    (ushort)ConfigurationModifier.NoRepeatedColumns3,
+                                    (ushort)ConfigModifier.ModifierNoRepeatedColumns3,
                                     0,
                                     0,
                                     false,
@@ -1010,7 +1009,7 @@ namespace Bellalin.Common.Models.Challenges
                                 null,
                                 TestStatAgainstInfinipuzzleModifierBits(StatType.InfinipuzzleSegmentsCleared,
                                     5,
-                                    (int)ConfigurationModifier.NoRepeatedColumns3)
+                                    (int)ConfigModifier.ModifierNoRepeatedColumns3)
                             );
 
                         // Completed form at level 1109.

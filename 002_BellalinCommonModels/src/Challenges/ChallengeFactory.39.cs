@@ -35,37 +35,37 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver04,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 1600,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayer,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("1"),
-                            descriptionContent2: new ContentString(StringId.PlayerHuman),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver04,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 1600,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayer,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("1"),
+                            nameExtra3: new ContentString(StringId.PlayerHuman),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace, 1)
                         );
                     // This is the completed form, with no stat test or starting value. The fields
                     // above must match the incomplete form of this same case.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver04,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 1600,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayer,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("1"),
-                        descriptionContent2: new ContentString(StringId.PlayerHuman),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver04,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 1600,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayer,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("1"),
+                        nameExtra3: new ContentString(StringId.PlayerHuman),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This case is the same as the one above but needs 2 wins. It uses the resetting
@@ -77,37 +77,37 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum03,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2400,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayer,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("2"),
-                            descriptionContent2: new ContentString(StringId.PlayerHumanPlural),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace),
-                            testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace, 2)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallPlatinum03,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2400,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayer,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("2"),
+                            nameExtra3: new ContentString(StringId.PlayerHumanPlural),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace),
+                            testStatFunction: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace, 2)
                         );
                     // This is the completed form. Its name text and count of "2" must match the
                     // incomplete branch.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum03,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2400,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayer,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("2"),
-                        descriptionContent2: new ContentString(StringId.PlayerHumanPlural),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallPlatinum03,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2400,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayer,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("2"),
+                        nameExtra3: new ContentString(StringId.PlayerHumanPlural),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This is the only case in this group that sets a gameplay enhancer, a 60-second
@@ -121,49 +121,49 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver07,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 1725,
-                            description: StringId.QuestMultiplayerMatchVictoryTimer,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("60"),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: new ChallengeGameplayEnhancer
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver07,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 1725,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryTimer,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("60"),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: new ChallengeGameplayEnhancer
                             (
-                                enhancerTyper: ChallengeGameplayEnhancerType.CountdownTimer,
+                                gameplayEnhanceType: ChallengeGameplayEnhancerType.CountdownTimer,
                                 modeType: ModeType.PuzzleRace,
-                                storyLevelId: -1,
-                                activeAfterFirstMismatch: true,
-                                requiredModifierBits: 0,
-                                minimumRandomModifiers: 0,
-                                requiredMinimumPracticePuzzleStars: 0,
-                                requiresRubberBandingToBeEnabled: false,
-                                minimumCompetitorLevel: PlayerType.None,
-                                competitorMustBeHigherRanked: false,
-                                minimumNumberOfCompetitors: 0,
-                                value: 60
+                                puzzleRaceMinNumberOfColorsOverride: -1,
+                                puzzleRaceBoardJunkIsPresent: true,
+                                numberOfBlockersToDropInInitialPuzzleRaceBoard: 0,
+                                numberOfBlockersToDropOverTimeInPuzzleRaceBoard: 0,
+                                numberOfCreaturesToRemoveForBotPuzzleRaceMatches: 0,
+                                persistResetBlockerSprout: false,
+                                cardType: PlayerType.None,
+                                hasCardEnhancer: false,
+                                cardEnhancerNumberOfGroupsBonus: 0,
+                                countdownTimerFromSeconds: 60
                             ),
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesPuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesPuzzleRace, 1)
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesPuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesPuzzleRace, 1)
                         );
                     // This is the completed form. The timer enhancer is left out because it is
                     // only needed while the challenge is still active.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver07,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 1725,
-                        description: StringId.QuestMultiplayerMatchVictoryTimer,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("60"),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver07,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 1725,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryTimer,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("60"),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This case needs a win over a human while the shot-blocker modifier is in use.
@@ -176,39 +176,39 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver06,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 1675,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("1"),
-                            descriptionContent2: new ContentString(StringId.PlayerHuman),
-                            descriptionContent3: new ContentString(StringId.ConfigurationModifierShotBlockers),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 129,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingShotBlockers, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver06,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 1675,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("1"),
+                            nameExtra3: new ContentString(StringId.PlayerHuman),
+                            nameExtra4: new ContentString(StringId.ConfigurationModifierShotBlockers),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 129,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingShotBlockers, 1)
                         );
                     // This is the completed form. Its display priority of 129 must match the
                     // incomplete branch so the sort order stays the same.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver06,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 1675,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("1"),
-                        descriptionContent2: new ContentString(StringId.PlayerHuman),
-                        descriptionContent3: new ContentString(StringId.ConfigurationModifierShotBlockers),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 129
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver06,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 1675,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("1"),
+                        nameExtra3: new ContentString(StringId.PlayerHuman),
+                        nameExtra4: new ContentString(StringId.ConfigurationModifierShotBlockers),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 129
                     );
 
                 // This case uses the same pattern as the shot-blocker case. Note that the name
@@ -218,39 +218,39 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver09,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 1825,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("1"),
-                            descriptionContent2: new ContentString(StringId.PlayerHuman),
-                            descriptionContent3: new ContentString(StringId.ConfigurationModifierTogglingBlockers),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 209,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingFloatingBlockers, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver09,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 1825,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("1"),
+                            nameExtra3: new ContentString(StringId.PlayerHuman),
+                            nameExtra4: new ContentString(StringId.ConfigurationModifierTogglingBlockers),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 209,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingFloatingBlockers, 1)
                         );
                     // This is the completed form. Its priority of 209 and its price must match the
                     // incomplete branch.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver09,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 1825,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("1"),
-                        descriptionContent2: new ContentString(StringId.PlayerHuman),
-                        descriptionContent3: new ContentString(StringId.ConfigurationModifierTogglingBlockers),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 209
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver09,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 1825,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("1"),
+                        nameExtra3: new ContentString(StringId.PlayerHuman),
+                        nameExtra4: new ContentString(StringId.ConfigurationModifierTogglingBlockers),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 209
                     );
 
                 // This case uses the wildcard modifier against a human. Its priority of 309 is the
@@ -260,38 +260,38 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold08,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2225,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("1"),
-                            descriptionContent2: new ContentString(StringId.PlayerHuman),
-                            descriptionContent3: new ContentString(StringId.ConfigurationModifierWildcards),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 309,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingWildcards, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallGold08,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2225,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("1"),
+                            nameExtra3: new ContentString(StringId.PlayerHuman),
+                            nameExtra4: new ContentString(StringId.ConfigurationModifierWildcards),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 309,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingWildcards, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold08,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2225,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("1"),
-                        descriptionContent2: new ContentString(StringId.PlayerHuman),
-                        descriptionContent3: new ContentString(StringId.ConfigurationModifierWildcards),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 309
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallGold08,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2225,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("1"),
+                        nameExtra3: new ContentString(StringId.PlayerHuman),
+                        nameExtra4: new ContentString(StringId.ConfigurationModifierWildcards),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 309
                     );
 
                 // This case uses the repeated colour lock modifier against a human. Its priority
@@ -300,38 +300,38 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold11,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2325,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("1"),
-                            descriptionContent2: new ContentString(StringId.PlayerHuman),
-                            descriptionContent3: new ContentString(StringId.ConfigurationModifierRepeatedColorLock),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 409,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingRepeatedColorLock, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallGold11,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2325,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("1"),
+                            nameExtra3: new ContentString(StringId.PlayerHuman),
+                            nameExtra4: new ContentString(StringId.ConfigurationModifierRepeatedColorLock),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 409,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingRepeatedColorLock, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold11,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2325,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("1"),
-                        descriptionContent2: new ContentString(StringId.PlayerHuman),
-                        descriptionContent3: new ContentString(StringId.ConfigurationModifierRepeatedColorLock),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 409
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallGold11,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2325,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("1"),
+                        nameExtra3: new ContentString(StringId.PlayerHuman),
+                        nameExtra4: new ContentString(StringId.ConfigurationModifierRepeatedColorLock),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 409
                     );
 
                 // This case needs a win with the modifier against any opponent, not only humans.
@@ -343,34 +343,34 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver02,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 1475,
-                            description: StringId.QuestMultiplayerMatchVictoryUsingModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString(StringId.ConfigurationModifierWildcards),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 309,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingWildcards, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver02,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 1475,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryUsingModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString(StringId.ConfigurationModifierWildcards),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 309,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingWildcards, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver02,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 1475,
-                        description: StringId.QuestMultiplayerMatchVictoryUsingModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString(StringId.ConfigurationModifierWildcards),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 309
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver02,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 1475,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryUsingModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString(StringId.ConfigurationModifierWildcards),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 309
                     );
 
                 // This case needs any win with the repeated colour lock modifier.
@@ -378,34 +378,34 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver05,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 1600,
-                            description: StringId.QuestMultiplayerMatchVictoryUsingModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString(StringId.ConfigurationModifierRepeatedColorLock),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 409,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingRepeatedColorLock, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver05,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 1600,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryUsingModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString(StringId.ConfigurationModifierRepeatedColorLock),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 409,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingRepeatedColorLock, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver05,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 1600,
-                        description: StringId.QuestMultiplayerMatchVictoryUsingModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString(StringId.ConfigurationModifierRepeatedColorLock),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 409
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver05,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 1600,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryUsingModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString(StringId.ConfigurationModifierRepeatedColorLock),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 409
                     );
 
                 // This case needs any win with the sprouts modifier, and its priority is 509.
@@ -413,34 +413,34 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold01,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 1950,
-                            description: StringId.QuestMultiplayerMatchVictoryUsingModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString(StringId.ConfigurationModifierSprouts),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 509,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingSprouts, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallGold01,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 1950,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryUsingModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString(StringId.ConfigurationModifierSprouts),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 509,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingSprouts, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold01,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 1950,
-                        description: StringId.QuestMultiplayerMatchVictoryUsingModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString(StringId.ConfigurationModifierSprouts),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 509
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallGold01,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 1950,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryUsingModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString(StringId.ConfigurationModifierSprouts),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 509
                     );
 
                 // This case needs any win with the staggered block lock modifier, and its priority
@@ -449,34 +449,34 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold04,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2050,
-                            description: StringId.QuestMultiplayerMatchVictoryUsingModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString(StringId.ConfigurationModifierStaggeredBlockLock),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 609,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingStaggeredBlockLock, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallGold04,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2050,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryUsingModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString(StringId.ConfigurationModifierStaggeredBlockLock),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 609,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingStaggeredBlockLock, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold04,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2050,
-                        description: StringId.QuestMultiplayerMatchVictoryUsingModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString(StringId.ConfigurationModifierStaggeredBlockLock),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 609
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallGold04,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2050,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryUsingModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString(StringId.ConfigurationModifierStaggeredBlockLock),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 609
                     );
 
                 // This case needs any win with the row shift modifier. Its priority of 709 is the
@@ -485,34 +485,34 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum05,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2500,
-                            description: StringId.QuestMultiplayerMatchVictoryUsingModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString(StringId.ConfigurationModifierRowShift),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 709,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingRowShift, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallPlatinum05,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2500,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryUsingModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString(StringId.ConfigurationModifierRowShift),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 709,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingRowShift, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum05,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2500,
-                        description: StringId.QuestMultiplayerMatchVictoryUsingModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString(StringId.ConfigurationModifierRowShift),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 709
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallPlatinum05,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2500,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryUsingModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString(StringId.ConfigurationModifierRowShift),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 709
                     );
 
                 // This case needs a win while playing with at least 2 random modifiers. The "2" in
@@ -523,34 +523,34 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold03,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2025,
-                            description: StringId.QuestMultiplayerMatchVictoryUsingRandomModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("2"),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 209,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing2OrMoreRandomModifiers, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallGold03,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2025,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryUsingRandomModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("2"),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 209,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing2OrMoreRandomModifiers, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold03,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2025,
-                        description: StringId.QuestMultiplayerMatchVictoryUsingRandomModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("2"),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 209
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallGold03,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2025,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryUsingRandomModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("2"),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 209
                     );
 
                 // This case needs a win with at least 3 random modifiers. The "3" in the name
@@ -559,34 +559,34 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold05,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2100,
-                            description: StringId.QuestMultiplayerMatchVictoryUsingRandomModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("3"),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 309,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing3OrMoreRandomModifiers, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallGold05,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2100,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryUsingRandomModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("3"),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 309,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing3OrMoreRandomModifiers, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold05,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2100,
-                        description: StringId.QuestMultiplayerMatchVictoryUsingRandomModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("3"),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 309
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallGold05,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2100,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryUsingRandomModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("3"),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 309
                     );
 
                 // This case needs a win over a medium or harder bot with shot blockers in use. The
@@ -597,38 +597,38 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold06,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2125,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("1"),
-                            descriptionContent2: new ContentString(StringId.RobotMedium),
-                            descriptionContent3: new ContentString(StringId.ConfigurationModifierShotBlockers),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 129,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingShotBlockers, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallGold06,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2125,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("1"),
+                            nameExtra3: new ContentString(StringId.RobotMedium),
+                            nameExtra4: new ContentString(StringId.ConfigurationModifierShotBlockers),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 129,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingShotBlockers, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold06,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2125,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("1"),
-                        descriptionContent2: new ContentString(StringId.RobotMedium),
-                        descriptionContent3: new ContentString(StringId.ConfigurationModifierShotBlockers),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 129
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallGold06,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2125,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("1"),
+                        nameExtra3: new ContentString(StringId.RobotMedium),
+                        nameExtra4: new ContentString(StringId.ConfigurationModifierShotBlockers),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 129
                     );
 
                 // This case needs a win over a medium or harder bot with toggling blockers. As in
@@ -637,38 +637,38 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold10,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2300,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("1"),
-                            descriptionContent2: new ContentString(StringId.RobotMedium),
-                            descriptionContent3: new ContentString(StringId.ConfigurationModifierTogglingBlockers),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: 209,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingFloatingBlockers, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallGold10,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2300,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("1"),
+                            nameExtra3: new ContentString(StringId.RobotMedium),
+                            nameExtra4: new ContentString(StringId.ConfigurationModifierTogglingBlockers),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: 209,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingFloatingBlockers, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold10,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2300,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("1"),
-                        descriptionContent2: new ContentString(StringId.RobotMedium),
-                        descriptionContent3: new ContentString(StringId.ConfigurationModifierTogglingBlockers),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: 209
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallGold10,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2300,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerUsingModifier,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("1"),
+                        nameExtra3: new ContentString(StringId.RobotMedium),
+                        nameExtra4: new ContentString(StringId.ConfigurationModifierTogglingBlockers),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: 209
                     );
 
                 // This case needs 3 wins over easy or harder bots. It uses the resetting test, so
@@ -679,36 +679,36 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver03,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 1525,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayer,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("3"),
-                            descriptionContent2: new ContentString(StringId.RobotEasyPlural),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace),
-                            testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace, 3)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver03,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 1525,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayer,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("3"),
+                            nameExtra3: new ContentString(StringId.RobotEasyPlural),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace),
+                            testStatFunction: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace, 3)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver03,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 1525,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayer,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("3"),
-                        descriptionContent2: new ContentString(StringId.RobotEasyPlural),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver03,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 1525,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayer,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("3"),
+                        nameExtra3: new ContentString(StringId.RobotEasyPlural),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This case is the rubber-banding version of the case above. The test also needs
@@ -720,36 +720,36 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum02,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2400,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayerRubberBanding,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("3"),
-                            descriptionContent2: new ContentString(StringId.RobotEasyPlural),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace),
-                            testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace, 3, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallPlatinum02,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2400,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerRubberBanding,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("3"),
+                            nameExtra3: new ContentString(StringId.RobotEasyPlural),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace),
+                            testStatFunction: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace, 3, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum02,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2400,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayerRubberBanding,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("3"),
-                        descriptionContent2: new ContentString(StringId.RobotEasyPlural),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallPlatinum02,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2400,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerRubberBanding,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("3"),
+                        nameExtra3: new ContentString(StringId.RobotEasyPlural),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This case needs 2 wins over medium or harder bots, and uses the resetting test.
@@ -758,36 +758,36 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver11,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 1900,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayer,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("2"),
-                            descriptionContent2: new ContentString(StringId.RobotMediumPlural),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderPuzzleRace),
-                            testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverMediumBotOrHarderPuzzleRace, 2)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver11,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 1900,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayer,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("2"),
+                            nameExtra3: new ContentString(StringId.RobotMediumPlural),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderPuzzleRace),
+                            testStatFunction: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverMediumBotOrHarderPuzzleRace, 2)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver11,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 1900,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayer,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("2"),
-                        descriptionContent2: new ContentString(StringId.RobotMediumPlural),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver11,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 1900,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayer,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("2"),
+                        nameExtra3: new ContentString(StringId.RobotMediumPlural),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This case needs a single win over a hard or harder bot. With a count of 1 it
@@ -796,36 +796,36 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum04,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2450,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayer,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("1"),
-                            descriptionContent2: new ContentString(StringId.RobotHard),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverHardBotOrHarderPuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesOverHardBotOrHarderPuzzleRace, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallPlatinum04,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2450,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayer,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("1"),
+                            nameExtra3: new ContentString(StringId.RobotHard),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverHardBotOrHarderPuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesOverHardBotOrHarderPuzzleRace, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum04,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2450,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayer,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("1"),
-                        descriptionContent2: new ContentString(StringId.RobotHard),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallPlatinum04,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2450,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayer,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("1"),
+                        nameExtra3: new ContentString(StringId.RobotHard),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This case needs a win over a human with rubber banding enabled. It uses the same
@@ -834,36 +834,36 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold02,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2000,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayerRubberBanding,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("1"),
-                            descriptionContent2: new ContentString(StringId.PlayerHuman),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallGold02,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2000,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerRubberBanding,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("1"),
+                            nameExtra3: new ContentString(StringId.PlayerHuman),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold02,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2000,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayerRubberBanding,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("1"),
-                        descriptionContent2: new ContentString(StringId.PlayerHuman),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallGold02,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2000,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerRubberBanding,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("1"),
+                        nameExtra3: new ContentString(StringId.PlayerHuman),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This case needs a win over a medium or harder bot with no resets. The reset stat
@@ -874,36 +874,36 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver08,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 1775,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayerNoResets,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("1"),
-                            descriptionContent2: new ContentString(StringId.RobotMedium),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderPuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderPuzzleRace, 1, StatType.PuzzleRaceResetsInSession)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver08,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 1775,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerNoResets,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("1"),
+                            nameExtra3: new ContentString(StringId.RobotMedium),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderPuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderPuzzleRace, 1, StatType.PuzzleRaceResetsInSession)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver08,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 1775,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayerNoResets,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("1"),
-                        descriptionContent2: new ContentString(StringId.RobotMedium),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver08,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 1775,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerNoResets,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("1"),
+                        nameExtra3: new ContentString(StringId.RobotMedium),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This case needs 3 wins over easy or harder bots with no resets. It uses the
@@ -912,36 +912,36 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold09,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2250,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayerNoResets,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("3"),
-                            descriptionContent2: new ContentString(StringId.RobotEasyPlural),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace),
-                            testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace, 3, StatType.PuzzleRaceResetsInSession)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallGold09,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2250,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerNoResets,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("3"),
+                            nameExtra3: new ContentString(StringId.RobotEasyPlural),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace),
+                            testStatFunction: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverEasyBotOrHarderPuzzleRace, 3, StatType.PuzzleRaceResetsInSession)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold09,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2250,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayerNoResets,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("3"),
-                        descriptionContent2: new ContentString(StringId.RobotEasyPlural),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallGold09,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2250,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerNoResets,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("3"),
+                        nameExtra3: new ContentString(StringId.RobotEasyPlural),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This case needs a win at handicap level 1, 2 or 3 with no resets. Its test has
@@ -951,32 +951,32 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum01,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2375,
-                            description: StringId.QuestMultiplayerMatchVictoryHandicappingNoResetsSingular,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel1or2or3, 1, StatType.PuzzleRaceResetsInSession)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallPlatinum01,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2375,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryHandicappingNoResetsSingular,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel1or2or3, 1, StatType.PuzzleRaceResetsInSession)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallPlatinum01,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2375,
-                        description: StringId.QuestMultiplayerMatchVictoryHandicappingNoResetsSingular,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallPlatinum01,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2375,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryHandicappingNoResetsSingular,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This is the only incomplete case here that passes null as the starting-value
@@ -988,34 +988,34 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver10,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 1825,
-                            description: StringId.QuestMultiplayerMatchVictoryHandicappingPlural,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("2"),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: null,
-                            testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver10,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 1825,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryHandicappingPlural,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("2"),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: null,
+                            testStatFunction: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3, 1)
                         );
                     // This is the completed form. Its fields must match the incomplete form above.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallSilver10,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 1825,
-                        description: StringId.QuestMultiplayerMatchVictoryHandicappingPlural,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("2"),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallSilver10,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 1825,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryHandicappingPlural,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("2"),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 // This case needs 3 consecutive wins over easy or harder bots at handicap level 2
@@ -1027,39 +1027,39 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                         return new Challenge
                         (
-                            id: challengeId,
-                            iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                            iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold07,
-                            iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                            xp: 2175,
-                            description: StringId.QuestMultiplayerMatchVictoryOverPlayerHandicappingPlural,
-                            descriptionContent0: new ContentString(StringId.PuzzleRace),
-                            descriptionContent1: new ContentString("3"),
-                            descriptionContent2: new ContentString(StringId.RobotEasyPlural),
-                            descriptionContent3: new ContentString("2"),
-                            challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                            minimumCompletedStoryLevelIdPrerequisite: -1,
-                            statsToWatch: statsGPuzzleRaceMatchVictories,
-                            enhancer: noEnhancer,
-                            calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverEasyBotOrHarderConsecutivePuzzleRace),
-                            testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverEasyBotOrHarderConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3, 1)
+                            challengeId: challengeId,
+                            backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                            backgroundSmallImageId: ChallengeImage.BackgroundSmallGold07,
+                            foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                            price: 2175,
+                            nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerHandicappingPlural,
+                            nameExtra1: new ContentString(StringId.PuzzleRace),
+                            nameExtra2: new ContentString("3"),
+                            nameExtra3: new ContentString(StringId.RobotEasyPlural),
+                            nameExtra4: new ContentString("2"),
+                            bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                            displayPriority: -1,
+                            statTypeGroupId: statsGPuzzleRaceMatchVictories,
+                            gameplayEnhancer: noEnhancer,
+                            startingValueSqlFunction: StartingValueFromStat(StatType.TotalMatchVictoriesOverEasyBotOrHarderConsecutivePuzzleRace),
+                            testStatFunction: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverEasyBotOrHarderConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3, 1)
                         );
                     // This is the completed form. Both numbers in the name must match the
                     // incomplete branch.
                     return new Challenge
                     (
-                        id: challengeId,
-                        iconBackgroundBigTexture: ChallengeImage.BackgroundBigCopper01,
-                        iconForegroundSmallTexture: ChallengeImage.BackgroundSmallGold07,
-                        iconForegroundTexture: ChallengeImage.ForegroundPuzzleRace,
-                        xp: 2175,
-                        description: StringId.QuestMultiplayerMatchVictoryOverPlayerHandicappingPlural,
-                        descriptionContent0: new ContentString(StringId.PuzzleRace),
-                        descriptionContent1: new ContentString("3"),
-                        descriptionContent2: new ContentString(StringId.RobotEasyPlural),
-                        descriptionContent3: new ContentString("2"),
-                        challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                        minimumCompletedStoryLevelIdPrerequisite: -1
+                        challengeId: challengeId,
+                        backgroundBigImageId: ChallengeImage.BackgroundBigCopper01,
+                        backgroundSmallImageId: ChallengeImage.BackgroundSmallGold07,
+                        foregroundImageId: ChallengeImage.ForegroundPuzzleRace,
+                        price: 2175,
+                        nameStringId: StringId.QuestMultiplayerMatchVictoryOverPlayerHandicappingPlural,
+                        nameExtra1: new ContentString(StringId.PuzzleRace),
+                        nameExtra2: new ContentString("3"),
+                        nameExtra3: new ContentString(StringId.RobotEasyPlural),
+                        nameExtra4: new ContentString("2"),
+                        bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                        displayPriority: -1
                     );
 
                 #endregion

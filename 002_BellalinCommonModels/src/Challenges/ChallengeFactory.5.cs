@@ -35,16 +35,16 @@ namespace Bellalin.Common.Models.Challenges
                             // challenge means updating the previous entry's test argument too, or
                             // the chain will point past the new entry.
                             return new Challenge(ChallengeAndMedalId.A_Story_23, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallSilver11, ChallengeImage.ForegroundStory,
-                                5925, StringId.QuestStoryModeWorld, new ContentString("8"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 819, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(829));
+                                5925, StringId.QuestStoryModeWorld, new ContentString("8"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 819, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(829));
                         }
                         else
                         {
                             // Completed form: null stats, enhancer and tests leave only what is
                             // needed to display the challenge.
                             return new Challenge(ChallengeAndMedalId.A_Story_23, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallSilver11, ChallengeImage.ForegroundStory,
-                                5925, StringId.QuestStoryModeWorld, new ContentString("8"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 819, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                5925, StringId.QuestStoryModeWorld, new ContentString("8"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 819, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // Story challenges use StringId.QuestStoryModeLevel with a "world-level" text such
@@ -55,16 +55,16 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // Test argument 909 is A_Story_25's order.
                             return new Challenge(ChallengeAndMedalId.A_Story_24, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallPlatinum04, ChallengeImage.ForegroundStory,
-                                6000, StringId.QuestStoryModeLevel, new ContentString("9-10"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 829, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(909));
+                                6000, StringId.QuestStoryModeLevel, new ContentString("9-10"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 829, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(909));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_24, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallPlatinum04, ChallengeImage.ForegroundStory,
-                                6000, StringId.QuestStoryModeLevel, new ContentString("9-10"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 829, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                6000, StringId.QuestStoryModeLevel, new ContentString("9-10"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 829, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // Order 909 follows 829; the gap in order values leaves room to place other
@@ -74,16 +74,16 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // Test argument 919 is A_Story_26's order.
                             return new Challenge(ChallengeAndMedalId.A_Story_25, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallRainbow08, ChallengeImage.ForegroundStory,
-                                6150, StringId.QuestStoryModeLevel, new ContentString("9-20"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 909, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(919));
+                                6150, StringId.QuestStoryModeLevel, new ContentString("9-20"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 909, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(919));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_25, ChallengeImage.BackgroundBigPlatinum01, ChallengeImage.BackgroundSmallRainbow08, ChallengeImage.ForegroundStory,
-                                6150, StringId.QuestStoryModeLevel, new ContentString("9-20"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 909, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                6150, StringId.QuestStoryModeLevel, new ContentString("9-20"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 909, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // A world challenge whose text is the world number only, "9", and not a level
@@ -93,16 +93,16 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // Test argument 929 is A_Story_27's order.
                             return new Challenge(ChallengeAndMedalId.A_Story_26, ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallSilver02, ChallengeImage.ForegroundStory,
-                                6300, StringId.QuestStoryModeWorld, new ContentString("9"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 919, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(929));
+                                6300, StringId.QuestStoryModeWorld, new ContentString("9"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 919, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(929));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_26, ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallSilver02, ChallengeImage.ForegroundStory,
-                                6300, StringId.QuestStoryModeWorld, new ContentString("9"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 919, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                6300, StringId.QuestStoryModeWorld, new ContentString("9"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 919, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // The large background changes to BackgroundBigPlatinum02 from here through
@@ -112,16 +112,16 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // Test argument 1009 is A_Story_28's order.
                             return new Challenge(ChallengeAndMedalId.A_Story_27, ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallGold06, ChallengeImage.ForegroundStory,
-                                6375, StringId.QuestStoryModeLevel, new ContentString("10-10"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 929, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(1009));
+                                6375, StringId.QuestStoryModeLevel, new ContentString("10-10"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 929, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(1009));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_27, ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallGold06, ChallengeImage.ForegroundStory,
-                                6375, StringId.QuestStoryModeLevel, new ContentString("10-10"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 929, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                6375, StringId.QuestStoryModeLevel, new ContentString("10-10"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 929, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // Order 1009 is the next step after 929 in the story sequence.
@@ -130,16 +130,16 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // Test argument 1019 is A_Story_29's order.
                             return new Challenge(ChallengeAndMedalId.A_Story_28, ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallPlatinum10, ChallengeImage.ForegroundStory,
-                                6525, StringId.QuestStoryModeLevel, new ContentString("10-20"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1009, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(1019));
+                                6525, StringId.QuestStoryModeLevel, new ContentString("10-20"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1009, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(1019));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_28, ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallPlatinum10, ChallengeImage.ForegroundStory,
-                                6525, StringId.QuestStoryModeLevel, new ContentString("10-20"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1009, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                6525, StringId.QuestStoryModeLevel, new ContentString("10-20"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1009, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // The large background changes to BackgroundBigRainbow01 from here through
@@ -149,16 +149,16 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // Test argument 1029 is A_Story_30's order.
                             return new Challenge(ChallengeAndMedalId.A_Story_29, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallCopper04, ChallengeImage.ForegroundStory,
-                                6600, StringId.QuestStoryModeWorld, new ContentString("10"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1019, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(1029));
+                                6600, StringId.QuestStoryModeWorld, new ContentString("10"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1019, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(1029));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_29, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallCopper04, ChallengeImage.ForegroundStory,
-                                6600, StringId.QuestStoryModeWorld, new ContentString("10"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1019, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                6600, StringId.QuestStoryModeWorld, new ContentString("10"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1019, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // A level challenge for "11-10", ordered at 1029.
@@ -167,16 +167,16 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // Test argument 1109 is A_Story_31's order.
                             return new Challenge(ChallengeAndMedalId.A_Story_30, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallSilver08, ChallengeImage.ForegroundStory,
-                                6750, StringId.QuestStoryModeLevel, new ContentString("11-10"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1029, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(1109));
+                                6750, StringId.QuestStoryModeLevel, new ContentString("11-10"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1029, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(1109));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_30, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallSilver08, ChallengeImage.ForegroundStory,
-                                6750, StringId.QuestStoryModeLevel, new ContentString("11-10"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1029, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                6750, StringId.QuestStoryModeLevel, new ContentString("11-10"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1029, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // A level challenge for "11-20", ordered at 1109.
@@ -185,16 +185,16 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // Test argument 1119 is A_Story_32's order.
                             return new Challenge(ChallengeAndMedalId.A_Story_31, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallPlatinum01, ChallengeImage.ForegroundStory,
-                                6900, StringId.QuestStoryModeLevel, new ContentString("11-20"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1109, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(1119));
+                                6900, StringId.QuestStoryModeLevel, new ContentString("11-20"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1109, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(1119));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_31, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallPlatinum01, ChallengeImage.ForegroundStory,
-                                6900, StringId.QuestStoryModeLevel, new ContentString("11-20"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1109, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                6900, StringId.QuestStoryModeLevel, new ContentString("11-20"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1109, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // This challenge has the same 6900 reward as A_Story_31; the rewards do not have
@@ -204,16 +204,16 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // Test argument 1129 is A_Story_33's order.
                             return new Challenge(ChallengeAndMedalId.A_Story_32, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallRainbow05, ChallengeImage.ForegroundStory,
-                                6900, StringId.QuestStoryModeWorld, new ContentString("11"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1119, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(1129));
+                                6900, StringId.QuestStoryModeWorld, new ContentString("11"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1119, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(1129));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_32, ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallRainbow05, ChallengeImage.ForegroundStory,
-                                6900, StringId.QuestStoryModeWorld, new ContentString("11"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1119, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                6900, StringId.QuestStoryModeWorld, new ContentString("11"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1119, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // The large background changes to BackgroundBigRainbow02 from here through
@@ -223,16 +223,16 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // Test argument 1209 is A_Story_34's order.
                             return new Challenge(ChallengeAndMedalId.A_Story_33, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallCopper10, ChallengeImage.ForegroundStory,
-                                6975, StringId.QuestStoryModeLevel, new ContentString("12-10"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1129, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(1209));
+                                6975, StringId.QuestStoryModeLevel, new ContentString("12-10"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1129, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(1209));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_33, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallCopper10, ChallengeImage.ForegroundStory,
-                                6975, StringId.QuestStoryModeLevel, new ContentString("12-10"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1129, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                6975, StringId.QuestStoryModeLevel, new ContentString("12-10"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1129, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // A level challenge for "12-20", ordered at 1209.
@@ -241,16 +241,16 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // Test argument 1219 is A_Story_35's order.
                             return new Challenge(ChallengeAndMedalId.A_Story_34, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold03, ChallengeImage.ForegroundStory,
-                                7125, StringId.QuestStoryModeLevel, new ContentString("12-20"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1209, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(1219));
+                                7125, StringId.QuestStoryModeLevel, new ContentString("12-20"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1209, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(1219));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_34, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallGold03, ChallengeImage.ForegroundStory,
-                                7125, StringId.QuestStoryModeLevel, new ContentString("12-20"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1209, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                7125, StringId.QuestStoryModeLevel, new ContentString("12-20"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1209, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // The text "12-29" and order 1219 break the 10/20 level pattern used above; the
@@ -261,16 +261,16 @@ namespace Bellalin.Common.Models.Challenges
                             // Test argument 1228 is A_Story_36's order, which keeps the chain
                             // unbroken despite the irregular step.
                             return new Challenge(ChallengeAndMedalId.A_Story_35, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum07, ChallengeImage.ForegroundStory,
-                                7200, StringId.QuestStoryModeLevel, new ContentString("12-29"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1219, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(1228));
+                                7200, StringId.QuestStoryModeLevel, new ContentString("12-29"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1219, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(1228));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above.
                             return new Challenge(ChallengeAndMedalId.A_Story_35, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallPlatinum07, ChallengeImage.ForegroundStory,
-                                7200, StringId.QuestStoryModeLevel, new ContentString("12-29"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1219, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                7200, StringId.QuestStoryModeLevel, new ContentString("12-29"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1219, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // This is the last story challenge in this group. StringId.QuestStoryModeAll takes
@@ -281,16 +281,16 @@ namespace Bellalin.Common.Models.Challenges
                             // Test argument 1229 is one above this challenge's own order 1228; no
                             // other challenge in this group uses 1229 as its order.
                             return new Challenge(ChallengeAndMedalId.A_Story_36, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallRainbow11, ChallengeImage.ForegroundStory,
-                                7350, StringId.QuestStoryModeAll, descriptionContent0: null, descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1228, statsToWatch: statsAStory, enhancer: noEnhancer, calculateStartingValue: null, testCompleted: TestCompletedStory(1229));
+                                7350, StringId.QuestStoryModeAll, supplemental1: null, supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1228, statList: statsAStory, enhancer: noEnhancer, singleTestDelegate: null, completedTestDelegate: TestCompletedStory(1229));
                         }
                         else
                         {
                             // The display fields must stay identical to the uncompleted branch
                             // above, including the null supplemental1.
                             return new Challenge(ChallengeAndMedalId.A_Story_36, ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallRainbow11, ChallengeImage.ForegroundStory,
-                                7350, StringId.QuestStoryModeAll, descriptionContent0: null, descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
-                                challengeBucketId: ChallengeBucketId.StoryBucket, minimumCompletedStoryLevelIdPrerequisite: 1228, statsToWatch: null, enhancer: null, calculateStartingValue: null, testCompleted: null);
+                                7350, StringId.QuestStoryModeAll, supplemental1: null, supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
+                                bucketId: ChallengeBucketId.StoryBucket, order: 1228, statList: null, enhancer: null, singleTestDelegate: null, completedTestDelegate: null);
                         }
 
                 // Practice Puzzle - 2 Star
@@ -308,16 +308,16 @@ namespace Bellalin.Common.Models.Challenges
                             // index 1 uses 219. The starting value and the test must read the same
                             // StatType, here PracticePuzzleVictory2or3Star.
                             return new Challenge(ChallengeAndMedalId.B00_PP2Star_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper01, ChallengeImage.ForegroundPracticePuzzles,
-                                575, StringId.Quest2StarPracticePuzzle, new ContentString("1"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                575, StringId.Quest2StarPracticePuzzle, new ContentString("1"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, statsBPP2or3Star, noEnhancer, StartingValueFromStat(StatType.PracticePuzzleVictory2or3Star),
-                                TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, worldIndex: 0, canReset: true));
+                                TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, puzzleIndex: 0, shouldTest3Star: true));
                         }
                         else
                         {
                             // The four trailing nulls are stats, enhancer, starting value and
                             // completion test, dropped for the completed form.
                             return new Challenge(ChallengeAndMedalId.B00_PP2Star_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper01, ChallengeImage.ForegroundPracticePuzzles,
-                                575, StringId.Quest2StarPracticePuzzle, new ContentString("1"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                575, StringId.Quest2StarPracticePuzzle, new ContentString("1"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, null, null, null, null);
                         }
 
@@ -334,16 +334,16 @@ namespace Bellalin.Common.Models.Challenges
                             // makes the text disagree with the gameplay. The 199 here becomes 299
                             // for puzzle index 1.
                             return new Challenge(ChallengeAndMedalId.B10_PP1StarTimer_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper02, ChallengeImage.ForegroundPracticePuzzles,
-                                700, StringId.Quest1StarPracticePuzzleTimer, new ContentString("1"), new ContentString("15"), descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                700, StringId.Quest1StarPracticePuzzleTimer, new ContentString("1"), new ContentString("15"), supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, statsBPP1or2or3Star, new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.PracticePuzzle, 199, true, 0, 0, 1, false, PlayerType.None, false, 0, 15),
-                                StartingValueFromStat(StatType.PracticePuzzleVictory1or2or3Star), TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory1or2or3Star, worldIndex: 0, canReset: true));
+                                StartingValueFromStat(StatType.PracticePuzzleVictory1or2or3Star), TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory1or2or3Star, puzzleIndex: 0, shouldTest3Star: true));
                         }
                         else
                         {
                             // The completed form keeps both text values, "1" and "15", so the
                             // description reads the same.
                             return new Challenge(ChallengeAndMedalId.B10_PP1StarTimer_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper02, ChallengeImage.ForegroundPracticePuzzles,
-                                700, StringId.Quest1StarPracticePuzzleTimer, new ContentString("1"), new ContentString("15"), descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                700, StringId.Quest1StarPracticePuzzleTimer, new ContentString("1"), new ContentString("15"), supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, null, null, null, null);
                         }
 
@@ -358,15 +358,15 @@ namespace Bellalin.Common.Models.Challenges
                             // Uses statsBPP3Star with no enhancer; puzzleIndex 0 matches the
                             // displayed "1".
                             return new Challenge(ChallengeAndMedalId.B01_PP3Star_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper03, ChallengeImage.ForegroundPracticePuzzles,
-                                800, StringId.Quest3StarPracticePuzzle, new ContentString("1"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                800, StringId.Quest3StarPracticePuzzle, new ContentString("1"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, statsBPP3Star, noEnhancer, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                                TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, worldIndex: 0, canReset: true));
+                                TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, puzzleIndex: 0, shouldTest3Star: true));
                         }
                         else
                         {
                             // The trailing nulls drop stats, enhancer and tests once completed.
                             return new Challenge(ChallengeAndMedalId.B01_PP3Star_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper03, ChallengeImage.ForegroundPracticePuzzles,
-                                800, StringId.Quest3StarPracticePuzzle, new ContentString("1"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                800, StringId.Quest3StarPracticePuzzle, new ContentString("1"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, null, null, null, null);
                         }
 
@@ -382,15 +382,15 @@ namespace Bellalin.Common.Models.Challenges
                             // shouldTest3Star is false here, while the plain two-star challenge
                             // for the same puzzle passes true.
                             return new Challenge(ChallengeAndMedalId.B20_PP2StarNoMismatch_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper05, ChallengeImage.ForegroundPracticePuzzles,
-                                925, StringId.Quest2StarPracticePuzzleNoMismatch, new ContentString("1"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                925, StringId.Quest2StarPracticePuzzleNoMismatch, new ContentString("1"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, statsBPP2or3StarWithReset, noEnhancer, StartingValueFromStat(StatType.PracticePuzzleVictory2or3Star),
-                                TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, worldIndex: 0, canReset: false));
+                                TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, puzzleIndex: 0, shouldTest3Star: false));
                         }
                         else
                         {
                             // The trailing nulls drop stats, enhancer and tests once completed.
                             return new Challenge(ChallengeAndMedalId.B20_PP2StarNoMismatch_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper05, ChallengeImage.ForegroundPracticePuzzles,
-                                925, StringId.Quest2StarPracticePuzzleNoMismatch, new ContentString("1"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                925, StringId.Quest2StarPracticePuzzleNoMismatch, new ContentString("1"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, null, null, null, null);
                         }
 
@@ -405,16 +405,16 @@ namespace Bellalin.Common.Models.Challenges
                             // The last enhancer argument 20 must stay equal to the second
                             // ContentString "20".
                             return new Challenge(ChallengeAndMedalId.B11_PP2StarTimer_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper06, ChallengeImage.ForegroundPracticePuzzles,
-                                1000, StringId.Quest2StarPracticePuzzleTimer, new ContentString("1"), new ContentString("20"), descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1000, StringId.Quest2StarPracticePuzzleTimer, new ContentString("1"), new ContentString("20"), supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, statsBPP2or3Star, new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.PracticePuzzle, 199, true, 0, 0, 2, false, PlayerType.None, false, 0, 20),
-                                StartingValueFromStat(StatType.PracticePuzzleVictory2or3Star), TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, worldIndex: 0, canReset: true));
+                                StartingValueFromStat(StatType.PracticePuzzleVictory2or3Star), TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, puzzleIndex: 0, shouldTest3Star: true));
                         }
                         else
                         {
                             // The completed form keeps the "20" text so the description is
                             // unchanged.
                             return new Challenge(ChallengeAndMedalId.B11_PP2StarTimer_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper06, ChallengeImage.ForegroundPracticePuzzles,
-                                1000, StringId.Quest2StarPracticePuzzleTimer, new ContentString("1"), new ContentString("20"), descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1000, StringId.Quest2StarPracticePuzzleTimer, new ContentString("1"), new ContentString("20"), supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, null, null, null, null);
                         }
 
@@ -429,15 +429,15 @@ namespace Bellalin.Common.Models.Challenges
                             // The starting value and the test both read
                             // TotalPracticePuzzleVictories3Star; keep them the same stat.
                             return new Challenge(ChallengeAndMedalId.B21_PP3StarNoMismatch_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper08, ChallengeImage.ForegroundPracticePuzzles,
-                                1050, StringId.Quest3StarPracticePuzzleNoMismatch, new ContentString("1"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1050, StringId.Quest3StarPracticePuzzleNoMismatch, new ContentString("1"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                                TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, worldIndex: 0, canReset: false));
+                                TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, puzzleIndex: 0, shouldTest3Star: false));
                         }
                         else
                         {
                             // The trailing nulls drop stats, enhancer and tests once completed.
                             return new Challenge(ChallengeAndMedalId.B21_PP3StarNoMismatch_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper08, ChallengeImage.ForegroundPracticePuzzles,
-                                1050, StringId.Quest3StarPracticePuzzleNoMismatch, new ContentString("1"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1050, StringId.Quest3StarPracticePuzzleNoMismatch, new ContentString("1"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, null, null, null, null);
                         }
 
@@ -452,16 +452,16 @@ namespace Bellalin.Common.Models.Challenges
                             // The last enhancer argument 25 must stay equal to the second
                             // ContentString "25"; 199 matches the other index-0 timers.
                             return new Challenge(ChallengeAndMedalId.B12_PP3StarTimer_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper09, ChallengeImage.ForegroundPracticePuzzles,
-                                1125, StringId.Quest3StarPracticePuzzleTimer, new ContentString("1"), new ContentString("25"), descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1125, StringId.Quest3StarPracticePuzzleTimer, new ContentString("1"), new ContentString("25"), supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, statsBPP3Star, new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.PracticePuzzle, 199, true, 0, 0, 3, false, PlayerType.None, false, 0, 25),
-                                StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, worldIndex: 0, canReset: true));
+                                StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star), TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, puzzleIndex: 0, shouldTest3Star: true));
                         }
                         else
                         {
                             // The completed form keeps the "25" text so the description is
                             // unchanged.
                             return new Challenge(ChallengeAndMedalId.B12_PP3StarTimer_0, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper09, ChallengeImage.ForegroundPracticePuzzles,
-                                1125, StringId.Quest3StarPracticePuzzleTimer, new ContentString("1"), new ContentString("25"), descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1125, StringId.Quest3StarPracticePuzzleTimer, new ContentString("1"), new ContentString("25"), supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 119, null, null, null, null);
                         }
 
@@ -477,15 +477,15 @@ namespace Bellalin.Common.Models.Challenges
                             // Order 219 places every challenge for puzzle index 1 after all of
                             // those for index 0, at 119.
                             return new Challenge(ChallengeAndMedalId.B00_PP2Star_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper10, ChallengeImage.ForegroundPracticePuzzles,
-                                1200, StringId.Quest2StarPracticePuzzle, new ContentString("2"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1200, StringId.Quest2StarPracticePuzzle, new ContentString("2"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, statsBPP2or3Star, noEnhancer, StartingValueFromStat(StatType.PracticePuzzleVictory2or3Star),
-                                TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, worldIndex: 1, canReset: true));
+                                TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, puzzleIndex: 1, shouldTest3Star: true));
                         }
                         else
                         {
                             // The trailing nulls drop stats, enhancer and tests once completed.
                             return new Challenge(ChallengeAndMedalId.B00_PP2Star_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallCopper10, ChallengeImage.ForegroundPracticePuzzles,
-                                1200, StringId.Quest2StarPracticePuzzle, new ContentString("2"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1200, StringId.Quest2StarPracticePuzzle, new ContentString("2"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, null, null, null, null);
                         }
 
@@ -500,15 +500,15 @@ namespace Bellalin.Common.Models.Challenges
                             // Star argument 1 and 15 seconds are the same as the index-0 one-star
                             // timer; only the puzzle values differ.
                             return new Challenge(ChallengeAndMedalId.B10_PP1StarTimer_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallSilver01, ChallengeImage.ForegroundPracticePuzzles,
-                                1275, StringId.Quest1StarPracticePuzzleTimer, new ContentString("2"), new ContentString("15"), descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1275, StringId.Quest1StarPracticePuzzleTimer, new ContentString("2"), new ContentString("15"), supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, statsBPP1or2or3Star, new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.PracticePuzzle, 299, true, 0, 0, 1, false, PlayerType.None, false, 0, 15),
-                                StartingValueFromStat(StatType.PracticePuzzleVictory1or2or3Star), TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory1or2or3Star, worldIndex: 1, canReset: true));
+                                StartingValueFromStat(StatType.PracticePuzzleVictory1or2or3Star), TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory1or2or3Star, puzzleIndex: 1, shouldTest3Star: true));
                         }
                         else
                         {
                             // The completed form keeps the "2" and "15" text.
                             return new Challenge(ChallengeAndMedalId.B10_PP1StarTimer_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallSilver01, ChallengeImage.ForegroundPracticePuzzles,
-                                1275, StringId.Quest1StarPracticePuzzleTimer, new ContentString("2"), new ContentString("15"), descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1275, StringId.Quest1StarPracticePuzzleTimer, new ContentString("2"), new ContentString("15"), supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, null, null, null, null);
                         }
 
@@ -522,15 +522,15 @@ namespace Bellalin.Common.Models.Challenges
                             // The starting value and the test both read
                             // TotalPracticePuzzleVictories3Star, with puzzleIndex 1.
                             return new Challenge(ChallengeAndMedalId.B01_PP3Star_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallSilver02, ChallengeImage.ForegroundPracticePuzzles,
-                                1325, StringId.Quest3StarPracticePuzzle, new ContentString("2"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1325, StringId.Quest3StarPracticePuzzle, new ContentString("2"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, statsBPP3Star, noEnhancer, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                                TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, worldIndex: 1, canReset: true));
+                                TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, puzzleIndex: 1, shouldTest3Star: true));
                         }
                         else
                         {
                             // The trailing nulls drop stats, enhancer and tests once completed.
                             return new Challenge(ChallengeAndMedalId.B01_PP3Star_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallSilver02, ChallengeImage.ForegroundPracticePuzzles,
-                                1325, StringId.Quest3StarPracticePuzzle, new ContentString("2"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1325, StringId.Quest3StarPracticePuzzle, new ContentString("2"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, null, null, null, null);
                         }
 
@@ -544,15 +544,15 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // puzzleIndex 1 pairs with the displayed "2".
                             return new Challenge(ChallengeAndMedalId.B20_PP2StarNoMismatch_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallSilver04, ChallengeImage.ForegroundPracticePuzzles,
-                                1375, StringId.Quest2StarPracticePuzzleNoMismatch, new ContentString("2"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1375, StringId.Quest2StarPracticePuzzleNoMismatch, new ContentString("2"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, statsBPP2or3StarWithReset, noEnhancer, StartingValueFromStat(StatType.PracticePuzzleVictory2or3Star),
-                                TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, worldIndex: 1, canReset: false));
+                                TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, puzzleIndex: 1, shouldTest3Star: false));
                         }
                         else
                         {
                             // The trailing nulls drop stats, enhancer and tests once completed.
                             return new Challenge(ChallengeAndMedalId.B20_PP2StarNoMismatch_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallSilver04, ChallengeImage.ForegroundPracticePuzzles,
-                                1375, StringId.Quest2StarPracticePuzzleNoMismatch, new ContentString("2"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1375, StringId.Quest2StarPracticePuzzleNoMismatch, new ContentString("2"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, null, null, null, null);
                         }
 
@@ -566,15 +566,15 @@ namespace Bellalin.Common.Models.Challenges
                         {
                             // The last enhancer argument 20 must match the "20" text.
                             return new Challenge(ChallengeAndMedalId.B11_PP2StarTimer_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallSilver05, ChallengeImage.ForegroundPracticePuzzles,
-                                1425, StringId.Quest2StarPracticePuzzleTimer, new ContentString("2"), new ContentString("20"), descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1425, StringId.Quest2StarPracticePuzzleTimer, new ContentString("2"), new ContentString("20"), supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, statsBPP2or3Star, new ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType.CountdownTimer, ModeType.PracticePuzzle, 299, true, 0, 0, 2, false, PlayerType.None, false, 0, 20),
-                                StartingValueFromStat(StatType.PracticePuzzleVictory2or3Star), TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, worldIndex: 1, canReset: true));
+                                StartingValueFromStat(StatType.PracticePuzzleVictory2or3Star), TestCompletedPracticePuzzle(StatType.PracticePuzzleVictory2or3Star, puzzleIndex: 1, shouldTest3Star: true));
                         }
                         else
                         {
                             // The completed form keeps the "2" and "20" text.
                             return new Challenge(ChallengeAndMedalId.B11_PP2StarTimer_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallSilver05, ChallengeImage.ForegroundPracticePuzzles,
-                                1425, StringId.Quest2StarPracticePuzzleTimer, new ContentString("2"), new ContentString("20"), descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1425, StringId.Quest2StarPracticePuzzleTimer, new ContentString("2"), new ContentString("20"), supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, null, null, null, null);
                         }
 
@@ -589,15 +589,15 @@ namespace Bellalin.Common.Models.Challenges
                             // The starting value and the test both read
                             // TotalPracticePuzzleVictories3Star, with puzzleIndex 1.
                             return new Challenge(ChallengeAndMedalId.B21_PP3StarNoMismatch_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallSilver06, ChallengeImage.ForegroundPracticePuzzles,
-                                1500, StringId.Quest3StarPracticePuzzleNoMismatch, new ContentString("2"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1500, StringId.Quest3StarPracticePuzzleNoMismatch, new ContentString("2"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, statsBPP3StarWithReset, noEnhancer, StartingValueFromStat(StatType.TotalPracticePuzzleVictories3Star),
-                                TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, worldIndex: 1, canReset: false));
+                                TestCompletedPracticePuzzle(StatType.TotalPracticePuzzleVictories3Star, puzzleIndex: 1, shouldTest3Star: false));
                         }
                         else
                         {
                             // The trailing nulls drop stats, enhancer and tests once completed.
                             return new Challenge(ChallengeAndMedalId.B21_PP3StarNoMismatch_1, ChallengeImage.BackgroundBigCopper01, ChallengeImage.BackgroundSmallSilver06, ChallengeImage.ForegroundPracticePuzzles,
-                                1500, StringId.Quest3StarPracticePuzzleNoMismatch, new ContentString("2"), descriptionContent1: null, descriptionContent2: null, descriptionContent3: null, descriptionContent4: null,
+                                1500, StringId.Quest3StarPracticePuzzleNoMismatch, new ContentString("2"), supplemental2: null, supplemental3: null, supplemental4: null, supplemental5: null,
                                 ChallengeBucketId.PracticePuzzlesBucket, 219, null, null, null, null);
                         }
 

@@ -35,10 +35,10 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString("2"),
                                              new ContentString(StringId.RobotNightmarePlural),
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotPuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverNightmareBotPuzzleRace, 2));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotPuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverNightmareBotPuzzleRace, 2));
                     }
                     // The completed form passes no stats, enhancer or test, so nothing here can
                     // change the result once the challenge is done.
@@ -69,12 +69,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("3"),
                                              new ContentString(StringId.RobotMediumPlural),
                                              new ContentString(StringId.ConfigurationModifierSprouts),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 509,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 509,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingSprouts, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingSprouts, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
                     }
                     // Position 509 must stay equal to the value in the not-completed branch so the
                     // list order does not shift on completion.
@@ -88,8 +88,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("3"),
                                          new ContentString(StringId.RobotMediumPlural),
                                          new ContentString(StringId.ConfigurationModifierSprouts),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 509);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 509);
                 // This matches _52 except for the small image, the modifier (StaggeredBlockLock)
                 // and position 609. The required counts are the same: 3 victories, plus 1 play
                 // each with the modifier and with rubber banding.
@@ -108,12 +108,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("3"),
                                              new ContentString(StringId.RobotMediumPlural),
                                              new ContentString(StringId.ConfigurationModifierStaggeredBlockLock),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 609,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 609,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingStaggeredBlockLock, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingStaggeredBlockLock, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
                     }
                     // The small image and position 609 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G030Rb_PuzzleRaceMatchVictoryOverBotUsingModifier_64,
@@ -126,8 +126,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("3"),
                                          new ContentString(StringId.RobotMediumPlural),
                                          new ContentString(StringId.ConfigurationModifierStaggeredBlockLock),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 609);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 609);
                 // This case has no rubber banding condition. It checks only the 3 victories and 1
                 // consecutive ColumnFlip play, which is why it uses the plain UsingModifier
                 // description.
@@ -145,12 +145,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("3"),
                                              new ContentString(StringId.RobotMediumPlural),
                                              new ContentString(StringId.ConfigurationModifierColumnFlip),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 909,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 909,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingColumnFlip, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingColumnFlip, 1));
                     }
                     // The reward of 5300 and position 909 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G030_PuzzleRaceMatchVictoryOverBotUsingModifier_99,
@@ -163,8 +163,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("3"),
                                          new ContentString(StringId.RobotMediumPlural),
                                          new ContentString(StringId.ConfigurationModifierColumnFlip),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 909);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 909);
                 // The fourth text argument, "10", matches the
                 // ConsecutiveMatchPlaysUsing10OrMoreRandomModifiers stat. The victory count of 2
                 // matches the "2" argument.
@@ -183,12 +183,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("2"),
                                              new ContentString(StringId.PlayerHumanPlural),
                                              new ContentString("10"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 1009,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 1009,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 2, StatType.ConsecutiveMatchPlaysUsing10OrMoreRandomModifiers, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 2, StatType.ConsecutiveMatchPlaysUsing10OrMoreRandomModifiers, 1));
                     }
                     // The completed form keeps the "10" modifier count in its text.
                     return new Challenge(ChallengeAndMedalId.G031Rm_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_33,
@@ -201,8 +201,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("2"),
                                          new ContentString(StringId.PlayerHumanPlural),
                                          new ContentString("10"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 1009);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 1009);
                 // This shares position 1009 with G031Rm_33 and with G030Rm-less entries at 1009.
                 // Ordering among entries with equal positions is decided by code outside this
                 // method.
@@ -221,12 +221,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("3"),
                                              new ContentString(StringId.RobotMediumPlural),
                                              new ContentString(StringId.ConfigurationModifierSecondShotPassThrough),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 1009,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 1009,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingSecondShotPassThrough, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverMediumBotOrHarderConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingSecondShotPassThrough, 1));
                     }
                     // Small image Rainbow07 and position 1009 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G030_PuzzleRaceMatchVictoryOverBotUsingModifier_111,
@@ -239,8 +239,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("3"),
                                          new ContentString(StringId.RobotMediumPlural),
                                          new ContentString(StringId.ConfigurationModifierSecondShotPassThrough),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 1009);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 1009);
                 // This is the same pattern as _33, but "11" here pairs with the
                 // ConsecutiveMatchPlaysUsing11RandomModifiers stat, whose name has no "OrMore".
                 case ChallengeAndMedalId.G031Rm_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_37:
@@ -257,12 +257,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("2"),
                                              new ContentString(StringId.PlayerHumanPlural),
                                              new ContentString("11"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 1109,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 1109,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 2, StatType.ConsecutiveMatchPlaysUsing11RandomModifiers, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 2, StatType.ConsecutiveMatchPlaysUsing11RandomModifiers, 1));
                     }
                     // Position 1109 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G031Rm_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_37,
@@ -275,8 +275,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("2"),
                                          new ContentString(StringId.PlayerHumanPlural),
                                          new ContentString("11"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 1109);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 1109);
                 // This uses TestStat, not TestStatAndResetStartingValueWhenQueried. The last stat,
                 // PuzzleRaceResetsInSession, is passed without a count, unlike the stat and count
                 // pairs before it.
@@ -293,12 +293,12 @@ namespace Bellalin.Common.Models.Challenges
                                              StringId.QuestMultiplayerMatchVictoryUsingRandomModifierNoResets,
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString("7"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 709,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 709,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing7OrMoreRandomModifiers, 1, StatType.PuzzleRaceResetsInSession));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing7OrMoreRandomModifiers, 1, StatType.PuzzleRaceResetsInSession));
                     }
                     // The description has only two arguments here: the mode and the modifier
                     // count.
@@ -310,8 +310,8 @@ namespace Bellalin.Common.Models.Challenges
                                          StringId.QuestMultiplayerMatchVictoryUsingRandomModifierNoResets,
                                          new ContentString(StringId.PuzzleRace),
                                          new ContentString("7"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 709);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 709);
                 // The text shows "1" Nightmare bot and "7" modifiers. The test uses 1 Nightmare
                 // bot victory and 1 play with 7 or more random modifiers.
                 case ChallengeAndMedalId.G030Rm_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_25:
@@ -329,12 +329,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("1"),
                                              new ContentString(StringId.RobotNightmare),
                                              new ContentString("7"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 709,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 709,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing7OrMoreRandomModifiers, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing7OrMoreRandomModifiers, 1));
                     }
                     // Position 709 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G030Rm_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_25,
@@ -347,8 +347,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("1"),
                                          new ContentString(StringId.RobotNightmare),
                                          new ContentString("7"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 709);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 709);
                 // The named arguments are in a different order here than in the other cases. That
                 // is allowed because they are named, so only the names matter.
                 case ChallengeAndMedalId.G030_PuzzleRaceMatchVictoryOverBotUsingModifier_122:
@@ -366,12 +366,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("1"),
                                              new ContentString(StringId.RobotHard),
                                              new ContentString(StringId.ConfigurationModifierNoRepeatedColumns3),
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 1109,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverHardBotOrHarderConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesOverHardBotOrHarderConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingNoRepeatedColumns3, 1));
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 1109,
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverHardBotOrHarderConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesOverHardBotOrHarderConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingNoRepeatedColumns3, 1));
                     }
                     // The singular RobotHard argument matches the count of 1.
                     return new Challenge(ChallengeAndMedalId.G030_PuzzleRaceMatchVictoryOverBotUsingModifier_122,
@@ -384,8 +384,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("1"),
                                          new ContentString(StringId.RobotHard),
                                          new ContentString(StringId.ConfigurationModifierNoRepeatedColumns3),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 1109);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 1109);
                 // This is the same modifier as _122, but against human players. It needs 3
                 // victories and uses the reset-when-queried test form.
                 case ChallengeAndMedalId.G031_PuzzleRaceMatchVictoryOverAnyHumanUsingModifier_42:
@@ -402,12 +402,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("3"),
                                              new ContentString(StringId.PlayerHumanPlural),
                                              new ContentString(StringId.ConfigurationModifierNoRepeatedColumns3),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 1109,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 1109,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingNoRepeatedColumns3, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsingNoRepeatedColumns3, 1));
                     }
                     // Position 1109 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G031_PuzzleRaceMatchVictoryOverAnyHumanUsingModifier_42,
@@ -420,8 +420,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("3"),
                                          new ContentString(StringId.PlayerHumanPlural),
                                          new ContentString(StringId.ConfigurationModifierNoRepeatedColumns3),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 1109);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 1109);
                 // The Singular description id goes with a single victory. The test needs 1
                 // victory, 1 play with 8 or more random modifiers and 1 play at handicap level 1,
                 // 2 or 3.
@@ -437,12 +437,12 @@ namespace Bellalin.Common.Models.Challenges
                                              StringId.QuestMultiplayerMatchVictoryUsingRandomModifierHandicappingSingular,
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString("8"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 809,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 809,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing8OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel1or2or3, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing8OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel1or2or3, 1));
                     }
                     // The reward of 5275 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G53Rm_PuzzleRaceMatchVictoryUsingRandomModifierHandicapping_18,
@@ -453,8 +453,8 @@ namespace Bellalin.Common.Models.Challenges
                                          StringId.QuestMultiplayerMatchVictoryUsingRandomModifierHandicappingSingular,
                                          new ContentString(StringId.PuzzleRace),
                                          new ContentString("8"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 809);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 809);
                 // The Plural description id pairs with the "2" argument in the text, but the test
                 // checks 1 victory with ColumnFlip, handicap level 2 or 3, and the reset stat
                 // given without a count.
@@ -472,12 +472,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString(StringId.ConfigurationModifierColumnFlip),
                                              new ContentString("2"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 909,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 909,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingColumnFlip, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3, 1, StatType.PuzzleRaceResetsInSession));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingColumnFlip, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3, 1, StatType.PuzzleRaceResetsInSession));
                     }
                     // The completed form keeps the same three text arguments in the same order.
                     return new Challenge(ChallengeAndMedalId.G63_PuzzleRaceMatchVictoryUsingModifierHandicappingNoResets_25,
@@ -489,8 +489,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString(StringId.PuzzleRace),
                                          new ContentString(StringId.ConfigurationModifierColumnFlip),
                                          new ContentString("2"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 909);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 909);
                 // This is the same shape as _18, with "9" paired with the 9OrMoreRandomModifiers
                 // stat.
                 case ChallengeAndMedalId.G53Rm_PuzzleRaceMatchVictoryUsingRandomModifierHandicapping_21:
@@ -505,12 +505,12 @@ namespace Bellalin.Common.Models.Challenges
                                              StringId.QuestMultiplayerMatchVictoryUsingRandomModifierHandicappingSingular,
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString("9"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 909,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 909,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing9OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel1or2or3, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing9OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel1or2or3, 1));
                     }
                     // Position 909 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G53Rm_PuzzleRaceMatchVictoryUsingRandomModifierHandicapping_21,
@@ -521,8 +521,8 @@ namespace Bellalin.Common.Models.Challenges
                                          StringId.QuestMultiplayerMatchVictoryUsingRandomModifierHandicappingSingular,
                                          new ContentString(StringId.PuzzleRace),
                                          new ContentString("9"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 909);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 909);
                 // This is the same shape as _25, with SecondShotPassThrough in place of
                 // ColumnFlip.
                 case ChallengeAndMedalId.G63_PuzzleRaceMatchVictoryUsingModifierHandicappingNoResets_28:
@@ -539,12 +539,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString(StringId.ConfigurationModifierSecondShotPassThrough),
                                              new ContentString("2"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 1009,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 1009,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingSecondShotPassThrough, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3, 1, StatType.PuzzleRaceResetsInSession));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingSecondShotPassThrough, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3, 1, StatType.PuzzleRaceResetsInSession));
                     }
                     // The reward of 5325 and position 1009 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G63_PuzzleRaceMatchVictoryUsingModifierHandicappingNoResets_28,
@@ -556,8 +556,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString(StringId.PuzzleRace),
                                          new ContentString(StringId.ConfigurationModifierSecondShotPassThrough),
                                          new ContentString("2"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 1009);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 1009);
                 // Both "7" and "2" are numeric text arguments. "7" pairs with the
                 // 7OrMoreRandomModifiers stat.
                 case ChallengeAndMedalId.G63Rm_PuzzleRaceMatchVictoryUsingRandomModifierHandicappingNoResets_16:
@@ -573,12 +573,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString("7"),
                                              new ContentString("2"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 709,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 709,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing7OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3, 1, StatType.PuzzleRaceResetsInSession));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing7OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3, 1, StatType.PuzzleRaceResetsInSession));
                     }
                     // Keep both numeric arguments in the same order in both branches.
                     return new Challenge(ChallengeAndMedalId.G63Rm_PuzzleRaceMatchVictoryUsingRandomModifierHandicappingNoResets_16,
@@ -590,8 +590,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString(StringId.PuzzleRace),
                                          new ContentString("7"),
                                          new ContentString("2"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 709);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 709);
                 // The Singular description takes only the mode and the modifier. The test needs 1
                 // victory with NoRepeatedColumns3 at handicap level 1, 2 or 3.
                 case ChallengeAndMedalId.G53_PuzzleRaceMatchVictoryUsingModifierHandicapping_30:
@@ -606,12 +606,12 @@ namespace Bellalin.Common.Models.Challenges
                                              StringId.QuestMultiplayerMatchVictoryUsingModifierHandicappingSingular,
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString(StringId.ConfigurationModifierNoRepeatedColumns3),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 1109,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 1109,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingNoRepeatedColumns3, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel1or2or3, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingNoRepeatedColumns3, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel1or2or3, 1));
                     }
                     // Position 1109 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G53_PuzzleRaceMatchVictoryUsingModifierHandicapping_30,
@@ -622,8 +622,8 @@ namespace Bellalin.Common.Models.Challenges
                                          StringId.QuestMultiplayerMatchVictoryUsingModifierHandicappingSingular,
                                          new ContentString(StringId.PuzzleRace),
                                          new ContentString(StringId.ConfigurationModifierNoRepeatedColumns3),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 1109);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 1109);
                 // This case has the highest reward in this group, 5400. It requires handicap level
                 // 3 only, with RowShift and the reset stat.
                 case ChallengeAndMedalId.G63_PuzzleRaceMatchVictoryUsingModifierHandicappingNoResets_20:
@@ -639,12 +639,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString(StringId.ConfigurationModifierRowShift),
                                              new ContentString("3"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 709,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 709,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingRowShift, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel3, 1, StatType.PuzzleRaceResetsInSession));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingRowShift, 1, StatType.ConsecutiveMatchPlaysUsingHandicapLevel3, 1, StatType.PuzzleRaceResetsInSession));
                     }
                     // The reward of 5400 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G63_PuzzleRaceMatchVictoryUsingModifierHandicappingNoResets_20,
@@ -656,8 +656,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString(StringId.PuzzleRace),
                                          new ContentString(StringId.ConfigurationModifierRowShift),
                                          new ContentString("3"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 709);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 709);
                 // The "2" and "4" arguments appear in the text. The test checks 1 Nightmare bot
                 // victory, 1 play with 4 or more random modifiers and 1 play with rubber banding.
                 case ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_22:
@@ -675,12 +675,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("2"),
                                              new ContentString(StringId.RobotNightmarePlural),
                                              new ContentString("4"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 409,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 409,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing4OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing4OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
                     }
                     // Position 409 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_22,
@@ -693,8 +693,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("2"),
                                          new ContentString(StringId.RobotNightmarePlural),
                                          new ContentString("4"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 409);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 409);
                 // The "4" pairs with the 4OrMoreRandomModifiers stat. The victory count of 3
                 // matches the "3" argument.
                 case ChallengeAndMedalId.G031RmRb_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_11:
@@ -712,12 +712,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("3"),
                                              new ContentString(StringId.PlayerHumanPlural),
                                              new ContentString("4"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 409,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 409,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsing4OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsing4OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
                     }
                     // Position 409 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G031RmRb_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_11,
@@ -730,8 +730,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("3"),
                                          new ContentString(StringId.PlayerHumanPlural),
                                          new ContentString("4"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 409);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 409);
                 // The "2" in the text pairs with the 2OrMoreRandomModifiers stat. 3 victories are
                 // required.
                 case ChallengeAndMedalId.G031RmRb_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_3:
@@ -748,12 +748,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("3"),
                                              new ContentString(StringId.PlayerHumanPlural),
                                              new ContentString("2"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 209,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 209,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsing2OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsing2OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
                     }
                     // Position 209 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G031RmRb_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_3,
@@ -766,8 +766,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("3"),
                                          new ContentString(StringId.PlayerHumanPlural),
                                          new ContentString("2"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 209);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 209);
                 // The "3" modifier count pairs with the 3OrMoreRandomModifiers stat, and 3
                 // victories are required.
                 case ChallengeAndMedalId.G031RmRb_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_7:
@@ -784,12 +784,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("3"),
                                              new ContentString(StringId.PlayerHumanPlural),
                                              new ContentString("3"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 309,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 309,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsing3OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsing3OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
                     }
                     // Position 309 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G031RmRb_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_7,
@@ -802,8 +802,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("3"),
                                          new ContentString(StringId.PlayerHumanPlural),
                                          new ContentString("3"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 309);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 309);
                 // Progress reads the non-consecutive any-human victory stat, unlike the other
                 // human cases. It needs 3 victories, 1 play with rubber banding and the reset
                 // stat.
@@ -820,10 +820,10 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString("3"),
                                              new ContentString(StringId.PlayerHumanPlural),
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace, 3, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1, StatType.PuzzleRaceResetsInSession));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanPuzzleRace, 3, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1, StatType.PuzzleRaceResetsInSession));
                     }
                     // The completed form also omits bucket and position, matching the
                     // not-completed form.
@@ -853,12 +853,12 @@ namespace Bellalin.Common.Models.Challenges
                                              new ContentString("3"),
                                              new ContentString(StringId.PlayerHumanPlural),
                                              new ContentString("6"),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 609,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 609,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
-                                             testCompleted: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsing6OrMoreRandomModifiers, 1));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace),
+                                             testStatAndResetStartingValueWhenQueried: TestStatAndResetStartingValueWhenQueried(StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace, 3, StatType.ConsecutiveMatchPlaysUsing6OrMoreRandomModifiers, 1));
                     }
                     // Position 609 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G031Rm_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_18,
@@ -871,8 +871,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("3"),
                                          new ContentString(StringId.PlayerHumanPlural),
                                          new ContentString("6"),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 609);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 609);
                 // The test needs 1 consecutive victory with ColumnFlip and includes the reset stat
                 // without a count.
                 case ChallengeAndMedalId.G33_PuzzleRaceMatchVictoryUsingModifierNoResets_16:
@@ -887,12 +887,12 @@ namespace Bellalin.Common.Models.Challenges
                                              StringId.QuestMultiplayerMatchVictoryUsingModifierNoResets,
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString(StringId.ConfigurationModifierColumnFlip),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 909,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 909,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingColumnFlip, 1, StatType.PuzzleRaceResetsInSession));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingColumnFlip, 1, StatType.PuzzleRaceResetsInSession));
                     }
                     // Position 909 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G33_PuzzleRaceMatchVictoryUsingModifierNoResets_16,
@@ -903,8 +903,8 @@ namespace Bellalin.Common.Models.Challenges
                                          StringId.QuestMultiplayerMatchVictoryUsingModifierNoResets,
                                          new ContentString(StringId.PuzzleRace),
                                          new ContentString(StringId.ConfigurationModifierColumnFlip),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 909);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 909);
                 // This is the same as _16 with SecondShotPassThrough and position 1009.
                 case ChallengeAndMedalId.G33_PuzzleRaceMatchVictoryUsingModifierNoResets_18:
                     // The reset stat is passed last, without a count.
@@ -918,12 +918,12 @@ namespace Bellalin.Common.Models.Challenges
                                              StringId.QuestMultiplayerMatchVictoryUsingModifierNoResets,
                                              new ContentString(StringId.PuzzleRace),
                                              new ContentString(StringId.ConfigurationModifierSecondShotPassThrough),
-                                             challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                             minimumCompletedStoryLevelIdPrerequisite: 1009,
-                                             statsToWatch: statsGPuzzleRaceMatchVictories,
+                                             bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                             position: 1009,
+                                             statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
-                                             calculateStartingValue: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
-                                             testCompleted: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingSecondShotPassThrough, 1, StatType.PuzzleRaceResetsInSession));
+                                             startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace),
+                                             testStat: TestStat(StatType.TotalMatchVictoriesConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsingSecondShotPassThrough, 1, StatType.PuzzleRaceResetsInSession));
                     }
                     // Small image Silver04 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G33_PuzzleRaceMatchVictoryUsingModifierNoResets_18,
@@ -934,8 +934,8 @@ namespace Bellalin.Common.Models.Challenges
                                          StringId.QuestMultiplayerMatchVictoryUsingModifierNoResets,
                                          new ContentString(StringId.PuzzleRace),
                                          new ContentString(StringId.ConfigurationModifierSecondShotPassThrough),
-                                         challengeBucketId: ChallengeBucketId.PuzzleRaceBucket,
-                                         minimumCompletedStoryLevelIdPrerequisite: 1009);
+                                         bucketId: ChallengeBucketId.PuzzleRaceBucket,
+                                         position: 1009);
                 // Any id not listed above gives null instead of throwing an exception.
                 default:
                     return null;

@@ -58,11 +58,11 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsing10OrMoreRandomModifiers,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                       minimumValueC: 1 ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsing10OrMoreRandomModifiers,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
+                                       count2: 1 ) );
                     }
                     // Completed form. It keeps the same display and reward values as the open form
                     // above so that the finished challenge shows the same text and art.
@@ -116,11 +116,11 @@ namespace Bellalin.Common.Models.Challenges
                                                             35 ),
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsingWildcards,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                       minimumValueC: 1 ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsingWildcards,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
+                                       count2: 1 ) );
                     }
                     // Completed form. The countdown enhancer is left off because a finished
                     // challenge has no timer to run.
@@ -163,11 +163,11 @@ namespace Bellalin.Common.Models.Challenges
                                 StatType.TotalMatchVictoriesOverHardBotOrHarderConsecutivePuzzleRace ),
                             TestStatAndResetStartingValueWhenQueried (
                                 StatType.TotalMatchVictoriesOverHardBotOrHarderConsecutivePuzzleRace,
-                                minimumValueA: 3,
-                                statTypeB: StatType.ConsecutiveMatchPlaysUsingRowShift,
-                                minimumValueB: 1,
-                                statTypeC: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                minimumValueC: 1 ) );
+                                count: 3,
+                                statType1: StatType.ConsecutiveMatchPlaysUsingRowShift,
+                                count1: 1,
+                                statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
+                                count2: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G030Rb_PuzzleRaceMatchVictoryOverBotUsingModifier_80,
@@ -206,12 +206,12 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsing6OrMoreRandomModifiers,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                       minimumValueC: 1,
-                                       statWhichMustEqualZero: StatType.PuzzleRaceResetsInSession ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsing6OrMoreRandomModifiers,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
+                                       count2: 1,
+                                       statType3: StatType.PuzzleRaceResetsInSession ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G33RmRb_PuzzleRaceMatchVictoryUsingRandomModifierNoResets_9,
@@ -250,12 +250,12 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsing7OrMoreRandomModifiers,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                       minimumValueC: 1,
-                                       statWhichMustEqualZero: StatType.PuzzleRaceResetsInSession ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsing7OrMoreRandomModifiers,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
+                                       count2: 1,
+                                       statType3: StatType.PuzzleRaceResetsInSession ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G33RmRb_PuzzleRaceMatchVictoryUsingRandomModifierNoResets_11,
@@ -297,10 +297,10 @@ namespace Bellalin.Common.Models.Challenges
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace ),
                             TestStatAndResetStartingValueWhenQueried ( StatType
                                                                            .TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                                                       minimumValueA: 3,
-                                                                       statTypeB: StatType
+                                                                       count: 3,
+                                                                       statType1: StatType
                                                                            .ConsecutiveMatchPlaysUsingWildcards,
-                                                                       minimumValueB: 1 ) );
+                                                                       count1: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G030_PuzzleRaceMatchVictoryOverBotUsingModifier_34,
@@ -340,11 +340,11 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsing11RandomModifiers,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                       minimumValueC: 1 ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsing11RandomModifiers,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
+                                       count2: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_29,
@@ -394,11 +394,11 @@ namespace Bellalin.Common.Models.Challenges
                                                             30 ),
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsingRepeatedColorLock,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                       minimumValueC: 1 ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsingRepeatedColorLock,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
+                                       count2: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G23Rb_PuzzleRaceMatchVictoryUsingModifierTimer_7,
@@ -440,11 +440,11 @@ namespace Bellalin.Common.Models.Challenges
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverNightmareBotPuzzleRace ),
                             TestStatAndResetStartingValueWhenQueried ( StatType
                                                                            .TotalMatchVictoriesOverNightmareBotPuzzleRace,
-                                                                       minimumValueA: 3,
-                                                                       statTypeB: StatType
+                                                                       count: 3,
+                                                                       statType1: StatType
                                                                            .ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                                                       minimumValueB: 1,
-                                                                       statWhichMustEqualZero: StatType
+                                                                       count1: 1,
+                                                                       statType2: StatType
                                                                            .PuzzleRaceResetsInSession ) );
                     }
                     return new Challenge (
@@ -487,11 +487,11 @@ namespace Bellalin.Common.Models.Challenges
                                 StatType.TotalMatchVictoriesOverHardBotOrHarderConsecutivePuzzleRace ),
                             TestStatAndResetStartingValueWhenQueried (
                                 StatType.TotalMatchVictoriesOverHardBotOrHarderConsecutivePuzzleRace,
-                                minimumValueA: 3,
-                                statTypeB: StatType.ConsecutiveMatchPlaysUsingDoubleShot,
-                                minimumValueB: 1,
-                                statTypeC: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                minimumValueC: 1 ) );
+                                count: 3,
+                                statType1: StatType.ConsecutiveMatchPlaysUsingDoubleShot,
+                                count1: 1,
+                                statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
+                                count2: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G030Rb_PuzzleRaceMatchVictoryOverBotUsingModifier_92,
@@ -531,10 +531,10 @@ namespace Bellalin.Common.Models.Challenges
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace ),
                             TestStatAndResetStartingValueWhenQueried ( StatType
                                                                            .TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                                                       minimumValueA: 3,
-                                                                       statTypeB: StatType
+                                                                       count: 3,
+                                                                       statType1: StatType
                                                                            .ConsecutiveMatchPlaysUsingRepeatedColorLock,
-                                                                       minimumValueB: 1 ) );
+                                                                       count1: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G030_PuzzleRaceMatchVictoryOverBotUsingModifier_46,
@@ -574,12 +574,12 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsingRowShift,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                       minimumValueC: 1,
-                                       statWhichMustEqualZero: StatType.PuzzleRaceResetsInSession ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsingRowShift,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
+                                       count2: 1,
+                                       statType3: StatType.PuzzleRaceResetsInSession ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G33Rb_PuzzleRaceMatchVictoryUsingModifierNoResets_13,
@@ -630,9 +630,9 @@ namespace Bellalin.Common.Models.Challenges
                                                             60 ),
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsingColumnFlip,
-                                       minimumValueB: 1 ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsingColumnFlip,
+                                       count1: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G23_PuzzleRaceMatchVictoryUsingModifierTimer_16,
@@ -673,13 +673,13 @@ namespace Bellalin.Common.Models.Challenges
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace ),
                             TestStatAndResetStartingValueWhenQueried ( StatType
                                                                            .TotalMatchVictoriesOverAnyHumanConsecutivePuzzleRace,
-                                                                       minimumValueA: 3,
-                                                                       statTypeB: StatType
+                                                                       count: 3,
+                                                                       statType1: StatType
                                                                            .ConsecutiveMatchPlaysUsing11RandomModifiers,
-                                                                       minimumValueB: 1,
-                                                                       statTypeC: StatType
+                                                                       count1: 1,
+                                                                       statType2: StatType
                                                                            .ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                                                       minimumValueC: 1 ) );
+                                                                       count2: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G031RmRb_PuzzleRaceMatchVictoryOverAnyHumanUsingRandomModifier_39,
@@ -720,10 +720,10 @@ namespace Bellalin.Common.Models.Challenges
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace ),
                             TestStatAndResetStartingValueWhenQueried ( StatType
                                                                            .TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                                                       minimumValueA: 3,
-                                                                       statTypeB: StatType
+                                                                       count: 3,
+                                                                       statType1: StatType
                                                                            .ConsecutiveMatchPlaysUsingHandicapLevel3,
-                                                                       minimumValueB: 1 ) );
+                                                                       count1: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G50_PuzzleRaceMatchVictoryOverBotHandicapping_11,
@@ -764,10 +764,10 @@ namespace Bellalin.Common.Models.Challenges
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace ),
                             TestStatAndResetStartingValueWhenQueried ( StatType
                                                                            .TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                                                       minimumValueA: 2,
-                                                                       statTypeB: StatType
+                                                                       count: 2,
+                                                                       statType1: StatType
                                                                            .ConsecutiveMatchPlaysUsingRowShift,
-                                                                       minimumValueB: 1 ) );
+                                                                       count1: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G030_PuzzleRaceMatchVictoryOverBotUsingModifier_81,
@@ -807,10 +807,10 @@ namespace Bellalin.Common.Models.Challenges
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace ),
                             TestStatAndResetStartingValueWhenQueried ( StatType
                                                                            .TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                                                       minimumValueA: 2,
-                                                                       statTypeB: StatType
+                                                                       count: 2,
+                                                                       statType1: StatType
                                                                            .ConsecutiveMatchPlaysUsingDoubleShot,
-                                                                       minimumValueB: 1 ) );
+                                                                       count1: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G030_PuzzleRaceMatchVictoryOverBotUsingModifier_93,
@@ -849,12 +849,12 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsingDoubleShot,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
-                                       minimumValueC: 1,
-                                       statWhichMustEqualZero: StatType.PuzzleRaceResetsInSession ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsingDoubleShot,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
+                                       count2: 1,
+                                       statType3: StatType.PuzzleRaceResetsInSession ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G33Rb_PuzzleRaceMatchVictoryUsingModifierNoResets_15,
@@ -904,9 +904,9 @@ namespace Bellalin.Common.Models.Challenges
                                                             60 ),
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsingSecondShotPassThrough,
-                                       minimumValueB: 1 ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsingSecondShotPassThrough,
+                                       count1: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G23_PuzzleRaceMatchVictoryUsingModifierTimer_18,
@@ -948,9 +948,9 @@ namespace Bellalin.Common.Models.Challenges
                                 StatType.TotalMatchVictoriesOverHardBotOrHarderConsecutivePuzzleRace ),
                             TestStatAndResetStartingValueWhenQueried (
                                 StatType.TotalMatchVictoriesOverHardBotOrHarderConsecutivePuzzleRace,
-                                minimumValueA: 3,
-                                statTypeB: StatType.ConsecutiveMatchPlaysUsingNoRepeatedColumns3,
-                                minimumValueB: 1 ) );
+                                count: 3,
+                                statType1: StatType.ConsecutiveMatchPlaysUsingNoRepeatedColumns3,
+                                count1: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G030_PuzzleRaceMatchVictoryOverBotUsingModifier_127,
@@ -989,10 +989,10 @@ namespace Bellalin.Common.Models.Challenges
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace ),
                             TestStatAndResetStartingValueWhenQueried ( StatType
                                                                            .TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                                                       minimumValueA: 3,
-                                                                       statTypeB: StatType
+                                                                       count: 3,
+                                                                       statType1: StatType
                                                                            .ConsecutiveMatchPlaysUsingSprouts,
-                                                                       minimumValueB: 1 ) );
+                                                                       count1: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G030_PuzzleRaceMatchVictoryOverBotUsingModifier_58,
@@ -1034,11 +1034,11 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsing10OrMoreRandomModifiers,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3,
-                                       minimumValueC: 1 ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsing10OrMoreRandomModifiers,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3,
+                                       count2: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G53Rm_PuzzleRaceMatchVictoryUsingRandomModifierHandicapping_25,
@@ -1077,12 +1077,12 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsing7OrMoreRandomModifiers,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysUsingHandicapLevel3,
-                                       minimumValueC: 1,
-                                       statWhichMustEqualZero: StatType.PuzzleRaceResetsInSession ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsing7OrMoreRandomModifiers,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysUsingHandicapLevel3,
+                                       count2: 1,
+                                       statType3: StatType.PuzzleRaceResetsInSession ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G63Rm_PuzzleRaceMatchVictoryUsingRandomModifierHandicappingNoResets_17,
@@ -1121,11 +1121,11 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsing11RandomModifiers,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3,
-                                       minimumValueC: 1 ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsing11RandomModifiers,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysUsingHandicapLevel2or3,
+                                       count2: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G53Rm_PuzzleRaceMatchVictoryUsingRandomModifierHandicapping_28,
@@ -1164,11 +1164,11 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsingRowShift,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysUsingHandicapLevel3,
-                                       minimumValueC: 1 ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsingRowShift,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysUsingHandicapLevel3,
+                                       count2: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G53_PuzzleRaceMatchVictoryUsingModifierHandicapping_20,
@@ -1207,11 +1207,11 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesConsecutivePuzzleRace,
-                                       minimumValueA: 1,
-                                       statTypeB: StatType.ConsecutiveMatchPlaysUsingDoubleShot,
-                                       minimumValueB: 1,
-                                       statTypeC: StatType.ConsecutiveMatchPlaysUsingHandicapLevel3,
-                                       minimumValueC: 1 ) );
+                                       count: 1,
+                                       statType1: StatType.ConsecutiveMatchPlaysUsingDoubleShot,
+                                       count1: 1,
+                                       statType2: StatType.ConsecutiveMatchPlaysUsingHandicapLevel3,
+                                       count2: 1 ) );
                     }
                     return new Challenge (
                         ChallengeAndMedalId.G53_PuzzleRaceMatchVictoryUsingModifierHandicapping_23,

@@ -1,4 +1,5 @@
 using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.Challenges
 {
@@ -27,7 +28,7 @@ namespace Bellalin.Common.Models.Challenges
         /// <summary>
         /// Returns the modifier bits that a practice puzzle must have on for the test to pass.
         /// </summary>
-        private static ushort GetTestPracticePuzzleConfig(params ModifierType[] modifierTypes)
+        private static ConfigurationModifier GetTestPracticePuzzleConfig(params ModifierType[] modifierTypes)
         {
             ConfigurationModifier bits = ConfigurationModifier.None;
             for (int i = 0; i < modifierTypes.Length; i++)
@@ -35,7 +36,16 @@ namespace Bellalin.Common.Models.Challenges
                 bits |= ToConfigurationModifier(modifierTypes[i]);
             }
 
-            return (ushort)bits;
+            return bits;
+        }
+
+        /// <summary>
+        /// Tests a practice puzzle win on the world with every given modifier on; isExactMatch
+        /// false lets a reset of the puzzle fail the test.
+        /// </summary>
+        private static Challenge.TestCompletedDelegate TestCompletedPracticePuzzle(StatType statType, int worldIndex, bool isExactMatch, ConfigurationModifier requiredModifiers)
+        {
+            return TestCompletedPracticePuzzle(statType, worldIndex, isExactMatch, (ushort)requiredModifiers);
         }
 
         private static ConfigurationModifier ToConfigurationModifier(ModifierType modifierType)

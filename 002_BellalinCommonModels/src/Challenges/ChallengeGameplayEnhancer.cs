@@ -30,21 +30,21 @@ namespace Bellalin.Common.Models.Challenges
 		public int Value;
 
 		/// <summary>
-		/// The fields after activeAfterFirstMismatch default to no requirement and no value.
+		/// Every field must be passed in, including ones that do not apply to this EnhancerType.
 		/// </summary>
 		public ChallengeGameplayEnhancer(
 			ChallengeGameplayEnhancerType enhancerTyper,
 			ModeType modeType,
 			int storyLevelId,
 			bool activeAfterFirstMismatch,
-			ushort requiredModifierBits = 0,
-			ushort minimumRandomModifiers = 0,
-			byte requiredMinimumPracticePuzzleStars = 0,
-			bool requiresRubberBandingToBeEnabled = false,
-			PlayerType minimumCompetitorLevel = PlayerType.None,
-			bool competitorMustBeHigherRanked = false,
-			int minimumNumberOfCompetitors = 0,
-			int value = 0)
+			ushort requiredModifierBits,
+			ushort minimumRandomModifiers,
+			byte requiredMinimumPracticePuzzleStars,
+			bool requiresRubberBandingToBeEnabled,
+			PlayerType minimumCompetitorLevel,
+			bool competitorMustBeHigherRanked,
+			int minimumNumberOfCompetitors,
+			int eventCountdownTimerRoundOverAmountInSeconds)
 		{
 			this.EnhancerType = enhancerTyper;
 			this.ModeType = modeType;
@@ -57,7 +57,66 @@ namespace Bellalin.Common.Models.Challenges
 			this.MinimumCompetitorLevel = minimumCompetitorLevel;
 			this.CompetitorMustBeHigherRanked = competitorMustBeHigherRanked;
 			this.MinimumNumberOfCompetitors = minimumNumberOfCompetitors;
-			this.Value = value;
+			this.Value = eventCountdownTimerRoundOverAmountInSeconds;
+		}
+
+		/// <summary>
+		/// A countdown or counter with the time limit as its value and no other requirement.
+		/// </summary>
+		public ChallengeGameplayEnhancer(ChallengeGameplayEnhancerType enhancerTyper, ModeType modeType, int storyLevelId, bool activeAfterFirstMismatch, int timeLimit)
+			: this(enhancerTyper, modeType, storyLevelId, activeAfterFirstMismatch, 0, 0, 0, false, PlayerType.None, false, 0, timeLimit)
+		{
+		}
+
+		public ChallengeGameplayEnhancer(
+			ModeType modeType,
+			ChallengeGameplayEnhancerType enhancerType,
+			int infinipuzzleStoryLevelSelected,
+			bool startMultiplierActive,
+			ushort infinipuzzleModifierBitFlag,
+			ushort storyModeProgress,
+			byte infinipuzzleProgress,
+			bool infinipuzzleModeSelected,
+			PlayerType playerType,
+			bool rank00Active,
+			int numSegmentsToClearToPass,
+			int countdownTimerDuration)
+			: this(enhancerType, modeType, infinipuzzleStoryLevelSelected, startMultiplierActive, infinipuzzleModifierBitFlag, storyModeProgress, infinipuzzleProgress, infinipuzzleModeSelected, playerType, rank00Active, numSegmentsToClearToPass, countdownTimerDuration)
+		{
+		}
+
+		public ChallengeGameplayEnhancer(
+			ChallengeGameplayEnhancerType gameplayEnhanceType,
+			ModeType modeType,
+			bool puzzleRaceBoardJunkIsPresent,
+			int puzzleRaceMinNumberOfColorsOverride,
+			ushort numberOfBlockersToDropInInitialPuzzleRaceBoard,
+			ushort numberOfBlockersToDropOverTimeInPuzzleRaceBoard,
+			byte numberOfCreaturesToRemoveForBotPuzzleRaceMatches,
+			bool persistResetBlockerSprout,
+			PlayerType cardType,
+			bool hasCardEnhancer,
+			int cardEnhancerNumberOfGroupsBonus,
+			int countdownTimerFromSeconds)
+			: this(gameplayEnhanceType, modeType, puzzleRaceMinNumberOfColorsOverride, puzzleRaceBoardJunkIsPresent, numberOfBlockersToDropInInitialPuzzleRaceBoard, numberOfBlockersToDropOverTimeInPuzzleRaceBoard, numberOfCreaturesToRemoveForBotPuzzleRaceMatches, persistResetBlockerSprout, cardType, hasCardEnhancer, cardEnhancerNumberOfGroupsBonus, countdownTimerFromSeconds)
+		{
+		}
+
+		public ChallengeGameplayEnhancer(
+			int timerSeconds,
+			ChallengeGameplayEnhancerType type,
+			ModeType mode,
+			int melter,
+			bool isTimerRequired,
+			ushort currentCount,
+			ushort totalCount,
+			byte score,
+			bool isMismatchRequired,
+			PlayerType playerType,
+			bool isChallengingBot,
+			int handicapLevel)
+			: this(type, mode, melter, isTimerRequired, currentCount, totalCount, score, isMismatchRequired, playerType, isChallengingBot, handicapLevel, timerSeconds)
+		{
 		}
 	}
 }
