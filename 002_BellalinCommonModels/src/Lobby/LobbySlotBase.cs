@@ -8,7 +8,7 @@ namespace Bellalin.Common.Models.Lobby
     /// <summary>
     /// What a lobby panel that belongs to one player keeps: its type, title, owner and slot.
     /// </summary>
-    public abstract class LobbySlotBase
+    public abstract class LobbySlotBase : ILobbySlot
     {
         protected LobbySlotBase(LobbySlotType slotType, StringId title, IPlayerProfile profile, IController controller, IChallengeMaker challengeMaker, int slot)
         {
