@@ -1065,9 +1065,8 @@ namespace Bellalin.Common.Models.Challenges
                 #endregion
             }
 
-            // This point is reached only for an id that has no case here. Debug builds stop at the
-            // assert, while release builds return null.
-            Debug.Assert(false);
+            // This point is reached for an id that has no case here; GetChallenge then asks the
+            // next group.
             return null;
         }
 

@@ -23,8 +23,8 @@ namespace Bellalin.Common.Models.Stats
 
 		public StatTracker(IPlayerProfile profile)
 		{
-			// 947 slots indexed by the StatType value; every StatType used must be below this.
-			stats = new int[947];
+			// One slot for each StatType value.
+			stats = new int[(int)StatType.Length];
 			// startingValues mirrors stats slot for slot. The difference between the two is the
 			// unsent delta.
 			startingValues = new int[stats.Length];
@@ -128,7 +128,7 @@ namespace Bellalin.Common.Models.Stats
             StatType.SegmentsClearedInRound,
             StatType.HorizontalMovementsInRound,
             StatType.FreeplayTripletStreak,
-            StatType.HeartbeatTripletStreak,
+            StatType.EliminationTripletStreak,
         };
 		
 		/// <summary>
@@ -2200,7 +2200,7 @@ namespace Bellalin.Common.Models.Stats
 				Trace.Log(TraceLevel.Warning, TraceComponent.Profile, "Unexpected complex stat! {0}", stat);
 			}
 			
-			// The stored value is read directly; the index must be below 947.
+			// The stored value is read directly.
 			return stats[index];
 		}
 		
