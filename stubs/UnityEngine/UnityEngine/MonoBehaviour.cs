@@ -3,6 +3,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -31,7 +32,14 @@ namespace UnityEngine
             var method = this.GetType().GetMethod( methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new System.Type[0], null );
             if( method != null )
             {
-                method.Invoke( this, null );
+                try
+                {
+                    method.Invoke( this, null );
+                }
+                catch( TargetInvocationException e )
+                {
+                    ExceptionDispatchInfo.Capture( e.InnerException ).Throw();
+                }
             }
         }
 
