@@ -1900,7 +1900,7 @@ namespace Bellalin.Common.Models.Settings
 		            StatType.Null
 	            ),
 	            avatarSelector: new PlayerAvatarSelector(),
-	            newRowAdditionStyle: NewRowAdditionStyle.Standard,
+	            newRowAdditionStyle: NewRowAdditionStyle.FallingBlocks,
 	            puzzleRaceResetLimit: -1,
 	            puzzleFormat: PuzzleFormat.None,
 	            puzzleIsSelectable: true,
