@@ -19,9 +19,9 @@ namespace Tests
     {
         private static int nextRewiredPlayer = 40;
 
-        /// <summary>J16: a menu's sound, asked for by the models, reaches the engine's sound device.</summary>
+        /// <summary>J16: the sounds of a menu and of a board in play, asked for by the models, reach the engine's sound device.</summary>
         [Fact]
-        public void MenuSoundReachesTheSoundDevice()
+        public void MenuAndBoardSoundsReachTheSoundDevice()
         {
             var previousHome = Environment.GetEnvironmentVariable( "HOME" );
             var home = Path.Combine( Path.GetTempPath(), "tumblestone-sound-" + Guid.NewGuid().ToString( "N" ) );
@@ -34,7 +34,10 @@ namespace Tests
             {
                 using( var player = new Player() )
                 {
-                    player.Enter( "down" );
+                    foreach( var line in new[] { "down", "down", "a", "a", "wait 6", "a" } )
+                    {
+                        player.Enter( line );
+                    }
                 }
             }
             finally
@@ -44,6 +47,8 @@ namespace Tests
             }
 
             Assert.Contains( "[sound] MenuDown", output.ToString() );
+            Assert.Contains( "[sound] BoardStart", output.ToString() );
+            Assert.Matches( @"\[sound\] \w+FireWeapon", output.ToString() );
         }
 
         [Fact]
