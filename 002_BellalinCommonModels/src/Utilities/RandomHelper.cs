@@ -72,18 +72,9 @@ namespace Bellalin.Common.Models.Utilities
             return random.Next(min, max);
         }
 
-        /// <summary>
-        /// Fisher-Yates: each order is equally likely.
-        /// </summary>
         public void Shuffle<T>(IList<T> list)
         {
-            for (int i = list.Count - 1; i > 0; i--)
-            {
-                int j = random.Next(i + 1);
-                T item = list[i];
-                list[i] = list[j];
-                list[j] = item;
-            }
+            random.Shuffle(list);
         }
 
         /// <summary>
