@@ -163,6 +163,11 @@ namespace UnityPlayer
                 }
             }
 
+            foreach( var shown in views.Texts() )
+            {
+                text.AppendLine( "  " + shown );
+            }
+
             if( views.Count > 0 )
             {
                 text.AppendLine( "views: " + views.Describe() );

@@ -1,9 +1,11 @@
 // Stand-in for the scene content the engine loads with each model on screen: it builds each view
-// of 001 as its prefab would be (children by the names the scripts look up, Inspector fields set),
+// of 001 as its prefab would be (children by the names the scripts look up, Inspector fields set;
+// the art is not shipped, so a sprite field gets a blank sprite of its name),
 // binds it to its model, and drops it when the model leaves the screen. The scene loop runs them.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Bellalin.Common.Models.Boards;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.States;
@@ -55,6 +57,17 @@ namespace UnityPlayer
                 .SelectMany( gameObject => gameObject.Components.OfType<MonoBehaviour>() )
                 .GroupBy( view => view.GetType().Name )
                 .Select( group => group.Count() > 1 ? group.Key + " x" + group.Count() : group.Key ) );
+        }
+
+        /// <summary>The texts the views show, one a line.</summary>
+        public IEnumerable<string> Texts()
+        {
+            return this.bound.Values
+                .Where( gameObject => gameObject.activeSelf )
+                .SelectMany( gameObject => Enumerable.Range( 0, gameObject.transform.childCount ).Select( gameObject.transform.GetChild ) )
+                .Select( child => child.GetComponent<TMP_Text>() )
+                .Where( text => text != null && !string.IsNullOrEmpty( text.text ) && text.gameObject.activeSelf )
+                .Select( text => Regex.Replace( text.text, "<[^>]*>", string.Empty ).Replace( "\n", " / " ) );
         }
 
         public IEnumerable<T> Find<T>() where T : Component
@@ -189,6 +202,10 @@ namespace UnityPlayer
                     if( field.FieldType == typeof( GameObject ) )
                     {
                         field.SetValue( view, AddChild( gameObject, field.Name, null ) );
+                    }
+                    else if( field.FieldType == typeof( Sprite ) )
+                    {
+                        field.SetValue( view, new Sprite( field.Name, 0f, 0f ) );
                     }
                     else if( typeof( Component ).IsAssignableFrom( field.FieldType ) )
                     {

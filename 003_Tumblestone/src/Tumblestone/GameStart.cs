@@ -25,11 +25,13 @@ namespace Tumblestone
 {
     /// <summary>
     /// The first script the engine runs: makes the platform services and the game on Title, runs
-    /// the game every frame and lets the services go when the application quits.
+    /// the game every frame with the music of its state, and lets the services go when the
+    /// application quits.
     /// </summary>
     public class GameStart : MonoBehaviour
     {
         private IPlatformServices platformServices;
+        private SoundDevice soundDevice;
 
         public Game Game { get; private set; }
 
@@ -40,7 +42,7 @@ namespace Tumblestone
             platformServices = PlatformServicesFactory.CreateFactory().CreatePlatformServices( Application.persistentDataPath, Application.temporaryCachePath );
             var gameServiceSettings = platformServices.GameServiceSettings;
             var settings = new Settings( gameServiceSettings );
-            var soundPlayer = new SoundDevice();
+            soundDevice = new SoundDevice();
             var profileFactory = platformServices.CreatePlayerProfileFactory( null, settings );
             var profileManager = profileFactory.ProfileManager;
 
@@ -64,13 +66,13 @@ namespace Tumblestone
             var playerFactory = new PlayerFactory( new PlayerBrainFactory( inputManager, settings ), profileFactory );
             var sessionManager = platformServices.CreateSessionManager( inputManager, notificationFactory, networkMessageFactory, notificationManager, null, playerFactory, puzzleModeFactory, settings, null, presenceFactory );
             var recordingRepository = new NullRecordingRepository();
-            var matchFactory = new MatchFactory( settings, new SimulationFactory( soundPlayer, settings, puzzleModeFactory ), platformServices.ScoreboardService, soundPlayer, platformServices.PlatformOverlay, recordingRepository, platformServices.EventTracker );
-            Versus = new Versus( profileManager, matchFactory, inputManager, notificationFactory, notificationManager, platformServices, sessionManager, settings, soundPlayer, puzzleModeFactory, presenceFactory, new RandomHelper(), recordingRepository );
+            var matchFactory = new MatchFactory( settings, new SimulationFactory( soundDevice, settings, puzzleModeFactory ), platformServices.ScoreboardService, soundDevice, platformServices.PlatformOverlay, recordingRepository, platformServices.EventTracker );
+            Versus = new Versus( profileManager, matchFactory, inputManager, notificationFactory, notificationManager, platformServices, sessionManager, settings, soundDevice, puzzleModeFactory, presenceFactory, new RandomHelper(), recordingRepository );
             AchievementTracker.Instance = new AchievementTracker( platformServices );
 
-            var title = new Title( new UnityApplication(), inputManager, Versus, settings, soundPlayer, profileManager, platformServices.ScoreboardService, platformServices.PlatformOverlay, platformServices );
+            var title = new Title( new UnityApplication(), inputManager, Versus, settings, soundDevice, profileManager, platformServices.ScoreboardService, platformServices.PlatformOverlay, platformServices );
             var presenceManager = new PresenceManager( gameServiceSettings.UseDetailedPresenceAttributes, gameServiceSettings.MinSecondsBetweenPresenceChangedCalls, gameServiceSettings.TargetAverageSecondsBetweenPresenceChangedCalls, null, networkMessageFactory, presenceFactory, profileManager );
-            Game = new Game( profileManager, title, title, null, inputManager, Versus, settings, sessionManager, platformServices.ScoreboardService, presenceManager, platformServices, soundPlayer );
+            Game = new Game( profileManager, title, title, null, inputManager, Versus, settings, sessionManager, platformServices.ScoreboardService, presenceManager, platformServices, soundDevice );
         }
 
         private void Start()
@@ -81,6 +83,11 @@ namespace Tumblestone
         private void Update()
         {
             Game.Update( Time.deltaTime );
+            if( Game.CurrentMusic.HasValue )
+            {
+                soundDevice.Play( Game.CurrentMusic.Value );
+            }
+
             platformServices.Update( Time.deltaTime );
             if( PlayerRepositoryBase.Instance != null )
             {
