@@ -23,6 +23,7 @@ namespace Tests
     /// Challenges, medals, achievements and stats: the challenges screen, a challenge completed by
     /// its stats, medals and an achievement after a match, and the rules they rest on.
     /// </summary>
+    [Collection( "Challenges" )]
     public class ChallengesTests : IDisposable
     {
         private readonly string previousHome;
@@ -250,5 +251,14 @@ namespace Tests
                 return targetMethod.ReturnType.IsValueType && targetMethod.ReturnType != typeof( void ) ? Activator.CreateInstance( targetMethod.ReturnType ) : null;
             }
         }
+    }
+
+    /// <summary>
+    /// The player and the achievement tracker are shared by the whole process, so these tests run
+    /// apart from the others.
+    /// </summary>
+    [CollectionDefinition( "Challenges", DisableParallelization = true )]
+    public class ChallengesCollection
+    {
     }
 }
