@@ -48,9 +48,9 @@ namespace Bellalin.Common.Models.Input
         KeyboardCloseMenu = 0x1000000000,
         FireAndWhiff = 0x2000000000,
         ChangeModifierKeyboard = 0x4000000000,
-        IntentionalMiss = 0x8000000000,
-        VoluntaryFire = 0x10000000000,
-        MoveLeft = 0x20000000000,
-        MoveRight = 0x40000000000
+        IntentionalMiss = FireAndMiss,
+        VoluntaryFire = Fire,
+        MoveLeft = MoveShipLeft,
+        MoveRight = MoveShipRight
     }
 }
