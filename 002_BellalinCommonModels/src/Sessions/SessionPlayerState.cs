@@ -135,10 +135,11 @@ namespace Bellalin.Common.Models.Sessions
             // First check if we have a change in the player type for this session
             bool hasProfile = (null != profile);
 
-            // Network, Remote and Closed slots never own a profile here; every other player type
+            // Network, Remote, empty and Closed slots never own a profile here; every other player type
             // must have one.
             bool hasNetworkProfile = player.PlayerType != PlayerType.Network &&
                                      player.PlayerType != PlayerType.Remote &&
+                                     player.PlayerType != PlayerType.None &&
                                      player.PlayerType != PlayerType.Closed;
 
             // Rebuilds the profile when its presence no longer matches the player type, or when

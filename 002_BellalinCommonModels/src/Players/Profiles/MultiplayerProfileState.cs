@@ -16,6 +16,6 @@ namespace Bellalin.Common.Models.Players.Profiles
         GameState = 16,
         InChat = 32,
         SeatedLocally = 64,
-        CanJoinSession = 128,
+        CanJoinSession = Slot,
     }
 }
