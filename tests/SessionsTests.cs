@@ -63,6 +63,21 @@ namespace Tests
             Run( 30, host, guest );
             Assert.Equal( SessionState.InGame, guestSession.SessionState );
             Assert.Equal( hostSession.CurrentRound, guestSession.CurrentRound );
+
+            foreach( var session in new[] { hostSession, guestSession } )
+            {
+                session.LocalRoundSetup();
+                session.LocalRoundStarted();
+            }
+
+            var guestPlayer = guestSession.Players.Single( p => p.PlayerType == PlayerType.Local );
+            guestSession.OnActionStarted( guestPlayer );
+            guestSession.OnActionEnded( guestPlayer, 3, 2, ActionType.Fire );
+            Run( 10, host, guest );
+
+            var remote = (INetworkController)hostSession.Players.Single( p => p.Profile.PlayerId == guestPlayer.Profile.PlayerId ).LocalController;
+            Assert.Contains( remote.TestForInput(), input => ( input.InputType & ActionType.Fire ) == ActionType.Fire );
+            Assert.NotEmpty( Directory.GetFiles( Path.Combine( this.logFolder, "Logs" ), "*.taj" ) );
         }
 
         private static void Run( int frames, params Machine[] machines )
