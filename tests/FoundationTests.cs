@@ -15,6 +15,7 @@ namespace Tests
     /// The shared foundation: sounds reaching the sound device, the local controller's latching
     /// and tolerance, the input manager's connection events and the command states.
     /// </summary>
+    [Collection( "Player" )]
     public class FoundationTests
     {
         private static int nextRewiredPlayer = 40;
