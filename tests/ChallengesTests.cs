@@ -7,6 +7,8 @@ using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.Challenges;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Medals;
+using Bellalin.Common.Models.Network;
+using Bellalin.Common.Models.Network.Messages;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
@@ -73,7 +75,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J8: after an arcade match the medal stats grow, a medal gives XP, an achievement reaches the platform.</summary>
+        /// <summary>J8: after a marathon the medal stats grow, a medal gives XP, an achievement reaches the platform and the leaderboard lists the score.</summary>
         [Fact]
         public void AfterAMarathonMedalsAndAnAchievementAreAwarded()
         {
@@ -97,6 +99,19 @@ namespace Tests
                     Assert.Equal( 1, profile.Stats.Get( StatType.Medal_BlockBreaker_Awarded ) );
                     Assert.Equal( 1, profile.Stats.Get( StatType.MedalsEarnedInMarathon ) );
                     Assert.Contains( AchievementId.Marathon1234, marked );
+
+                    // The round's score goes to the leaderboard that the arcade leaderboard screen shows.
+                    ( (INetworkProfile)profile ).AdditionalData = new byte[0];
+                    var service = new NetworkScoreboardService( new NetworkMessageFactory(), ScoreServer.Create(), ProfileLookup.Create( (INetworkProfile)profile ), false, 5f, new[] { ScoreboardType.Global } );
+                    var keeper = new ScoreKeeper( service, ScoreboardId.Marathon );
+                    keeper.StartRound( new List<IPlayer>( players ), StatType.BestMarathonScoreInRound, StatType.BestMarathonScoreInRound );
+                    keeper.StopRound( 0f );
+
+                    var scoreboard = new Scoreboard( service, StringId.Marathon, new[] { ScoreboardId.Marathon }, new[] { ScoreboardType.Global }, null, null, profile, profile.Challenges, 0, null, null );
+                    scoreboard.FetchScores();
+                    Assert.Equal( ScoreboardResultState.Success, scoreboard.State );
+                    Assert.Equal( 1500, scoreboard.Scores.Single().Value );
+                    Assert.Same( profile, scoreboard.Scores.Single().PlayerProfile );
                 }
                 finally
                 {
@@ -220,6 +235,70 @@ namespace Tests
                 }
 
                 return targetMethod.ReturnType.IsValueType && targetMethod.ReturnType != typeof( void ) ? Activator.CreateInstance( targetMethod.ReturnType ) : null;
+            }
+        }
+
+        /// <summary>The online scoreboard: it keeps the best score of each player and answers queries.</summary>
+        public class ScoreServer : DispatchProxy
+        {
+            private readonly List<NetworkScoreNetworkMessage> scores = new List<NetworkScoreNetworkMessage>();
+            private EventHandler<NetworkMessageEventArgs> received;
+
+            public static INetworkTransport Create()
+            {
+                return Create<INetworkTransport, ScoreServer>();
+            }
+
+            protected override object Invoke( MethodInfo targetMethod, object[] args )
+            {
+                if( targetMethod.Name == "add_MessageReceived" )
+                {
+                    this.received += (EventHandler<NetworkMessageEventArgs>)args[0];
+                }
+                else if( targetMethod.Name == "remove_MessageReceived" )
+                {
+                    this.received -= (EventHandler<NetworkMessageEventArgs>)args[0];
+                }
+                else if( targetMethod.Name == "SendServiceMessage" )
+                {
+                    var added = args[0] as NetworkScoreNetworkMessage;
+                    var query = args[0] as NetworkScoreListNetworkMessage;
+                    if( added != null )
+                    {
+                        this.scores.Add( added );
+                        this.Reply( added.ScoreboardId, ScoreboardType.PersonalBest, new List<NetworkScoreNetworkMessage> { added } );
+                    }
+                    else if( query != null && query.MessageType == NetworkMessageType.NetworkQueryScores )
+                    {
+                        this.Reply( query.ScoreboardId, query.ScoreboardType, this.scores.Where( score => score.ScoreboardId == query.ScoreboardId ).ToList() );
+                    }
+                }
+
+                return null;
+            }
+
+            private void Reply( ScoreboardId scoreboardId, ScoreboardType scoreboardType, List<NetworkScoreNetworkMessage> list )
+            {
+                var reply = new NetworkScoreListNetworkMessage( NetworkMessageType.NetworkScoreList, PlayerId.Empty, scoreboardId, scoreboardType, ScoreboardResultState.Success, 0, list.Count, list );
+                this.received( this, new NetworkMessageEventArgs( reply ) );
+            }
+        }
+
+        /// <summary>Profiles of the scoreboard's players, all of them the one local profile here.</summary>
+        public class ProfileLookup : DispatchProxy
+        {
+            private INetworkProfile profile;
+
+            public static IPlayerProfileFactory Create( INetworkProfile profile )
+            {
+                var proxy = Create<IPlayerProfileFactory, ProfileLookup>();
+                ( (ProfileLookup)(object)proxy ).profile = profile;
+                return proxy;
+            }
+
+            protected override object Invoke( MethodInfo targetMethod, object[] args )
+            {
+                return targetMethod.Name == "CreateNetworkProfile" ? this.profile : null;
             }
         }
 
