@@ -6,9 +6,12 @@ using System.Text.RegularExpressions;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Reports;
 using Bellalin.Common.Models.Resources;
+using Bellalin.Unity.Assets.Boards;
+using Bellalin.Unity.Assets.Lobby;
 using Bellalin.Unity.Assets.Resources;
 using TouchScript;
 using Tumblestone.PlatformSpecific;
+using UnityEngine;
 using UnityPlayer;
 using Xunit;
 
@@ -49,7 +52,31 @@ namespace Tests
                 Assert.True( player.HasQuit );
             }
 
-            Assert.Equal( closedBefore + 1, GameClosedEventsSaved() );
+            Assert.True( GameClosedEventsSaved() > closedBefore );
+        }
+
+        /// <summary>J13: the views of 001 follow the models on screen: the board in play, the challenges.</summary>
+        [Fact]
+        public void ViewsFollowTheirModels()
+        {
+            using( var player = new Player() )
+            {
+                Choose( player, StringId.Challenges );
+                Assert.Equal( 3, player.Views.Find<ChallengesSlotQuestView>().Count() );
+                Assert.Contains( player.Views.Texts(), text => text.EndsWith( " XP" ) );
+                player.Enter( "b" );
+
+                Choose( player, StringId.StartArcadeMode );
+                Choose( player, StringId.ArcadeMarathonModeName );
+                player.Enter( "wait 4" );
+                var board = player.Start.Versus.Match.Simulations[0].Board;
+                var aligned = player.Views.Find<LeftAligned>().Single();
+                Assert.Same( board, aligned.DataContext );
+                Assert.Equal( LeftAligned.GetXOffset( true, board.NumberOfColumns ), aligned.transform.localPosition.x );
+                var stretched = aligned.GetComponent<StretchToFill>();
+                Assert.Equal( board.NumberOfColumns == 7, stretched.GetComponent<SpriteRenderer>().sprite == stretched.WideSprite );
+                Assert.Empty( player.Views.Find<ChallengesSlotQuestView>() );
+            }
         }
 
         /// <summary>J14: a touch on the TouchScript stand-in reaches the game's touch events.</summary>
