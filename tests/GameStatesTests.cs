@@ -1,0 +1,280 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Games.States;
+using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Lobby;
+using Bellalin.Common.Models.Network.Messages;
+using Bellalin.Common.Models.Network.Presence;
+using Bellalin.Common.Models.Notifications;
+using Bellalin.Common.Models.PlatformServices;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Resources;
+using Bellalin.Common.Models.Sessions;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Sounds;
+using Bellalin.Unity.Assets.Resources;
+using Tumblestone;
+using UnityPlayer;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Menus, the state stack of Game, the lobby and the story map, through the player as a user
+    /// drives it; its data folder under a temporary home.
+    /// </summary>
+    [Collection( "Player" )]
+    public class GameStatesTests : IDisposable
+    {
+        private readonly string home;
+        private readonly string previousHome;
+
+        public GameStatesTests()
+        {
+            this.previousHome = Environment.GetEnvironmentVariable( "HOME" );
+            this.home = Path.Combine( Path.GetTempPath(), "tumblestone-states-" + Guid.NewGuid().ToString( "N" ) );
+            Directory.CreateDirectory( Path.Combine( this.home, "Documents" ) );
+            Environment.SetEnvironmentVariable( "HOME", this.home );
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable( "HOME", this.previousHome );
+        }
+
+        /// <summary>J2: a menu opens and closes with the buttons, a platform popup shows an alert that a closes, and idling on Title starts attract mode.</summary>
+        [Fact]
+        public void MenusOpenAndCloseAlertsCloseAndIdleAttracts()
+        {
+            using( var player = new Player() )
+            {
+                Choose( player, StringId.ViewExtras );
+                Assert.Equal( GameStateType.SelectExtra, State( player ) );
+                player.Enter( "b" );
+                Assert.Equal( GameStateType.Title, State( player ) );
+
+                PlatformServices( player ).ShowErrorPoup( null, new GenericPopupEventArgs( 0, default( GenericPopupType ), StringId.ErrorBooted, StringId.ErrorBootedExplanation ) );
+                player.Enter( "wait 0.1" );
+                Assert.Equal( GameStateType.Alert, State( player ) );
+                player.Enter( "a" );
+                Assert.Equal( GameStateType.Title, State( player ) );
+
+                player.Enter( "wait 31" );
+                Assert.Equal( GameStateType.Attracting, State( player ) );
+            }
+        }
+
+        /// <summary>Push stacks a state; a pop with a target unwinds every entry above it, exiting only the states that leave.</summary>
+        [Fact]
+        public void PopToATargetUnwindsTheStackDownToIt()
+        {
+            using( var player = new Player() )
+            {
+                var root = new TestState( GameStateType.Title );
+                var game = NewGame( player, root );
+                var mode = new TestState( GameStateType.SelectMode );
+                var lobby = new TestState( GameStateType.Configuring );
+                var menu = new TestState( GameStateType.LobbyMenu );
+
+                root.Go( mode, GameStateChangeType.Push );
+                mode.Go( lobby, GameStateChangeType.Push );
+                lobby.Go( menu, GameStateChangeType.Push );
+                Assert.Same( menu, game.CurrentState );
+
+                menu.Back( GameStateType.None );
+                Assert.Same( lobby, game.CurrentState );
+                Assert.Equal( 2, lobby.Entered );
+
+                lobby.Go( menu, GameStateChangeType.Push );
+                menu.Back( GameStateType.Title );
+                Assert.Same( root, game.CurrentState );
+                Assert.Equal( 1, mode.ExitedBelow );
+                Assert.Equal( 1, lobby.ExitedBelow );
+                Assert.Equal( 0, root.ExitedBelow );
+
+                root.Go( mode, GameStateChangeType.Replace );
+                Assert.Same( mode, game.CurrentMainState );
+                mode.Back( GameStateType.None );
+                Assert.Same( mode, game.CurrentState );
+            }
+        }
+
+        /// <summary>An overlay sits over the main state, which keeps running below it; closing it or replacing the main state drops it.</summary>
+        [Fact]
+        public void OverlaysStayOverTheMainStateUntilClosed()
+        {
+            using( var player = new Player() )
+            {
+                var root = new TestState( GameStateType.Title );
+                var game = NewGame( player, root );
+                var playing = new TestState( GameStateType.Playing );
+                var pause = new TestState( GameStateType.Pausing, true );
+                var confirm = new TestState( GameStateType.ConfirmationMenu, true );
+
+                root.Go( playing, GameStateChangeType.Push );
+                playing.Go( pause, GameStateChangeType.Push );
+                Assert.Same( playing, game.CurrentMainState );
+                Assert.Same( pause, game.CurrentOverlayState );
+                game.Update( 0.1f );
+                Assert.Equal( 1, playing.UpdatedBelow );
+
+                pause.Go( confirm, GameStateChangeType.Push );
+                Assert.Same( confirm, game.CurrentOverlayState );
+                confirm.Close();
+                Assert.Same( playing, game.CurrentState );
+                Assert.Null( game.CurrentOverlayState );
+
+                playing.Go( pause, GameStateChangeType.Push );
+                var lobby = new TestState( GameStateType.Configuring );
+                pause.Go( lobby, GameStateChangeType.ReplaceNonOverlay );
+                Assert.Same( lobby, game.CurrentState );
+                Assert.Null( game.CurrentOverlayState );
+                lobby.Back( GameStateType.None );
+                Assert.Same( root, game.CurrentState );
+            }
+        }
+
+        /// <summary>Popups before the second update wait; an alert covers the states without changing them, and closing it shows the next queued one, then returns.</summary>
+        [Fact]
+        public void AlertsQueueAndReturnToTheStateBelow()
+        {
+            using( var player = new Player() )
+            {
+                var root = new TestState( GameStateType.Title );
+                var game = NewGame( player, root );
+                game.ProcessAlerts();
+                var services = PlatformServices( player );
+                services.ShowErrorPoup( null, new GenericPopupEventArgs( 1, default( GenericPopupType ), StringId.ErrorBooted, StringId.ErrorBootedExplanation ) );
+                Assert.Null( game.CurrentAlertState );
+
+                game.Update( 0f );
+                game.Update( 0f );
+                var first = game.CurrentAlertState;
+                Assert.Equal( GameStateType.Alert, first.GameStateType );
+                Assert.Same( root, game.CurrentState );
+
+                services.ShowErrorPoup( null, new GenericPopupEventArgs( 2, default( GenericPopupType ), StringId.ErrorNoNetworkConnectivity, StringId.ErrorNoNetworkConnectivityExplanation ) );
+                services.ShowErrorPoup( null, new GenericPopupEventArgs( 3, default( GenericPopupType ), StringId.ErrorNoNetworkConnectivity, StringId.ErrorNoNetworkConnectivityExplanation ) );
+                Assert.Same( first, game.CurrentAlertState );
+
+                first.OnInput( NullController.Instance, ActionType.SelectOption );
+                var second = (AlertMenu)game.CurrentAlertState;
+                Assert.Equal( StringId.ErrorNoNetworkConnectivity, second.Title );
+                second.OnInput( NullController.Instance, ActionType.SelectOption );
+                Assert.Null( game.CurrentAlertState );
+                Assert.Same( root, game.CurrentState );
+            }
+        }
+
+        private static GameStateType State( Player player )
+        {
+            var game = player.Start.Game;
+            return ( game.CurrentAlertState ?? game.CurrentState ).GameStateType;
+        }
+
+        private static void Choose( Player player, StringId option )
+        {
+            for( var i = 0; i < 12; i++ )
+            {
+                var menu = (MenuGameStateBase)player.Start.Game.CurrentState;
+                if( menu.Options[menu.SelectedOptionsIndex].Id == option )
+                {
+                    player.Enter( "a" );
+                    return;
+                }
+
+                player.Enter( "down" );
+            }
+
+            Assert.Fail( "No option " + Strings.Localize( option ) );
+        }
+
+        private static IPlatformServices PlatformServices( Player player )
+        {
+            return (IPlatformServices)Field( player.Start, "platformServices" );
+        }
+
+        private static object Field( object owner, string name )
+        {
+            return owner.GetType().GetField( name, BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( owner );
+        }
+
+        /// <summary>A second Game over the running program's services, starting on the given state.</summary>
+        private static Game NewGame( Player player, IGameState root )
+        {
+            var versus = player.Start.Versus;
+            var profileManager = (IPlayerProfileManager)Field( versus, "profileManager" );
+            var settings = (ISettings)Field( versus, "settings" );
+            var platformServices = PlatformServices( player );
+            var presenceManager = new PresenceManager( false, 1f, 1f, null, new NetworkMessageFactory(), versus.PresenceFactory, profileManager );
+            return new Game( profileManager, root, root, null, (IInputManager)Field( versus, "inputManager" ), versus, settings,
+                versus.SessionManager, platformServices.ScoreboardService, presenceManager, platformServices, versus.SoundPlayer );
+        }
+
+        private sealed class TestState : GameStateBase
+        {
+            private readonly bool isOverlay;
+
+            public TestState( GameStateType gameStateType, bool isOverlay = false )
+                : base( gameStateType )
+            {
+                this.isOverlay = isOverlay;
+            }
+
+            public int Entered { get; private set; }
+
+            public int ExitedBelow { get; private set; }
+
+            public int UpdatedBelow { get; private set; }
+
+            public override bool IsOverlay
+            {
+                get { return this.isOverlay; }
+            }
+
+            public override void Enter( IGameState previousGameState )
+            {
+                base.Enter( previousGameState );
+                this.Entered++;
+            }
+
+            public override void ExitWhenBelowOverlay()
+            {
+                this.ExitedBelow++;
+            }
+
+            public override void UpdateWhenBelowOverlay( float elapsedTime )
+            {
+                this.UpdatedBelow++;
+            }
+
+            public override void OnUpdate( ref float elapsedTime )
+            {
+            }
+
+            public override bool OnInput( IController controller, ActionType inputType )
+            {
+                return false;
+            }
+
+            public void Go( IGameState next, GameStateChangeType changeType )
+            {
+                this.NavigateTo( next, changeType );
+            }
+
+            public void Back( GameStateType target )
+            {
+                this.NavigateBack( target );
+            }
+
+            public void Close()
+            {
+                this.CloseOverlay();
+            }
+        }
+    }
+}
