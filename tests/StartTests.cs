@@ -20,6 +20,7 @@ namespace Tests
     /// <summary>
     /// The player as a user drives it, its data folder under a temporary home.
     /// </summary>
+    [Collection( "Player" )]
     public class StartTests : IDisposable
     {
         private readonly string home;
@@ -114,5 +115,14 @@ namespace Tests
             Assert.Contains( text, player.Screen() );
             player.Enter( "a" );
         }
+    }
+
+    /// <summary>
+    /// Tests that run the player share the engine's static stand-ins (input, touch, data folder):
+    /// they run one at a time, apart from all others.
+    /// </summary>
+    [CollectionDefinition( "Player", DisableParallelization = true )]
+    public class PlayerCollection
+    {
     }
 }
