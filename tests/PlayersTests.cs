@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Linq;
+using Bellalin.Common.Models.Entitlements;
+using Bellalin.Common.Models.Games.States;
+using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Matches;
+using Bellalin.Common.Models.Persistence;
+using Bellalin.Common.Models.PlatformServices;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Players.Brains;
+using Bellalin.Common.Models.Players.History;
+using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Simulations;
+using Bellalin.Common.Models.Stats;
+using Tumblestone.PlatformSpecific;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Players, robot brains, profiles and the history that network play sends.
+    /// </summary>
+    public class PlayersTests : IDisposable
+    {
+        private readonly string home;
+        private readonly string previousHome;
+
+        public PlayersTests()
+        {
+            this.previousHome = Environment.GetEnvironmentVariable("HOME");
+            this.home = Path.Combine(Path.GetTempPath(), "tumblestone-p4-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(this.home, "Documents"));
+            Environment.SetEnvironmentVariable("HOME", this.home);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("HOME", this.previousHome);
+        }
+
+        /// <summary>J5: left idle on Title, the program starts a robots-only match; a robot plays its board until the round is over.</summary>
+        [Fact]
+        public void RobotPlaysItsBoardToTheEndOfTheRound()
+        {
+            using (var player = new UnityPlayer.Player())
+            {
+                player.Enter("wait 31");
+                var match = player.Start.Versus.Match;
+                Assert.NotNull(match);
+                var robot = match.Players.First(p => p.IsRobot);
+                Assert.IsType<AIPathingBrain>(robot.Brain);
+
+                for (int frame = 0; frame < 60 * 60 * 20 && match.MatchState < MatchState.RoundStopping; frame++)
+                {
+                    match.Update(UnityPlayer.Program.FrameTime);
+                }
+
+                Assert.True(match.MatchState >= MatchState.RoundStopping);
+                Assert.True(robot.Stats.Get(StatType.TotalBlocksSmashed) > 0);
+            }
+        }
+
+        /// <summary>The first local player takes the primary profile; later ones, and all in party mode, get guest profiles under its id.</summary>
+        [Fact]
+        public void LocalPlayersAfterTheFirstAreGuestsOfThePrimaryProfile()
+        {
+            using (var factory = new PlayerProfileFactory(null, new Settings(), new NullPlayerRepository(), NullEntitlementManager.Instance))
+            {
+                var primary = factory.ProfileManager.PrimaryProfile;
+                Assert.Same(primary, factory.CreateProfile(PlayerType.Local));
+
+                var guest = factory.CreateProfile(PlayerType.Local);
+                var robot = factory.CreateProfile(PlayerType.RobotHard);
+                Assert.IsType<NullProfile>(guest);
+                Assert.True(guest.PlayerId.HasParent);
+                Assert.True(guest.PlayerId.IsChildOf(primary.PlayerId));
+                Assert.Equal(PlayerType.RobotHard, robot.PlayerId.PlayerType);
+                Assert.NotEqual(guest.PlayerId.SecondaryId, robot.PlayerId.SecondaryId);
+
+                factory.ResetProfiles();
+                factory.ProfileManager.PartyMode = true;
+                Assert.NotSame(primary, factory.CreateProfile(PlayerType.Local));
+                factory.ProfileManager.PartyMode = false;
+                Assert.Same(primary, factory.CreateProfile(PlayerType.Local));
+            }
+        }
+
+        /// <summary>An ack changes only the entry of its own player; clearing keeps the players and where rows come from.</summary>
+        [Fact]
+        public void AcksUpdateOnlyTheirOwnPlayer()
+        {
+            var one = new PlayerId(PlayerType.Network, 11, 0);
+            var two = new PlayerId(PlayerType.Network, 12, 0);
+            var manager = new HistoryAckManager();
+            manager.AddPlayer(one);
+            manager.AddPlayer(two);
+            manager.NeedsStats = true;
+
+            manager.UpdateAcks(new[] { new HistoryAck(new PlayerId(PlayerType.Network, 13, 0)) { HistoryEntry = 9 } });
+            Assert.False(manager.IsDirty);
+            Assert.True(manager.NeedsStats);
+
+            manager.UpdateAcks(new[] { new HistoryAck(two) { HistoryEntry = 3, HistoryPosition = 40 } });
+            Assert.Equal(3, manager.GetHistoryAck(two).HistoryEntry);
+            Assert.Equal(40u, manager.GetHistoryAck(two).HistoryPosition);
+            Assert.True(manager.GetHistoryAck(two).HistorySeen);
+            Assert.False(manager.GetHistoryAck(one).HistorySeen);
+            Assert.True(manager.IsDirty);
+            Assert.False(manager.NeedsStats);
+
+            manager.RowsFromPlayer = one;
+            manager.RowsToAdd = 2;
+            manager.ClearAcks();
+            Assert.Equal(0u, manager.GetHistoryAck(two).HistoryPosition);
+            Assert.Equal(0u, manager.RowsToAdd);
+            Assert.Equal(one, manager.RowsFromPlayer);
+            Assert.NotNull(manager.GetHistoryAck(one));
+        }
+
+        /// <summary>A shot, rows and a defeat recorded on one machine come out as the same actions on another, once.</summary>
+        [Fact]
+        public void RecordedHistoryReplaysOnceOnAnotherMachine()
+        {
+            var local = new PlayerHistory();
+            local.RecordAction(ActionType.ActOnColumn3 | ActionType.Fire);
+            local.RecordAddRows(18);
+            local.RecordDefeat(42);
+
+            var remote = new PlayerHistory();
+            var actions = remote.ApplyRemoteData(local.HistoryData, 0, local.HistoryDataUsed).ToList();
+
+            Assert.Equal(4, actions.Count);
+            Assert.Equal(ActionType.ActOnColumn3 | ActionType.Fire, actions[0].Action);
+            Assert.True(actions[0].FirstPlayingAction);
+            Assert.Equal(18, actions[1].RowsToAdd + actions[2].RowsToAdd);
+            Assert.True(actions[3].PlayerDefeated);
+            Assert.Equal(40, actions[3].RowsToAdd);
+            Assert.Empty(remote.ApplyRemoteData(local.HistoryData, 0, local.HistoryDataUsed));
+        }
+    }
+}
