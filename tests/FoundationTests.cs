@@ -20,9 +20,9 @@ namespace Tests
     {
         private static int nextRewiredPlayer = 40;
 
-        /// <summary>J16: the sounds of a menu and of a board in play, asked for by the models, reach the engine's sound device.</summary>
+        /// <summary>J16: the title's music and the sounds of a menu and of a board in play, asked for by the models, reach the engine's sound device.</summary>
         [Fact]
-        public void MenuAndBoardSoundsReachTheSoundDevice()
+        public void MusicAndSoundsReachTheSoundDevice()
         {
             var previousHome = Environment.GetEnvironmentVariable( "HOME" );
             var home = Path.Combine( Path.GetTempPath(), "tumblestone-sound-" + Guid.NewGuid().ToString( "N" ) );
@@ -47,6 +47,7 @@ namespace Tests
                 Environment.SetEnvironmentVariable( "HOME", previousHome );
             }
 
+            Assert.Contains( "[music] Title", output.ToString() );
             Assert.Contains( "[sound] MenuDown", output.ToString() );
             Assert.Contains( "[sound] BoardStart", output.ToString() );
             Assert.Matches( @"\[sound\] \w+FireWeapon", output.ToString() );
