@@ -1,10 +1,4 @@
 using System;
-using System.Collections.Generic;
-using Bellalin.Common.Models.BoardPieces.States;
-using Bellalin.Common.Models.Boards;
-using Bellalin.Common.Models.Players.Profiles;
-using Bellalin.Common.Models.Settings;
-using Bellalin.Common.Models.States;
 
 namespace Bellalin.Common.Models.BoardPieces
 {
@@ -13,8 +7,6 @@ namespace Bellalin.Common.Models.BoardPieces
     /// </summary>
     public interface IBlock : IBoardPiece
     {
-        float BaseY { get; set; }
-
         float StartingYRotation { get; set; }
 
         BlockType BlockType { get; set; }
@@ -25,13 +17,9 @@ namespace Bellalin.Common.Models.BoardPieces
 
         BlockHighlightType BlockHighlightType { get; set; }
 
-        bool IsHidden { get; set; }
-
         bool IsDropping { get; }
 
         bool StaggeredOffset { get; set; }
-
-        bool StaggeredRowOffset { get; set; }
 
         int NumberOfOtherBlocksInRowForShotBlocker { get; set; }
 
@@ -44,10 +32,6 @@ namespace Bellalin.Common.Models.BoardPieces
         RowShiftingType RowShiftingType { get; set; }
 
         bool IsVirtualBlock { get; set; }
-
-        bool RenderLocked { get; }
-
-        bool ShowMotionBlur { get; set; }
 
         bool DestroyWhenAnyOtherBoardPieceIsRemoved { get; set; }
 
@@ -65,25 +49,11 @@ namespace Bellalin.Common.Models.BoardPieces
 
         bool IsExpanded { get; }
 
-        bool ShouldAnimate { get; }
-
-        ColorMode ColorMode { get; }
-
-        bool IsBeingWrapped { get; set; }
-
-        bool ShouldRender { get; }
-
         float RowShiftingSpeed { get; }
-
-        bool HasJustBeenStruck { get; set; }
 
         bool ShouldEmitSparkles { get; set; }
 
-        void Reset(ISettings settings, IPlayerProfile profile, int col, int row, IBoard pieces, IBoardParticleContainer particles, BlockType blockType, bool isPuzzleSegmentDivider, bool isPassThrough, bool isBlockCreatedInModeThatUsesSegmentedWildcards, bool isThumbnail, bool isBonusBlock);
-
         void MoveDown();
-
-        void MoveUp();
 
         void OnModifierSwitchingRows(int previousRow, int numberOfBlocksInColumn, bool isColumnFlip);
 

@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
 

@@ -1,5 +1,3 @@
-using Bellalin.Common.Models.Boards;
-
 namespace Bellalin.Common.Models.BoardPieces
 {
     /// <summary>
@@ -21,13 +19,9 @@ namespace Bellalin.Common.Models.BoardPieces
 
         float Y { get; set; }
 
-        float Z { get; set; }
-
         float ZOffset { get; set; }
 
         float YOffset { get; set; }
-
-        float XRotation { get; set; }
 
         float YRotation { get; set; }
 
@@ -36,8 +30,6 @@ namespace Bellalin.Common.Models.BoardPieces
         bool IsActive { get; }
 
         bool IsAlive { get; set; }
-
-        float Opacity { get; set; }
 
         bool CanPushDown { get; }
 
@@ -55,10 +47,6 @@ namespace Bellalin.Common.Models.BoardPieces
 
         bool ActualizeRowPositionWhenAboveBlockRemoved { get; set; }
 
-        bool IsThumbnail { get; set; }
-
-        void Reset(int column, int row, bool canPushDown, IBoard pieces, PieceType pieceType);
-
         void Update(float elapsedTime);
 
         void Actualize(ActualizationType actualizationType);
@@ -67,14 +55,8 @@ namespace Bellalin.Common.Models.BoardPieces
 
         void Destroy(bool destroyedFromShot);
 
-        void RecalculateBoardsShipTarget();
-
         byte GetBoardsShipGuideColorMask(bool forDoubleShotSecondShotHighlight);
 
         void OnRemoved();
-
-        void GCFlush();
-
-        bool Equals(IBoardPiece other);
     }
 }

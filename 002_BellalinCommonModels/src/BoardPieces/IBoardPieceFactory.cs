@@ -1,15 +1,8 @@
-using System;
 using System.Collections.Generic;
 using Bellalin.Common.Models.Boards;
-using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
-using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Pooling;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
-using Bellalin.Common.Models.Sounds;
-using Bellalin.Common.Models.Tracing;
-using Bellalin.Common.Models.Utilities;
 
 namespace Bellalin.Common.Models.BoardPieces
 {
@@ -31,7 +24,5 @@ namespace Bellalin.Common.Models.BoardPieces
         List<IBoardPiece> CreateRow(IBoard board, int numberOfColumns, int rowsAdded, int startRow, bool isThumbnail, RubberBandingType rubberBanding);
 
         void NewBoard(bool repeatRound);
-
-        List<BlockType?> AddAdditionalBlocks(IEnumerable<BlockType?> originalCollection, int numberOfBlocks, int? randomSeed, int numberOfColumns);
     }
 }

@@ -1,9 +1,3 @@
-using Bellalin.Common.Models.Boards;
-using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Settings;
-using Bellalin.Common.Models.Sounds;
-
 namespace Bellalin.Common.Models.BoardPieces
 {
     /// <summary>
@@ -14,8 +8,6 @@ namespace Bellalin.Common.Models.BoardPieces
         IBoardPiece BoardPieceToDestroy { get; }
 
         IBoardPiece BoardPieceDestroyed { get; }
-
-        byte MissileColorMask { get; }
 
         bool HitObstacle { get; }
     }

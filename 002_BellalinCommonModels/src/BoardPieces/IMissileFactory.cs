@@ -1,8 +1,4 @@
-using Bellalin.Common.Models.Boards;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Settings;
-using Bellalin.Common.Models.Sounds;
-using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.BoardPieces
 {

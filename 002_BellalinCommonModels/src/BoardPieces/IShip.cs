@@ -1,16 +1,5 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using Bellalin.Common.Models.BoardPieces.States;
-using Bellalin.Common.Models.Boards;
-using Bellalin.Common.Models.Games;
-using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Settings;
-using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Sounds;
-using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.BoardPieces
 {
@@ -19,8 +8,6 @@ namespace Bellalin.Common.Models.BoardPieces
     /// </summary>
     public interface IShip : IBoardPiece
     {
-        bool IsVisible { get; set; }
-
         float NumberOfShotsPerFire { get; set; }
 
         bool CanMove { get; }
@@ -31,25 +18,15 @@ namespace Bellalin.Common.Models.BoardPieces
 
         IBlock DoubleShotTargetedBlock { get; }
 
-        float TargetedBlockY { get; }
-
         IShipGuide ShipGuide { get; }
 
         CharacterAnimationState AnimationState { get; set; }
 
-        int CharacterIndex { get; }
-
-        bool IsStunned { get; set; }
-
         bool HideGuide { get; set; }
-
-        bool ShowPuzzleGuide { get; }
 
         bool HasFiredFinalShot { get; set; }
 
         SoundEffect FireSound { get; }
-
-        bool IsDancing { get; }
 
         float ReloadTime { get; }
 
@@ -64,8 +41,6 @@ namespace Bellalin.Common.Models.BoardPieces
         void SlideRight();
 
         void RecalculateTargetedBlock();
-
-        void Stun();
 
         void PulseGuide();
     }

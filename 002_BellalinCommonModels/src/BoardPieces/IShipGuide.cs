@@ -1,6 +1,3 @@
-using System;
-using Bellalin.Common.Models.Tweens;
-
 namespace Bellalin.Common.Models.BoardPieces
 {
     /// <summary>
@@ -14,11 +11,7 @@ namespace Bellalin.Common.Models.BoardPieces
 
         byte DoubleShotSecondaryGuideColorMask { get; set; }
 
-        float Opacity { get; set; }
-
         bool ShouldPulse { get; set; }
-
-        float Scale { get; }
 
         void FadeIn();
 

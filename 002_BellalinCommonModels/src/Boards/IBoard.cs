@@ -1,15 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Bellalin.Common.Models.BoardPieces;
-using Bellalin.Common.Models.BoardPieces.States;
-using Bellalin.Common.Models.Games.Modes;
-using Bellalin.Common.Models.Games.Modes.Puzzle;
-using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.PuzzleMode;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Sounds;
-using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.Boards
 {
@@ -28,8 +22,6 @@ namespace Bellalin.Common.Models.Boards
 
         event EventHandler<EventArgs> Emptied;
 
-        int Count { get; }
-
         int NumberOfColumns { get; }
 
         int NumberOfRows { get; }
@@ -40,21 +32,11 @@ namespace Bellalin.Common.Models.Boards
 
         List<RowMarker> Markers { get; }
 
-        List<RowMarker> MarkersToAdd { get; }
-
         List<IBlock>[] Columns { get; }
-
-        List<IBoardPiece> BoardPiecesToAdd { get; }
-
-        float XOffset { get; }
-
-        float YOffset { get; }
 
         bool IsEmpty { get; }
 
         bool HasShip { get; }
-
-        bool IsAlmostFull { get; }
 
         bool IsHidden { get; set; }
 
@@ -72,11 +54,7 @@ namespace Bellalin.Common.Models.Boards
 
         bool IsAddingRows { get; }
 
-        RowShiftManager RowShiftManager { get; }
-
         ConfigurationModifierSettings ConfigurationModifierSettings { get; set; }
-
-        IBlock BlockShotAtLastFrame { get; }
 
         BoardTugOfWarDetails BoardTugOfWarDetails { get; }
 
@@ -92,17 +70,11 @@ namespace Bellalin.Common.Models.Boards
 
         ISoundPlayer SoundPlayer { get; set; }
 
-        bool EmitConfettiFromTop { get; set; }
-
-        bool ShouldDisplayShotParticles { get; }
-
         int CurrentSegment { get; }
 
         int CurrentShot { get; }
 
         int HorizontalMovements { get; }
-
-        IBoardPiece PopNewBoardPiecesAdded();
 
         bool CanStartOrCompleteTriplet(PatternMatch patternMatch);
 
@@ -160,13 +132,9 @@ namespace Bellalin.Common.Models.Boards
 
         bool HasSmashableBlockInColumns();
 
-        void AddRemainingPuzzleSegments(ISimulation simulation, bool addWildcardBonusBlocks);
-
         bool[] GetOccupiedRows();
 
         void ReverseBoardAlterations(PatternMatch patternMatch, List<BoardAlteration> alterations);
-
-        void AddNewBoardSet(int startingNumberOfColors, int startingNumberOfRows, RubberBandingType rubberBandingType, PuzzleSettings puzzleSettings, bool forColumnsOnly, bool forInitialSegmentOnly);
 
         void AddBonus(int numberOfWildcardRows, byte wildcardMask, int numberOfMainRows, PuzzleSettings puzzleSettings);
 

@@ -1,6 +1,3 @@
-using Bellalin.Common.Models.BoardPieces;
-using Bellalin.Common.Models.Resources;
-
 namespace Bellalin.Common.Models.Boards
 {
     /// <summary>
@@ -8,35 +5,9 @@ namespace Bellalin.Common.Models.Boards
     /// </summary>
     public interface IBoardParticle
     {
-        uint Id { get; }
-
-        float X { get; set; }
-
-        float Y { get; set; }
-
-        float Z { get; set; }
-
-        float YOffset { get; set; }
-
-        float ZOffset { get; set; }
-
-        float XRotation { get; set; }
-
-        float YRotation { get; set; }
-
-        float ZRotation { get; set; }
-
-        byte ColorMask { get; }
-
-        float Scale { get; }
-
-        float Opacity { get; set; }
-
         ParticleType ParticleType { get; }
 
         bool IsActive { get; }
-
-        StringId Text { get; }
 
         void Update(float elapsedTime);
 

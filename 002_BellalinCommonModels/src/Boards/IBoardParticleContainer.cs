@@ -1,7 +1,5 @@
-using System;
 using System.Collections.Generic;
 using Bellalin.Common.Models.BoardPieces;
-using Bellalin.Common.Models.Pooling;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Settings;
 
@@ -31,8 +29,6 @@ namespace Bellalin.Common.Models.Boards
         void AddColorIdentifierParticle(byte colorMask, float x, float y, StringId text);
 
         void AddSequenceCountParticle(byte colorMask, float x, float y, StringId text);
-
-        void AddShockWaveDustParticle(ShockWaveSettings shockWaveSettings, float x, float y, float z, float vx, float vy, float vz, float rotation, float rotationalVelocity, bool isFront);
 
         void AddPoofDustParticle(ShockWaveSettings shockWaveSettings, float x, float y, float z, float vx, float vy, float vz, float rotation, float rotationalVelocity, bool isFront);
 

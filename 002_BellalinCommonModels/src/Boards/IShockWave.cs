@@ -1,7 +1,3 @@
-using Bellalin.Common.Models.BoardPieces;
-using Bellalin.Common.Models.Settings;
-using Bellalin.Common.Models.Utilities;
-
 namespace Bellalin.Common.Models.Boards
 {
     /// <summary>

@@ -1,8 +1,3 @@
-using System;
-using Bellalin.Common.Models.BoardPieces;
-using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Settings;
-
 namespace Bellalin.Common.Models.Boards
 {
     /// <summary>
@@ -11,7 +6,5 @@ namespace Bellalin.Common.Models.Boards
     public interface IShockWaveDust : IBoardParticle, ISpatial
     {
         bool IsFront { get; }
-
-        void Reset(uint id, ParticleType particleType, ShockWaveSettings shockWaveSettings, float x, float y, float z, float vx, float vy, float vz, float rotation, float rotationalVelocity, bool isFront);
     }
 }

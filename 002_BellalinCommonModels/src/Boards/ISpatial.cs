@@ -20,9 +20,5 @@ namespace Bellalin.Common.Models.Boards
         float YRotation { get; set; }
 
         float ZRotation { get; set; }
-
-        float Opacity { get; set; }
-
-        void Update(float elapsedTime);
     }
 }

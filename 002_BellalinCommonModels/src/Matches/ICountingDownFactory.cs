@@ -1,7 +1,4 @@
-using System.Diagnostics.CodeAnalysis;
 using Bellalin.Common.Models.Matches.States;
-using Bellalin.Common.Models.Settings;
-using Bellalin.Common.Models.Sounds;
 
 namespace Bellalin.Common.Models.Matches
 {

@@ -1,9 +1,5 @@
 using Bellalin.Common.Models.DancingAvatars;
-using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Sounds;
-using Bellalin.Common.Models.States;
 
 namespace Bellalin.Common.Models.Matches
 {
@@ -14,21 +10,7 @@ namespace Bellalin.Common.Models.Matches
     {
         AvatarType? AvatarType { get; set; }
 
-        HandType HandType { get; set; }
-
         bool IsVisible { get; set; }
-
-        bool IsLeftAligned { get; set; }
-
-        float XOffset { get; set; }
-
-        float YOffset { get; set; }
-
-        SoundEffect TauntSound { get; }
-
-        DancingAvatar DancingAvatar { get; }
-
-        bool IsLoaded { get; set; }
 
         void Update(float elapsedTime);
 

@@ -1,10 +1,3 @@
-using Bellalin.Common.Models.Boards;
-using Bellalin.Common.Models.Resources;
-using Bellalin.Common.Models.Sounds;
-using Bellalin.Common.Models.Tweens;
-using Bellalin.Common.Models.Tweens.Easings;
-using Bellalin.Common.Models.Utilities;
-
 namespace Bellalin.Common.Models.Simulations
 {
     /// <summary>
@@ -13,12 +6,6 @@ namespace Bellalin.Common.Models.Simulations
     public interface IRequiredRowGuide
     {
         bool IsVisible { get; }
-
-        float Y { get; }
-
-        int Width { get; }
-
-        int Height { get; }
 
         bool ShouldAddRow(int blockRow);
 

@@ -1,21 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.BoardPieces;
 using Bellalin.Common.Models.Boards;
-using Bellalin.Common.Models.Challenges;
-using Bellalin.Common.Models.Collisions;
-using Bellalin.Common.Models.Commands;
-using Bellalin.Common.Models.Games;
-using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Players;
-using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Settings;
-using Bellalin.Common.Models.Simulations.Animations;
-using Bellalin.Common.Models.Simulations.States;
-using Bellalin.Common.Models.Sounds;
-using Bellalin.Common.Models.States;
 using Bellalin.Common.Models.Stats;
 
 namespace Bellalin.Common.Models.Simulations
@@ -43,21 +32,15 @@ namespace Bellalin.Common.Models.Simulations
 
         event EventHandler<EventArgs> PatternBroken;
 
-        int PlacementNumber { get; set; }
-
         bool IsActive { get; }
 
         IPlayer Player { get; }
-
-        ModeType ModeType { get; }
 
         int CharacterIndex { get; set; }
 
         int Slot { get; }
 
         float Y { get; set; }
-
-        float Z { get; set; }
 
         float DropOutTime { get; set; }
 
@@ -69,13 +52,7 @@ namespace Bellalin.Common.Models.Simulations
 
         float TimeToPushMarathonLine { get; }
 
-        float Opacity { get; set; }
-
         bool UsingSlot { get; }
-
-        bool IsSelected { get; set; }
-
-        IState SubState { get; }
 
         int CurrentBlocksShotInSequence { get; }
 
@@ -89,13 +66,7 @@ namespace Bellalin.Common.Models.Simulations
 
         SimulationStalemate SimulationStalemate { get; }
 
-        bool CanAddRows { get; }
-
         bool RainbowIsActive { get; }
-
-        int SecondsTillRespawn { get; }
-
-        bool ShowCountdown { get; }
 
         bool IsActivelyPlaying { get; }
 
@@ -115,39 +86,19 @@ namespace Bellalin.Common.Models.Simulations
 
         bool AreHintsEnabled { get; }
 
-        HelpState HelpState { get; }
-
-        float HelpXOffset { get; }
-
         bool IsPuzzleMode { get; }
 
         bool IsSinglePlayer { get; }
 
-        SpeechBubble SpeechBubble { get; }
-
         int PrimaryStat { get; }
-
-        StatType[] LobbyStats { get; }
-
-        IRequiredRowGuide RowGuide { get; }
-
-        int ScoreToWin { get; }
-
-        StringId ScoreStringId { get; }
 
         bool HasAlmostWonGame { get; }
 
         bool HasWonGame { get; }
 
-        bool ShowJoinText { get; }
-
-        bool IsPaused { get; }
-
         bool IsHidden { get; }
 
         bool IsRubberBanding { get; }
-
-        bool ShowBoard { get; }
 
         bool ForceHide { get; set; }
 
@@ -155,33 +106,17 @@ namespace Bellalin.Common.Models.Simulations
 
         bool HasSuccessfullyFiredSinceLastReset { get; }
 
-        int NumberOfBlocksShotSinceLastClear { get; }
-
-        ISoundPlayer SoundPlayer { get; }
-
         SimulationMessageQueue MessageQueue { get; }
 
         bool FinalShotFired { get; }
 
-        bool HideScore { get; }
-
         int NumberOfBlocks { get; }
 
-        bool IsThumbnail { get; set; }
-
-        int ThumbnailSlot { get; }
-
         StatType? ActiveDisplayStat { get; }
-
-        StatType? StatToShow { get; }
-
-        ContentString? AdditionalStatText { get; }
 
         bool HasMadeMismatch { get; set; }
 
         bool IsLastRowOccupied { get; }
-
-        bool IsStaggeredBlockLockEnabled { get; }
 
         float ElapsedPlayTime { get; }
 
@@ -249,27 +184,13 @@ namespace Bellalin.Common.Models.Simulations
 
         void TogglePaused(bool isPaused);
 
-        bool HasRecentlyPaused();
-
-        void MarkAsRemoved();
-
         void MarkAsVictor(bool shouldDance, bool showCrown);
-
-        void RaiseDefeated();
-
-        bool ShouldDisplayResetUI();
-
-        float GetLowestRowOfColumnThatCanBeTouched(int columnIndex);
 
         void CollectPattern(PatternMatch patternMatch);
 
         bool CanStartOrCompleteTriplet(byte blockTypeCollisionMask, int specificColumn);
 
-        bool EnvokeLeanBoardOnRemovingFromColumn(int columnIndex);
-
         void NewBoard(bool repeat);
-
-        void ResetPattern();
 
         void SetAttackers(params IPlayer[] attackers);
     }

@@ -1,6 +1,3 @@
-using Bellalin.Common.Models.Input;
-using Bellalin.Common.Models.PlatformServices;
-
 namespace Bellalin.Common.Models.Simulations
 {
     /// <summary>
@@ -21,12 +18,6 @@ namespace Bellalin.Common.Models.Simulations
         bool IsFinished { get; set; }
 
         object Argument { get; set; }
-
-        bool IsWide { get; set; }
-
-        PlatformType PlatformInputType { get; set; }
-
-        PlatformServicesType PlatformSystemType { get; set; }
 
         void Start();
     }
