@@ -36,7 +36,7 @@ namespace LoopbackNetwork
 
         public void SendServiceMessage(NetworkMessage message)
         {
-            this.service.HandleServiceMessage(this, this.ReadBack(PlayerId.Empty, Write(message)));
+            this.service.HandleServiceMessage(this, this.ReadBack(message.Sender, Write(message)));
         }
 
         public void SendDirectMessage(NetworkMessage message, PlayerId playerId)
