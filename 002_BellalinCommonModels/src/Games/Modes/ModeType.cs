@@ -1,7 +1,8 @@
 namespace Bellalin.Common.Models.Games.Modes
 {
     /// <summary>
-    /// Game modes. Settings.MatchModesAvailable is indexed by these values.
+    /// Game modes. Settings.MatchModesAvailable is indexed by these values. Battle, Puzzle and None
+    /// name the battle mode that is not Elimination, as the lobby and the save file use them.
     /// </summary>
     public enum ModeType
     {
@@ -17,8 +18,8 @@ namespace Bellalin.Common.Models.Games.Modes
         TugOfWar = 9,
         PuzzleBossBattle = 10,
         InfinitePuzzleStory = 11,
-        None = 12,
         Battle = Freeplay,
-        Puzzle = Freeplay
+        Puzzle = Freeplay,
+        None = Freeplay
     }
 }
