@@ -151,6 +151,18 @@ namespace UnityPlayer
                 }
             }
 
+            var overworld = state as Overworld;
+            if( overworld != null )
+            {
+                text.AppendFormat( "world {0}, level {1}", overworld.SelectedWorldIndex + 1, overworld.SelectedLevelId ).AppendLine();
+            }
+
+            var cutscene = state as CutscenePlayer;
+            if( cutscene != null && cutscene.CurrentCaption != null )
+            {
+                text.AppendFormat( "panel {0}: {1}", cutscene.CurrentPanelId, Strings.Localize( cutscene.CurrentCaption.Text ) ).AppendLine();
+            }
+
             var match = start.Versus.Match;
             if( match != null )
             {
