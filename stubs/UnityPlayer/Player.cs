@@ -3,11 +3,13 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 using Bellalin.Common.Models.BoardPieces;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.States;
+using Bellalin.Common.Models.Lobby;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Unity.Assets.Resources;
 using Rewired;
@@ -161,6 +163,15 @@ namespace UnityPlayer
             if( cutscene != null && cutscene.CurrentCaption != null )
             {
                 text.AppendFormat( "panel {0}: {1}", cutscene.CurrentPanelId, Strings.Localize( cutscene.CurrentCaption.Text ) ).AppendLine();
+            }
+
+            var configuring = state as Configuring;
+            if( configuring != null )
+            {
+                foreach( var slot in configuring.Simulations.OfType<SimulationToConfigure>() )
+                {
+                    text.AppendFormat( "slot: {0} ({1}) {2}", Strings.Localize( slot.PlayerName, slot.PlayerNameArgs ), slot.PlayerTypeForDisplay, slot.CurrentConfiguringState ).AppendLine();
+                }
             }
 
             var match = start.Versus.Match;
