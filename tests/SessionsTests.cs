@@ -56,7 +56,7 @@ namespace Tests
             Assert.NotEmpty( Directory.GetFiles( Path.Combine( this.logFolder, "Logs" ), "*.taj" ) );
         }
 
-        /// <summary>The host acks the guest's history window; the ack names the last entry, so the window is not sent again.</summary>
+        /// <summary>The host acks the guest's history window up to its last entry, which the guest then holds as seen.</summary>
         [Fact]
         public void HistoryWindowIsAckedUpToItsLastEntry()
         {
@@ -192,20 +192,18 @@ namespace Tests
             public readonly IController Controller;
             public readonly NetworkSessionManager Manager;
             public readonly LoopbackTransport Transport;
-            public readonly ISettings Settings;
 
             public Machine( LoopbackService service, ulong networkId, string logFolder )
             {
                 var settings = new Settings( GameServiceSettings.GetNullGameServiceSettings() );
-                this.Settings = settings;
-                var profileFactory = new OnlineProfileFactory( networkId, this.Settings );
+                var profileFactory = new OnlineProfileFactory( networkId, settings );
                 this.Controller = new ControllerFactory().Create( ControllerId.Keyboard, "Keyboard", PlatformType.Keyboard, null, null );
                 var inputManager = new InputManager( new List<IController> { this.Controller } );
                 var notificationFactory = new NotificationFactory();
                 var notificationManager = new NotificationManager( settings.NotificationSettings );
                 var messageFactory = new NetworkMessageFactory();
                 var puzzleModeFactory = new PuzzleModeFactory();
-                var playerFactory = new PlayerFactory( new PlayerBrainFactory( inputManager, this.Settings ), profileFactory );
+                var playerFactory = new PlayerFactory( new PlayerBrainFactory( inputManager, settings ), profileFactory );
                 this.Transport = new LoopbackTransport( service, messageFactory, null );
                 INetworkTransport transport = this.Transport;
                 if( logFolder != null )
@@ -214,9 +212,9 @@ namespace Tests
                 }
 
                 var sessionFactory = new NetworkSessionFactory( inputManager, notificationFactory, notificationManager, null, playerFactory, profileFactory, puzzleModeFactory,
-                    this.Settings, new SilentMicrophone(), this.Transport, messageFactory, transport, null, null, NullEntitlementManager.Instance );
+                    settings, new SilentMicrophone(), this.Transport, messageFactory, transport, null, null, NullEntitlementManager.Instance );
                 this.Manager = new NetworkSessionManager( inputManager, notificationFactory, notificationManager, playerFactory, profileFactory, puzzleModeFactory,
-                    this.Settings, this.Transport, messageFactory, sessionFactory, transport );
+                    settings, this.Transport, messageFactory, sessionFactory, transport );
             }
 
             public void Update( float elapsedTime )
