@@ -54,6 +54,7 @@ namespace Tests
             var remote = (INetworkController)lobby.HostSession.Players.Single( p => p.Profile.PlayerId == guestPlayer.Profile.PlayerId ).LocalController;
             Assert.Contains( remote.TestForInput(), input => ( input.InputType & ActionType.Fire ) == ActionType.Fire );
             Assert.NotEmpty( Directory.GetFiles( Path.Combine( this.logFolder, "Logs" ), "*.taj" ) );
+            Assert.Equal( LoggingNetworkTransport.EndOfFile, lobby.Host.LogFiles.CurrentNetworkLogFile.GetCurrentLogFileData().Last() );
         }
 
         /// <summary>The host acks the guest's history window up to its last entry, which the guest then holds as seen.</summary>
@@ -192,6 +193,7 @@ namespace Tests
             public readonly IController Controller;
             public readonly NetworkSessionManager Manager;
             public readonly LoopbackTransport Transport;
+            public readonly LocalLogFileRepository LogFiles = new LocalLogFileRepository();
 
             public Machine( LoopbackService service, ulong networkId, string logFolder )
             {
@@ -208,7 +210,7 @@ namespace Tests
                 INetworkTransport transport = this.Transport;
                 if( logFolder != null )
                 {
-                    transport = new LoggingNetworkTransport( messageFactory, this.Transport, profileFactory.ProfileManager, logFolder, new LocalLogFileRepository() );
+                    transport = new LoggingNetworkTransport( messageFactory, this.Transport, profileFactory.ProfileManager, logFolder, this.LogFiles );
                 }
 
                 var sessionFactory = new NetworkSessionFactory( inputManager, notificationFactory, notificationManager, null, playerFactory, profileFactory, puzzleModeFactory,
