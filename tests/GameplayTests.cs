@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Bellalin.Common.Models;
+using Bellalin.Common.Models.BoardPieces;
+using Bellalin.Common.Models.Games.Modes;
+using Bellalin.Common.Models.Games.Modes.Puzzle;
+using Bellalin.Common.Models.Matches;
+using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.Settings;
+using Bellalin.Common.Models.Simulations;
+using Tumblestone.Sounds;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Single-player arcade play (J3), and the board rules it rests on.
+    /// </summary>
+    public class GameplayTests : IDisposable
+    {
+        private const float Frame = UnityPlayer.Program.FrameTime;
+        private readonly string home;
+        private readonly string previousHome;
+
+        public GameplayTests()
+        {
+            this.previousHome = Environment.GetEnvironmentVariable("HOME");
+            this.home = Path.Combine(Path.GetTempPath(), "tumblestone-p3-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(this.home, "Documents"));
+            Environment.SetEnvironmentVariable("HOME", this.home);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("HOME", this.previousHome);
+        }
+
+        /// <summary>Three blocks of one colour picked up clear; a fourth colour picked up after them starts a new pattern.</summary>
+        [Fact]
+        public void ThreeOfAColourClear()
+        {
+            using (var unity = StartArcade())
+            {
+                var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
+                var simulation = NewSimulation(players[0], ModeType.Freeplay, BlockType.Blue, BlockType.Red);
+                int patternsCompleted = 0;
+                simulation.PatternComplete += (sender, e) => patternsCompleted++;
+
+                for (int column = 0; column < 3; column++)
+                {
+                    FireAt(simulation, players, column);
+                    Assert.Equal(column < 2 ? column + 1 : 0, simulation.CurrentBlocksShotInSequence);
+                }
+
+                Assert.Equal(1, patternsCompleted);
+                Assert.All(simulation.Board.Columns.Take(3), column => Assert.Equal(new[] { BlockType.Red }, column.Select(b => b.BlockType)));
+                Assert.All(simulation.Board.Columns.Skip(3), column => Assert.Equal(new[] { BlockType.Red, BlockType.Blue }, column.Select(b => b.BlockType)));
+
+                FireAt(simulation, players, 3);
+                Assert.Equal(1, simulation.CurrentBlocksShotInSequence);
+                Assert.Equal(1, patternsCompleted);
+            }
+        }
+
+        /// <summary>A shot at an empty column finds no block: nothing is picked up and the board stays as it was.</summary>
+        [Fact]
+        public void ShotAtAnEmptyColumnFindsNoBlock()
+        {
+            using (var unity = StartArcade())
+            {
+                var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
+                var simulation = NewSimulation(players[0], ModeType.Freeplay);
+
+                FireAt(simulation, players, 1);
+
+                Assert.Equal(0, simulation.CurrentBlocksShotInSequence);
+                Assert.All(simulation.Board.Columns, column => Assert.Empty(column));
+                Assert.Equal(new[] { PieceType.Ship }, simulation.Board.Pieces.Where(p => p.IsActive).Select(p => p.PieceType));
+            }
+        }
+
+        /// <summary>A new row comes in on top of every column and the rows below shift one down.</summary>
+        [Fact]
+        public void AddedRowComesInOnTopAndTheRowsBelowShiftDown()
+        {
+            using (var unity = StartArcade())
+            {
+                var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
+                var simulation = NewSimulation(players[0], ModeType.Freeplay, BlockType.Blue, BlockType.Red);
+                var blue = simulation.Board.Columns[0][1];
+                int blueRow = blue.Row;
+
+                simulation.AddRow(BlockType.Green, BlockType.Green.GetCollisionMask());
+                Run(simulation, players, 1f);
+
+                Assert.All(simulation.Board.Columns, column => Assert.Equal(new[] { BlockType.Green, BlockType.Red, BlockType.Blue }, column.Select(b => b.BlockType)));
+                Assert.Same(blue, simulation.Board.Columns[0][2]);
+                Assert.Equal(blueRow + 1, blue.Row);
+            }
+        }
+
+        /// <summary>In Marathon, rows coming in until a column reaches the ship fill the board, and the board is lost.</summary>
+        [Fact]
+        public void FullColumnLosesTheBoard()
+        {
+            using (var unity = StartArcade())
+            {
+                var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
+                var simulation = NewSimulation(players[0], ModeType.Marathon);
+                int defeats = 0;
+                simulation.Defeated += (sender, e) => defeats++;
+
+                while (defeats == 0)
+                {
+                    Assert.False(simulation.Board.IsFull);
+                    simulation.AddRow(BlockType.Green, BlockType.Green.GetCollisionMask());
+                    Run(simulation, players, 1f);
+                }
+
+                Assert.True(simulation.Board.IsFull);
+                Assert.True(simulation.Board.Columns[0].Count >= simulation.Board.NumberOfRows);
+                Assert.Equal(SimulationState.Defeated, simulation.SimulationState);
+            }
+        }
+
+        /// <summary>Picking up every block empties the board, which comes back with bonus wildcards at the bottom.</summary>
+        [Fact]
+        public void EmptiedBoardComesBackWithBonusWildcards()
+        {
+            using (var unity = StartArcade())
+            {
+                var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
+                var simulation = NewSimulation(players[0], ModeType.Freeplay, BlockType.Yellow);
+                int emptied = 0;
+                simulation.Emptied += (sender, e) => emptied++;
+
+                for (int column = 0; column < simulation.Board.NumberOfColumns; column++)
+                {
+                    FireAt(simulation, players, column);
+                }
+
+                Run(simulation, players, 2f);
+                Assert.Equal(1, emptied);
+                Assert.All(simulation.Board.Columns, column => Assert.Equal(BlockType.Wildcard, column.Last().BlockType));
+                Assert.All(simulation.Board.Columns, column => Assert.Contains(column, b => b.BlockType == BlockType.ShotBlocker));
+            }
+        }
+
+        private static UnityPlayer.Player StartArcade()
+        {
+            var unity = new UnityPlayer.Player();
+            foreach (var line in new[] { "down", "down", "a", "a", "wait 5" })
+            {
+                unity.Enter(line);
+            }
+
+            return unity;
+        }
+
+        /// <summary>
+        /// A simulation made by the program's factory for a board of the mode with six columns and
+        /// no starting rows, playing, with the given rows added bottom first.
+        /// </summary>
+        private static ISimulation NewSimulation(IPlayer player, ModeType modeType, params BlockType[] rowsFromTheBottom)
+        {
+            var settings = new Settings();
+            settings.MatchModeSettings = settings.MatchModesAvailable[(int)modeType];
+            settings.MatchModeSettings.NumberOfColumns = 6;
+            settings.MatchModeSettings.StartingNumberOfRows = 0;
+            var simulation = new SimulationFactory(new SoundDevice(), settings, new PuzzleModeFactory()).Create(player, 0f, null, false, 0, false, 0);
+            var players = new List<IPlayer> { player };
+            simulation.Setup();
+            simulation.Start(players);
+            foreach (var blockType in rowsFromTheBottom)
+            {
+                simulation.AddRow(blockType, blockType.GetCollisionMask());
+            }
+
+            Run(simulation, players, 2f);
+            Assert.Equal(SimulationState.Playing, simulation.SimulationState);
+            return simulation;
+        }
+
+        private static void FireAt(ISimulation simulation, List<IPlayer> players, int column)
+        {
+            while (simulation.Ship.Column != column)
+            {
+                if (column < simulation.Ship.Column)
+                {
+                    simulation.MoveLeft(false, players);
+                }
+                else
+                {
+                    simulation.MoveRight(false, players);
+                }
+
+                Run(simulation, players, 0.25f);
+            }
+
+            simulation.FireWeapon(false, false);
+            Run(simulation, players, 1f);
+        }
+
+        private static void Run(ISimulation simulation, List<IPlayer> players, float seconds)
+        {
+            for (float time = 0; time < seconds; time += Frame)
+            {
+                simulation.Update(Frame, players);
+            }
+        }
+    }
+}
