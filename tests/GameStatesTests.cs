@@ -170,6 +170,76 @@ namespace Tests
             }
         }
 
+        /// <summary>A pad that joins takes a robot's slot; an avatar is kept only when unlocked and no other lobby player has it, else the slot stays in avatar selection.</summary>
+        [Fact]
+        public void LobbySlotsTakeJoiningPadsAndRefuseTakenAvatars()
+        {
+            using( var player = new Player() )
+            {
+                Choose( player, StringId.StartMultiPlayer );
+                var lobby = (Configuring)player.Start.Game.CurrentState;
+                Assert.True( Slot( lobby, 1 ).Player.IsRobot );
+                player.Enter( "wait 1" );
+                player.Enter( "p1 a" );
+                Assert.Equal( PlayerType.Local, Slot( lobby, 1 ).Player.PlayerType );
+
+                var mine = Slot( lobby, 0 );
+                var ownAvatar = mine.Player.AvatarType;
+                player.Enter( "y" );
+                Assert.Equal( ConfiguringState.ShowingAvatarSelection, mine.CurrentConfiguringState );
+                while( mine.AvatarSelector.CurrentAvatar != Slot( lobby, 1 ).Player.AvatarType )
+                {
+                    player.Enter( "right" );
+                }
+
+                player.Enter( "y" );
+                Assert.Equal( ConfiguringState.ShowingAvatarSelection, mine.CurrentConfiguringState );
+                Assert.Equal( ownAvatar, mine.Player.AvatarType );
+                player.Enter( "b" );
+                Assert.Equal( ConfiguringState.ShowingConfiguration, mine.CurrentConfiguringState );
+                Assert.Equal( ownAvatar, mine.AvatarSelector.CurrentAvatar );
+
+                mine.Profile.UnlockableSettings.UnlockAvatar( AvatarType.QueenBee );
+                player.Enter( "y" );
+                while( mine.AvatarSelector.CurrentAvatar != AvatarType.QueenBee )
+                {
+                    player.Enter( "right" );
+                }
+
+                player.Enter( "y" );
+                Assert.Equal( ConfiguringState.ShowingConfiguration, mine.CurrentConfiguringState );
+                Assert.Equal( AvatarType.QueenBee, mine.Player.AvatarType );
+            }
+        }
+
+        /// <summary>A map level opens only once the one before it is cleared; the practice puzzle once level 19 is.</summary>
+        [Fact]
+        public void OverworldLevelsOpenInTurn()
+        {
+            using( var player = new Player() )
+            {
+                Choose( player, StringId.StartStoryMode );
+                var overworld = (Overworld)player.Start.Game.CurrentState;
+                var settings = player.Start.Game.ProfileManager.PrimaryProfile.PlayerSettings;
+                Assert.Equal( 100, overworld.SelectedLevelId );
+                Assert.False( overworld.IsCleared( 100 ) );
+
+                overworld.TakeActionOnLevel( 1 );
+                Assert.Equal( 0, overworld.CurrentLevel );
+
+                settings.MarkLevelAsCompleted( 100, 10 );
+                Assert.True( overworld.IsCleared( 100 ) );
+                overworld.TakeActionOnLevel( 1 );
+                Assert.Equal( 1, overworld.CurrentLevel );
+                Assert.Equal( 101, overworld.SelectedLevelId );
+
+                Assert.False( overworld.IsCurrentWorldPracticePuzzleUnlocked() );
+                settings.MarkLevelAsCompleted( 119, 10 );
+                overworld.ShouldShowPracticePuzzle = overworld.IsCleared( 119 );
+                Assert.True( overworld.IsCurrentWorldPracticePuzzleUnlocked() );
+            }
+        }
+
         private static GameStateType State( Player player )
         {
             var game = player.Start.Game;
@@ -191,6 +261,11 @@ namespace Tests
             }
 
             Assert.Fail( "No option " + Strings.Localize( option ) );
+        }
+
+        private static SimulationToConfigure Slot( Configuring lobby, int slot )
+        {
+            return lobby.Simulations.OfType<SimulationToConfigure>().Single( simulation => simulation.Slot == slot );
         }
 
         private static IPlatformServices PlatformServices( Player player )
