@@ -18,14 +18,6 @@ namespace Bellalin.Common.Models.Notifications
             displayTime = notificationSettings.DisplayTime;
         }
 
-        /// <summary>
-        /// The notification being shown, or null.
-        /// </summary>
-        public Notification Current
-        {
-            get { return notifications.Count > 0 ? notifications.Peek() : null; }
-        }
-
         public void AddNotification(Notification notification)
         {
             notifications.Enqueue(notification);

@@ -11,8 +11,8 @@ namespace Bellalin.Common.Models.Utilities
             Two = two;
         }
 
-        public T1 One { get; set; }
+        public T1 One { get; private set; }
 
-        public T2 Two { get; set; }
+        public T2 Two { get; private set; }
     }
 }
