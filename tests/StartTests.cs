@@ -51,6 +51,7 @@ namespace Tests
                 Choose( player, StringId.ExitGame );
                 Choose( player, StringId.Yes );
                 Assert.True( player.HasQuit );
+                Assert.Empty( player.Exceptions );
             }
 
             Assert.True( GameClosedEventsSaved() > closedBefore );
@@ -77,6 +78,7 @@ namespace Tests
                 var stretched = aligned.GetComponent<StretchToFill>();
                 Assert.Equal( board.NumberOfColumns == 7, stretched.GetComponent<SpriteRenderer>().sprite == stretched.WideSprite );
                 Assert.Empty( player.Views.Find<ChallengesSlotQuestView>() );
+                Assert.Empty( player.Exceptions );
             }
         }
 

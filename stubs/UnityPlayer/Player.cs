@@ -28,12 +28,22 @@ namespace UnityPlayer
 
         private readonly Scene scene = new Scene();
         private readonly Action onQuitting;
+        private readonly Application.LogCallback onLog;
         private bool quitRun;
 
         public Player()
         {
             this.onQuitting = () => this.HasQuit = true;
             Application.quitting += this.onQuitting;
+            this.Exceptions = new List<string>();
+            this.onLog = ( condition, stackTrace, type ) =>
+            {
+                if( type == LogType.Exception )
+                {
+                    this.Exceptions.Add( condition );
+                }
+            };
+            Application.logMessageReceived += this.onLog;
             ReInput.players.GetPlayer( 0 ).controllers.hasKeyboard = true;
             this.Start = this.scene.Load<GameStart>( "Start" );
             this.Views = new ViewBinder( this.scene, this.Start );
@@ -43,6 +53,9 @@ namespace UnityPlayer
         public GameStart Start { get; private set; }
 
         public ViewBinder Views { get; private set; }
+
+        /// <summary>The exceptions the scripts threw, as the engine logged them.</summary>
+        public List<string> Exceptions { get; private set; }
 
         /// <summary>Set once the game asked the application to quit.</summary>
         public bool HasQuit { get; private set; }
@@ -76,6 +89,7 @@ namespace UnityPlayer
                 this.quitRun = true;
                 this.scene.Quit();
                 Application.quitting -= this.onQuitting;
+                Application.logMessageReceived -= this.onLog;
                 ClearInput();
             }
         }

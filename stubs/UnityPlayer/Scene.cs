@@ -41,7 +41,14 @@ namespace UnityPlayer
                 {
                     if( this.started.Add( behaviour ) )
                     {
-                        behaviour.Invoke( "Start" );
+                        try
+                        {
+                            behaviour.Invoke( "Start" );
+                        }
+                        catch( Exception e )
+                        {
+                            UnityEngine.Debug.LogException( e );
+                        }
                     }
                 }
 

@@ -14,6 +14,7 @@ using Bellalin.Common.Models.Notifications;
 using Bellalin.Common.Models.Persistence;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.Reports;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sessions;
 using Bellalin.Common.Models.Settings;
@@ -37,6 +38,8 @@ namespace Bellalin.Common.Models.PlatformServices
         List<GenericPopupEventArgs> PendingPopupEvents { get; }
 
         ILogFileRepository LogFileRepository { get; }
+
+        ICrashRepository CrashRepository { get; }
 
         GameServiceSettings GameServiceSettings { get; }
 

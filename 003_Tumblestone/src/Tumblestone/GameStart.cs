@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.Games;
@@ -13,6 +14,7 @@ using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Brains;
 using Bellalin.Common.Models.Replays;
+using Bellalin.Common.Models.Reports;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Utilities;
@@ -25,8 +27,8 @@ namespace Tumblestone
 {
     /// <summary>
     /// The first script the engine runs: makes the platform services and the game on Title, runs
-    /// the game every frame with the music of its state, and lets the services go when the
-    /// application quits.
+    /// the game every frame with the music of its state, keeps what a script throws as a crash
+    /// report, and lets the services go when the application quits.
     /// </summary>
     public class GameStart : MonoBehaviour
     {
@@ -77,6 +79,7 @@ namespace Tumblestone
 
         private void Start()
         {
+            Application.logMessageReceived += OnLogMessageReceived;
             Game.ProcessAlerts();
         }
 
@@ -97,7 +100,19 @@ namespace Tumblestone
 
         private void OnApplicationQuit()
         {
+            Application.logMessageReceived -= OnLogMessageReceived;
             platformServices.Dispose();
+        }
+
+        /// <summary>
+        /// An exception the engine caught in a script is kept as a crash report.
+        /// </summary>
+        private void OnLogMessageReceived( string condition, string stackTrace, LogType type )
+        {
+            if( type == LogType.Exception )
+            {
+                platformServices.CrashRepository.SaveReport( new CrashReport { Time = DateTime.UtcNow, Message = condition, StackTrace = stackTrace } );
+            }
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Application (Unity engine): data folders, opening a URL, quitting.
+// Stand-in for UnityEngine.Application (Unity engine): data folders, opening a URL, the log, quitting.
 using System;
 using System.IO;
 
@@ -8,6 +8,10 @@ namespace UnityEngine
     {
         /// <summary>Raised by Quit; the host ends its frame loop on it.</summary>
         public static event Action quitting;
+
+        public static event LogCallback logMessageReceived;
+
+        public delegate void LogCallback( string condition, string stackTrace, LogType type );
 
         public static string persistentDataPath
         {
@@ -23,6 +27,15 @@ namespace UnityEngine
         public static void OpenURL( string url )
         {
             Console.WriteLine( "[open URL] " + url );
+        }
+
+        internal static void OnLogMessageReceived( string condition, string stackTrace, LogType type )
+        {
+            var handler = logMessageReceived;
+            if( handler != null )
+            {
+                handler( condition, stackTrace, type );
+            }
         }
 
         public static void Quit()

@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.MonoBehaviour (Unity engine): a script component whose Awake/Start/Update
 // the host calls by name, with coroutines the host steps once a frame.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
@@ -43,7 +44,7 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>What the engine does each frame for a script: Update, then the coroutines.</summary>
+        /// <summary>What the engine does each frame for a script: Update, then the coroutines; what they throw is logged.</summary>
         public void RunFrame( float deltaTime )
         {
             if( !this.enabled || !this.gameObject.activeInHierarchy )
@@ -51,13 +52,20 @@ namespace UnityEngine
                 return;
             }
 
-            this.Invoke( "Update" );
-            foreach( var coroutine in this.coroutines.ToArray() )
+            try
             {
-                if( !coroutine.Step( deltaTime ) )
+                this.Invoke( "Update" );
+                foreach( var coroutine in this.coroutines.ToArray() )
                 {
-                    this.coroutines.Remove( coroutine );
+                    if( !coroutine.Step( deltaTime ) )
+                    {
+                        this.coroutines.Remove( coroutine );
+                    }
                 }
+            }
+            catch( Exception e )
+            {
+                Debug.LogException( e );
             }
         }
     }
