@@ -2,7 +2,8 @@ namespace Bellalin.Common.Models.BoardPieces
 {
     /// <summary>
     /// The kind of a block. The value of a colour or the wildcard is its bit in a collision mask,
-    /// and the order is the order in which new colours come into play.
+    /// and the order is the order in which new colours come into play. OrdinaryBlock and
+    /// PuzzleBlock name the last colour that comes into play in ordinary and in puzzle modes.
     /// </summary>
     public enum BlockType
     {
@@ -17,7 +18,7 @@ namespace Bellalin.Common.Models.BoardPieces
         FloatingBlockerEven,
         FloatingBlockerOdd,
         FloatingBlockerCountdown,
-        OrdinaryBlock,
-        PuzzleBlock
+        OrdinaryBlock = Green,
+        PuzzleBlock = Purple
     }
 }
