@@ -36,7 +36,6 @@ namespace UnityPlayer
             for( var frame = 0; frame < frames && !quitting(); frame++ )
             {
                 Time.deltaTime = Program.FrameTime;
-                Time.time += Program.FrameTime;
                 foreach( var behaviour in this.Behaviours() )
                 {
                     if( this.started.Add( behaviour ) )

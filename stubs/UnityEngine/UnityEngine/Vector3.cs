@@ -28,10 +28,5 @@ namespace UnityEngine
         {
             return new Vector3( a.x + b.x, a.y + b.y, a.z + b.z );
         }
-
-        public override string ToString()
-        {
-            return string.Format( System.Globalization.CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1})", this.x, this.y, this.z );
-        }
     }
 }
