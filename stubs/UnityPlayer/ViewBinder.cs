@@ -91,17 +91,21 @@ namespace UnityPlayer
                     {
                         this.Attach( onScreen, marker, marker, "Boards.RowMarkerView" );
                     }
-
-                    foreach( var dust in board.ParticleContainer.GetNewParticlesAdded().OfType<IShockWaveDust>() )
-                    {
-                        this.Attach( onScreen, dust, dust, "Boards.ShockWaveDustView" );
-                    }
                 }
+            }
 
-                foreach( var pair in this.bound.Where( pair => pair.Key is IShockWaveDust && pair.Value.activeSelf ) )
+            var overworld = state as Overworld;
+            if( overworld != null )
+            {
+                foreach( var dust in overworld.Particles.GetNewParticlesAdded().OfType<IShockWaveDust>() )
                 {
-                    onScreen.Add( pair.Key );
+                    this.Attach( onScreen, dust, dust, "Boards.ShockWaveDustView" );
                 }
+            }
+
+            foreach( var pair in this.bound.Where( pair => pair.Key is IShockWaveDust && pair.Value.activeSelf ) )
+            {
+                onScreen.Add( pair.Key );
             }
 
             if( state.GameStateType == GameStateType.Challenges )
