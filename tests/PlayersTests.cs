@@ -14,6 +14,7 @@ using Bellalin.Common.Models.Players.Profiles;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Stats;
+using Bellalin.Common.Models.Utilities;
 using Tumblestone.PlatformSpecific;
 using Xunit;
 
@@ -60,6 +61,61 @@ namespace Tests
                 Assert.True(match.MatchState >= MatchState.RoundStopping);
                 Assert.True(robot.Stats.Get(StatType.TotalBlocksSmashed) > 0);
             }
+        }
+
+        /// <summary>On a robot's board where only one column can start or finish a match of three, the puzzle brain shoots that column.</summary>
+        [Fact]
+        public void PuzzleBrainShootsTheOnlyColumnThatCanMakeAMatch()
+        {
+            using (var player = new UnityPlayer.Player())
+            {
+                player.Enter("wait 31");
+                var match = player.Start.Versus.Match;
+                var aiSettings = new Settings().AISettings[(int)PlayerType.RobotHard];
+                for (int frame = 0; frame < 60 * 60 * 5 && match.MatchState < MatchState.RoundStopping; frame++)
+                {
+                    match.Update(UnityPlayer.Program.FrameTime);
+                    foreach (var simulation in match.Simulations.Where(s => s.SimulationState == SimulationState.Playing && s.Player.IsRobot))
+                    {
+                        byte mask = simulation.Pattern.GetRepresentativeBlockTypeCollisionMask();
+                        var columns = Enumerable.Range(0, simulation.Board.NumberOfColumns).Where(k => simulation.CanStartOrCompleteTriplet(mask, k)).ToList();
+                        if (columns.Count == 1)
+                        {
+                            var brain = new AIPuzzlerBrain(aiSettings, simulation.ConfigurationModifierSettings, 1f, new RandomHelperFactory(), simulation.Player);
+                            Assert.Equal(columns[0], brain.PlanNextMove(simulation, false));
+                            return;
+                        }
+                    }
+                }
+
+                Assert.Fail("no board with a single column to match");
+            }
+        }
+
+        /// <summary>The memory graph draws the brain to untried columns, away from one known to end in failure, and is neutral once all were tried.</summary>
+        [Fact]
+        public void MemoryGraphWeighsUntriedAndFailedColumns()
+        {
+            var nodeType = typeof(AIPuzzlerBrain).Assembly.GetType("Bellalin.Common.Models.Players.Brains.WeightedNode");
+            Func<object, string, object[], object> call = (target, name, args) => nodeType.GetMethod(name).Invoke(target, args);
+            var root = Activator.CreateInstance(nodeType);
+            call(root, "Reset", new object[0]);
+            nodeType.GetProperty("PossibleChildrenCount").SetValue(root, (sbyte)2);
+            var tried = call(root, "AddNode", new object[] { 0 });
+            short walk = 0;
+            Func<int, float> weight = column => (float)call(root, "GetWeightMultiplier", new object[] { column, ++walk });
+
+            Assert.Equal(1000f, weight(0));
+            Assert.Equal(1000f, weight(1));
+
+            nodeType.GetProperty("PossibleChildrenCount").SetValue(tried, (sbyte)0);
+            call(tried, "SetStepsFromFailureRecursive", new object[] { (sbyte)0, true, 0 });
+            Assert.Equal(0f, weight(0));
+            Assert.Equal(1000f, weight(1));
+            Assert.Equal((sbyte)1, nodeType.GetProperty("StepsFromFailure").GetValue(root));
+
+            nodeType.GetProperty("PossibleChildrenCount").SetValue(root, (sbyte)1);
+            Assert.Equal(1f, weight(1));
         }
 
         /// <summary>The first local player takes the primary profile; later ones, and all in party mode, get guest profiles under its id.</summary>

@@ -247,7 +247,7 @@ namespace Bellalin.Common.Models.Players.Brains
                 var current = new BlockStack(column);
                 column -= 1;
 
-                if (col.Count == 0 || !current.BlockType.IsSmashable())
+                if (col.Count == 0 || !col[col.Count - 1].BlockType.IsSmashable())
                 {
                     continue;
                 }
