@@ -27,6 +27,7 @@ namespace UnityPlayer
         private const float SettleTime = 0.25f;
 
         private readonly Scene scene = new Scene();
+        private readonly Animations animations = new Animations();
         private readonly Action onQuitting;
         private readonly Application.LogCallback onLog;
         private bool quitRun;
@@ -94,9 +95,15 @@ namespace UnityPlayer
             }
         }
 
+        private void AfterFrame()
+        {
+            this.animations.Follow( this.Start.Game );
+            this.Views.Bind();
+        }
+
         private void Run( float seconds )
         {
-            this.scene.Run( seconds, this.Views.Bind, () => this.HasQuit );
+            this.scene.Run( seconds, this.AfterFrame, () => this.HasQuit );
         }
 
         /// <summary>
@@ -208,6 +215,11 @@ namespace UnityPlayer
             if( views.Count > 0 )
             {
                 text.AppendLine( "views: " + views.Describe() );
+            }
+
+            if( views.Resources().Any() )
+            {
+                text.AppendLine( "loaded: " + string.Join( ", ", views.Resources() ) );
             }
 
             return text.ToString();

@@ -70,6 +70,12 @@ namespace UnityPlayer
                 .Select( text => Regex.Replace( text.text, "<[^>]*>", string.Empty ).Replace( "\n", " / " ) );
         }
 
+        /// <summary>The assets loaded under a resource scope.</summary>
+        public IEnumerable<string> Resources()
+        {
+            return this.scopes.Select( scope => scope.Request.Path );
+        }
+
         public IEnumerable<T> Find<T>() where T : Component
         {
             return this.bound.Values.Select( gameObject => gameObject.GetComponent<T>() ).Where( view => view != null );
