@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Reports;
 using Bellalin.Common.Models.Resources;
@@ -82,6 +83,35 @@ namespace Tests
             }
         }
 
+        /// <summary>J13: a cutscene's panels load under resource scopes that unload them as it moves on.</summary>
+        [Fact]
+        public void CutscenePanelsUnloadAsTheCutsceneMovesOn()
+        {
+            foreach( var save in Directory.GetFiles( DataFolder(), "*.sav" ) )
+            {
+                File.Delete( save );
+            }
+
+            using( var player = new Player() )
+            {
+                Choose( player, StringId.StartStoryMode );
+                player.Enter( "wait 2" );
+                player.Enter( "a" );
+                player.Enter( "wait 2" );
+                Assert.Equal( new[] { "Cutscene", "PanelWorld1Intro1" }, player.Views.Resources() );
+                for( var i = 0; i < 10 && player.Start.Game.CurrentState.GameStateType == GameStateType.CutscenePlayer; i++ )
+                {
+                    player.Enter( "wait 2" );
+                    player.Enter( "a" );
+                }
+
+                player.Enter( "wait 1" );
+                Assert.Equal( GameStateType.Playing, player.Start.Game.CurrentState.GameStateType );
+                Assert.Empty( player.Views.Resources() );
+                Assert.Empty( player.Exceptions );
+            }
+        }
+
         /// <summary>J14: a touch on the TouchScript stand-in reaches the game's touch events.</summary>
         [Fact]
         public void TouchReachesTheGame()
@@ -99,10 +129,16 @@ namespace Tests
         }
 
         /// <summary>The data folder is fixed when the platform services are first made.</summary>
-        private static int GameClosedEventsSaved()
+        private static string DataFolder()
         {
             var dataFolder = (string)typeof( PlatformServices ).GetField( "BaseDirectory", BindingFlags.NonPublic | BindingFlags.Static ).GetValue( null );
-            var file = Path.Combine( dataFolder, LocalAnalyticEventRepository.FileName );
+            Directory.CreateDirectory( dataFolder );
+            return dataFolder;
+        }
+
+        private static int GameClosedEventsSaved()
+        {
+            var file = Path.Combine( DataFolder(), LocalAnalyticEventRepository.FileName );
             return File.Exists( file ) ? Regex.Matches( File.ReadAllText( file ), ">GameClosed<" ).Count : 0;
         }
 
