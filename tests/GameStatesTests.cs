@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Lobby;
@@ -12,6 +13,7 @@ using Bellalin.Common.Models.Notifications;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.PuzzleMode.Cutscenes;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sessions;
 using Bellalin.Common.Models.Settings;
@@ -65,6 +67,76 @@ namespace Tests
 
                 player.Enter( "wait 31" );
                 Assert.Equal( GameStateType.Attracting, State( player ) );
+            }
+        }
+
+        /// <summary>J4: two pads join the lobby, one picks an avatar, both ready, and the match starts with their two boards and the robots'.</summary>
+        [Fact]
+        public void TwoPadsJoinPickAvatarsAndStartAMatch()
+        {
+            using( var player = new Player() )
+            {
+                Choose( player, StringId.StartMultiPlayer );
+                var lobby = (Configuring)player.Start.Game.CurrentState;
+                player.Enter( "wait 1" );
+                player.Enter( "p1 a" );
+                player.Enter( "p2 a" );
+                Assert.Equal( 3, lobby.Simulations.OfType<SimulationToConfigure>().Count( slot => slot.Player.PlayerType == PlayerType.Local ) );
+
+                var joined = Slot( lobby, 1 );
+                player.Start.Game.ProfileManager.PrimaryProfile.UnlockableSettings.UnlockAvatar( AvatarType.JungleKing );
+                player.Enter( "p1 y" );
+                while( joined.AvatarSelector.CurrentAvatar != AvatarType.JungleKing )
+                {
+                    player.Enter( "p1 right" );
+                }
+
+                player.Enter( "p1 y" );
+                Assert.Equal( AvatarType.JungleKing, joined.Player.AvatarType );
+
+                player.Enter( "a" );
+                player.Enter( "p1 a" );
+                player.Enter( "p2 a" );
+                player.Enter( "wait 5" );
+                Assert.Equal( GameStateType.Playing, State( player ) );
+                var match = player.Start.Versus.Match;
+                Assert.Equal( 4, match.Simulations.Count );
+                Assert.Equal( AvatarType.JungleKing, match.Simulations[1].Player.AvatarType );
+            }
+        }
+
+        /// <summary>J6: the map shows World 1's levels; the first plays its cutscene panel by panel, caption by caption, then its puzzle.</summary>
+        [Fact]
+        public void StoryLevelPlaysItsCutsceneThenItsPuzzle()
+        {
+            using( var player = new Player() )
+            {
+                Choose( player, StringId.StartStoryMode );
+                var overworld = (Overworld)player.Start.Game.CurrentState;
+                Assert.Equal( 30, overworld.SelectedWorld.Levels.Length );
+                Assert.Equal( AvatarType.QueenOfTheNile, overworld.SelectedWorld.Player );
+
+                player.Enter( "wait 2" );
+                player.Enter( "a" );
+                player.Enter( "wait 1" );
+                var cutscene = (CutscenePlayer)player.Start.Game.CurrentState;
+                var panels = new System.Collections.Generic.List<PanelId>();
+                var captions = new System.Collections.Generic.List<StringId>();
+                while( player.Start.Game.CurrentState == cutscene )
+                {
+                    panels.Add( cutscene.CurrentPanelId );
+                    captions.Add( cutscene.CurrentCaption.Text );
+                    player.Enter( "wait 2" );
+                    player.Enter( "a" );
+                }
+
+                Assert.Equal( new[] { PanelId.World1Intro1, PanelId.World1Intro1, PanelId.World1Intro2 }, panels );
+                Assert.Equal( new[] { StringId.World1IntroCaption1, StringId.World1IntroCaption2, StringId.World1IntroCaption3 }, captions );
+                Assert.True( player.Start.Game.ProfileManager.PrimaryProfile.GetLevelStatus( 100 ).HasSeenCutscene );
+                Assert.Equal( GameStateType.Playing, State( player ) );
+                var settings = (ISettings)Field( player.Start.Versus, "settings" );
+                Assert.Equal( ModeType.StandardStoryPuzzle, settings.MatchModeSettings.ModeType );
+                Assert.Equal( 0, settings.PuzzleSettings.PuzzleId );
             }
         }
 
@@ -219,6 +291,7 @@ namespace Tests
             using( var player = new Player() )
             {
                 Choose( player, StringId.StartStoryMode );
+                player.Enter( "wait 2" );
                 var overworld = (Overworld)player.Start.Game.CurrentState;
                 var settings = player.Start.Game.ProfileManager.PrimaryProfile.PlayerSettings;
                 Assert.Equal( 100, overworld.SelectedLevelId );
