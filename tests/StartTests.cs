@@ -87,11 +87,7 @@ namespace Tests
         [Fact]
         public void CutscenePanelsUnloadAsTheCutsceneMovesOn()
         {
-            foreach( var save in Directory.GetFiles( DataFolder(), "*.sav" ) )
-            {
-                File.Delete( save );
-            }
-
+            DeleteSaves();
             using( var player = new Player() )
             {
                 Choose( player, StringId.StartStoryMode );
@@ -109,6 +105,17 @@ namespace Tests
                 Assert.Equal( GameStateType.Playing, player.Start.Game.CurrentState.GameStateType );
                 Assert.Empty( player.Views.Resources() );
                 Assert.Empty( player.Exceptions );
+            }
+
+            DeleteSaves();
+        }
+
+        /// <summary>The story seen here is not seen by the tests that come after.</summary>
+        private static void DeleteSaves()
+        {
+            foreach( var save in Directory.GetFiles( DataFolder(), "*.sav" ) )
+            {
+                File.Delete( save );
             }
         }
 
