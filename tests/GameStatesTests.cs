@@ -18,6 +18,7 @@ using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sessions;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Sounds;
+using Bellalin.Common.Models.Stats;
 using Bellalin.Unity.Assets.Resources;
 using Tumblestone;
 using UnityPlayer;
@@ -70,7 +71,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J4: two pads join the lobby, one picks an avatar, both ready, and the match starts with their two boards and the robots'.</summary>
+        /// <summary>J4: two pads join the lobby, one picks an avatar, all ready, the match starts with their boards and a robot's, and its players are ranked by points, ties sharing a place.</summary>
         [Fact]
         public void TwoPadsJoinPickAvatarsAndStartAMatch()
         {
@@ -102,6 +103,23 @@ namespace Tests
                 var match = player.Start.Versus.Match;
                 Assert.Equal( 4, match.Simulations.Count );
                 Assert.Equal( AvatarType.JungleKing, match.Simulations[1].Player.AvatarType );
+
+                bool noWinner;
+                var points = new[] { 50, 80, 80, 10 };
+                for( var i = 0; i < points.Length; i++ )
+                {
+                    match.Simulations[i].Player.Stats.Set( StatType.PointsInSession, points[i] );
+                }
+
+                Assert.Equal( new[] { 3, 1, 1, 4 }, player.Start.Versus.CalculatePlacements( out noWinner ) );
+                Assert.False( noWinner );
+                for( var i = 0; i < points.Length; i++ )
+                {
+                    match.Simulations[i].Player.Stats.Set( StatType.PointsInSession, 30 );
+                }
+
+                Assert.Equal( new[] { 0, 0, 0, 0 }, player.Start.Versus.CalculatePlacements( out noWinner ) );
+                Assert.True( noWinner );
             }
         }
 
