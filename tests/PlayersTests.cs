@@ -2,11 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using Bellalin.Common.Models.Entitlements;
-using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Persistence;
-using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Brains;
 using Bellalin.Common.Models.Players.History;
@@ -15,7 +13,6 @@ using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Utilities;
-using Tumblestone.PlatformSpecific;
 using Xunit;
 
 namespace Tests
