@@ -55,7 +55,13 @@ namespace Tests
         {
             using( var player = new Player() )
             {
+                Choose( player, StringId.StartArcadeMode );
+                Assert.Equal( GameStateType.SelectMode, State( player ) );
+                player.Enter( "b" );
                 Choose( player, StringId.ViewExtras );
+                Choose( player, StringId.ViewCredits );
+                Assert.Equal( GameStateType.Credits, State( player ) );
+                player.Enter( "a" );
                 Assert.Equal( GameStateType.SelectExtra, State( player ) );
                 player.Enter( "b" );
                 Assert.Equal( GameStateType.Title, State( player ) );
