@@ -22,11 +22,6 @@ namespace Bellalin.Common.Models.Commands
         /// </summary>
         public float Delay { get; private set; }
 
-        public bool IsShown
-        {
-            get { return this.Delay <= 0; }
-        }
-
         public bool IsTitleCommand { get; set; }
 
         public StringId Id

@@ -18,6 +18,8 @@ namespace Bellalin.Common.Models.Games.States
     {
         public static readonly Queue<Challenge> PendingChallenges = new Queue<Challenge>();
 
+        private static readonly HashSet<Challenge> AnnouncedChallenges = new HashSet<Challenge>();
+
         public ChallengeUnlockedMenu(IController hostController, ISoundPlayer soundPlayer, IVersus versus,
             ISettings settings, IPlatformServices platformServices, IRecordingRepository recordingRepository)
             : base(GameStateType.ChallengeUnlockedMenu, hostController, settings, soundPlayer, versus, StringId.CompletedQuests,
@@ -33,7 +35,7 @@ namespace Bellalin.Common.Models.Games.States
         }
 
         /// <summary>
-        /// Moves the challenges each player of the match newly completed into the pending queue.
+        /// Queues the challenges each player of the match newly completed, each one once.
         /// </summary>
         public static void TrackCompletedChallenges(IVersus versus)
         {
@@ -44,13 +46,13 @@ namespace Bellalin.Common.Models.Games.States
 
             foreach (IPlayer player in versus.Match.Players)
             {
-                List<Challenge> completed = player.Challenges.NewlyCompletedChallenges;
-                for (int i = 0; i < completed.Count; i++)
+                foreach (Challenge challenge in player.Challenges.NewlyCompletedChallenges)
                 {
-                    PendingChallenges.Enqueue(completed[i]);
+                    if (AnnouncedChallenges.Add(challenge))
+                    {
+                        PendingChallenges.Enqueue(challenge);
+                    }
                 }
-
-                completed.Clear();
             }
         }
 
