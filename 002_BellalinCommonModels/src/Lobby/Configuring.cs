@@ -2212,7 +2212,7 @@ namespace Bellalin.Common.Models.Lobby
 
                     // Copies the values into the stored settings object rather than keeping a
                     // reference, so later edits still show up as changes.
-                    previousConfigurationModifierSettings.UpdateTo(configurationModifier, null);
+                    previousConfigurationModifierSettings.UpdateTo(configurationModifier);
                     previousModeName = modeNameId;
                     previousScoreToWin = winLimitNumber;
                 }
@@ -2224,7 +2224,7 @@ namespace Bellalin.Common.Models.Lobby
                 {
                     ModifierLabel = settingsDescription;
                     ActiveModifiers = new ConfigurationModifierDescription(configurationModifier) { IsDirty = true };
-                    previousConfigurationModifierSettings.UpdateTo(configurationModifier, null);
+                    previousConfigurationModifierSettings.UpdateTo(configurationModifier);
                 }
             }
         }

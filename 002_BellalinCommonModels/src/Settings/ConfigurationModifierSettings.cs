@@ -652,6 +652,11 @@ namespace Bellalin.Common.Models.Settings
             } while (this.IsImpossibleCombination() || !this.DoRandomBitCountsFallWithinTotalAllowedRange());
         }
 
+        public void UpdateTo(ConfigurationModifierSettings other)
+        {
+            this.UpdateTo(other, null);
+        }
+
         /// <summary>
         /// Reports a change for each of the 12 bits whose random or possible state differs, before
         /// copying. Random takes priority over enabled in the state it reports. Current bits are

@@ -156,7 +156,7 @@ namespace Bellalin.Common.Models.Games.States
             settings.PuzzleSettings = new PuzzleSettings();
             // The infinipuzzle limits are refreshed from entry 7 of the available modes whichever
             // mode was picked.
-            LimitSettings.UpdateMatchModeLimitSettings(profileManager.PrimaryProfile.InfinipuzzleSettings, settings.MatchModesAvailable[7].MatchLimitSetting);
+            profileManager.PrimaryProfile.InfinipuzzleSettings.UpdateMatchModeLimitSettings(settings.MatchModesAvailable[7].MatchLimitSetting);
             versus.SessionManager.CreateLocalSession(hostController);
             Versus.CanShowFireworks = true;
             versus.XOffset = 0;

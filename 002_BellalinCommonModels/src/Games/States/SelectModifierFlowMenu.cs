@@ -280,7 +280,7 @@ namespace Bellalin.Common.Models.Games.States
                                 return new StringDescription(StringId.ConfigurationModifierMaxReached, argument);
                             }
 
-                            if (Bellalin.Common.Models.Settings.ConfigurationModifierSettings.IsProp(argument))
+                            if (argument.IsProp())
                             {
                                 if (this.ConfigurationModifierSettings.GetNumberWithStatus(true, false, ConfigurationModifierAvailability.Enabled, ConfigurationModifier.None) >= this.ConfigurationModifierSettings.MaximumPropCount)
                                 {
@@ -360,7 +360,7 @@ namespace Bellalin.Common.Models.Games.States
                                 return ConfigurationModifierAvailability.NotCompatible;
                             }
 
-                            if (Bellalin.Common.Models.Settings.ConfigurationModifierSettings.IsProp(argument))
+                            if (argument.IsProp())
                             {
                                 if (this.ConfigurationModifierSettings.GetNumberWithStatus(true, false, ConfigurationModifierAvailability.Enabled, ConfigurationModifier.None) >= this.ConfigurationModifierSettings.MaximumPropCount)
                                 {
@@ -484,7 +484,7 @@ namespace Bellalin.Common.Models.Games.States
             this.activeModifierDescription.IsDirty = true;
 
             bool wouldFillPropsOrModifierss;
-            if (Bellalin.Common.Models.Settings.ConfigurationModifierSettings.IsProp(argument))
+            if (argument.IsProp())
             {
                 // A random entry other than this one holds one slot, so the cap is lowered by one
                 // when any exists; for example, with a prop cap of 2, 1 enabled and 1 random prop,
