@@ -186,6 +186,19 @@ namespace UnityPlayer
                 text.AppendFormat( "panel {0}: {1}", cutscene.CurrentPanelId, Strings.Localize( cutscene.CurrentCaption.Text ) ).AppendLine();
             }
 
+            var challenges = state as Challenges;
+            if( challenges != null )
+            {
+                foreach( var slot in challenges.Slots.OfType<StatsSlot>() )
+                {
+                    text.AppendLine( Strings.Localize( slot.Title ) );
+                    foreach( var pair in slot.Stats )
+                    {
+                        text.AppendFormat( "  {0}: {1}", Strings.Localize( pair.Label ), game.ProfileManager.PrimaryProfile.Stats.Get( pair.Stat ) ).AppendLine();
+                    }
+                }
+            }
+
             var configuring = state as Configuring;
             if( configuring != null )
             {

@@ -114,7 +114,8 @@ namespace UnityPlayer
                 onScreen.Add( pair.Key );
             }
 
-            if( state.GameStateType == GameStateType.Challenges )
+            var challenges = state as Challenges;
+            if( challenges != null && challenges.CurrentLobbyState == LobbyState.Quests )
             {
                 foreach( var challenge in game.ProfileManager.PrimaryProfile.Challenges.ActiveChallenges )
                 {
