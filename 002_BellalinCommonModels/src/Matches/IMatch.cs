@@ -8,7 +8,7 @@ using Bellalin.Common.Models.Simulations;
 namespace Bellalin.Common.Models.Matches
 {
     /// <summary>
-    /// A match of one or more simulations, its rounds, time and winner.
+    /// A match of one or more simulations and its rounds.
     /// </summary>
     public interface IMatch
     {
