@@ -41,7 +41,7 @@ namespace UnityPlayer
             {
                 if( type == LogType.Exception )
                 {
-                    this.Exceptions.Add( condition );
+                    this.Exceptions.Add( condition + Environment.NewLine + stackTrace );
                 }
             };
             Application.logMessageReceived += this.onLog;
@@ -55,7 +55,7 @@ namespace UnityPlayer
 
         public ViewBinder Views { get; private set; }
 
-        /// <summary>The exceptions the scripts threw, as the engine logged them.</summary>
+        /// <summary>The exceptions the scripts threw, as the engine logged them, with their stack traces.</summary>
         public List<string> Exceptions { get; private set; }
 
         /// <summary>Set once the game asked the application to quit.</summary>
