@@ -13,6 +13,7 @@ using Bellalin.Common.Models.Notifications;
 using Bellalin.Common.Models.PlatformServices;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Players.Profiles;
+using Bellalin.Common.Models.PuzzleMode;
 using Bellalin.Common.Models.PuzzleMode.Cutscenes;
 using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sessions;
@@ -135,6 +136,9 @@ namespace Tests
         {
             using( var player = new Player() )
             {
+                var profile = player.Start.Game.ProfileManager.PrimaryProfile;
+                profile.SelectedWorld = 0;
+                profile.SelectedLevelId = 100;
                 Choose( player, StringId.StartStoryMode );
                 var overworld = (Overworld)player.Start.Game.CurrentState;
                 Assert.Equal( 30, overworld.SelectedWorld.Levels.Length );
@@ -156,7 +160,7 @@ namespace Tests
 
                 Assert.Equal( new[] { PanelId.World1Intro1, PanelId.World1Intro1, PanelId.World1Intro2 }, panels );
                 Assert.Equal( new[] { StringId.World1IntroCaption1, StringId.World1IntroCaption2, StringId.World1IntroCaption3 }, captions );
-                Assert.True( player.Start.Game.ProfileManager.PrimaryProfile.GetLevelStatus( 100 ).HasSeenCutscene );
+                Assert.True( profile.GetLevelStatus( 100 ).HasSeenCutscene );
                 Assert.Equal( GameStateType.Playing, State( player ) );
                 var settings = (ISettings)Field( player.Start.Versus, "settings" );
                 Assert.Equal( ModeType.StandardStoryPuzzle, settings.MatchModeSettings.ModeType );
@@ -314,10 +318,13 @@ namespace Tests
         {
             using( var player = new Player() )
             {
+                var profile = player.Start.Game.ProfileManager.PrimaryProfile;
+                profile.SelectedWorld = 0;
+                profile.SelectedLevelId = 100;
                 Choose( player, StringId.StartStoryMode );
                 player.Enter( "wait 2" );
                 var overworld = (Overworld)player.Start.Game.CurrentState;
-                var settings = player.Start.Game.ProfileManager.PrimaryProfile.PlayerSettings;
+                var settings = profile.PlayerSettings;
                 Assert.Equal( 100, overworld.SelectedLevelId );
                 Assert.False( overworld.IsCleared( 100 ) );
 
@@ -334,6 +341,32 @@ namespace Tests
                 settings.MarkLevelAsCompleted( 119, 10 );
                 overworld.ShouldShowPracticePuzzle = overworld.IsCleared( 119 );
                 Assert.True( overworld.IsCurrentWorldPracticePuzzleUnlocked() );
+                profile.SelectedLevelId = 100;
+            }
+        }
+
+        /// <summary>A level just cleared shows as cleared on the map only once the avatar's hop on it has played.</summary>
+        [Fact]
+        public void JustClearedLevelShowsClearedAfterTheHop()
+        {
+            using( var player = new Player() )
+            {
+                var profile = player.Start.Game.ProfileManager.PrimaryProfile;
+                profile.SelectedWorld = 1;
+                profile.SelectedLevelId = 200;
+                profile.PlayerSettings.MarkLevelAsCompleted( 200, 10 );
+                player.Start.Versus.LevelJustCleared = true;
+                Choose( player, StringId.StartStoryMode );
+                var overworld = (Overworld)player.Start.Game.CurrentState;
+                Assert.Equal( OverworldState.Hopping, overworld.PlayerAvatar.CurrentState.Id );
+                Assert.False( overworld.IsCleared( 200 ) );
+                Assert.False( player.Start.Versus.LevelJustCleared );
+
+                player.Enter( "wait 1" );
+                Assert.Null( overworld.PlayerAvatar.CurrentState );
+                Assert.True( overworld.IsCleared( 200 ) );
+                profile.SelectedWorld = 0;
+                profile.SelectedLevelId = 100;
             }
         }
 
