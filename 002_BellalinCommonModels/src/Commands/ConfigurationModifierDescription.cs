@@ -25,41 +25,60 @@ namespace Bellalin.Common.Models.Commands
             ConfigurationModifier.NoRepeatedColumns3
         };
 
+        private readonly ConfigurationModifierSettings configurationModifierSettings;
+        private readonly List<ConfigurationModifier> modifiers;
+
+        /// <summary>
+        /// Describes the modifiers that are on in the settings at the time it is read.
+        /// </summary>
         public ConfigurationModifierDescription(ConfigurationModifierSettings configurationModifierSettings)
-            : this(GetEnabledModifiers(configurationModifierSettings))
         {
+            this.configurationModifierSettings = configurationModifierSettings;
         }
 
         private ConfigurationModifierDescription(List<ConfigurationModifier> modifiers)
         {
-            switch (modifiers.Count)
+            this.modifiers = modifiers;
+        }
+
+        public StringId StringId
+        {
+            get
             {
-                case 0:
-                    this.StringId = StringId.Empty;
-                    this.Arguments = new object[0];
-                    break;
-                case 1:
-                    this.StringId = GetDisplayString(modifiers[0]);
-                    this.Arguments = new object[0];
-                    break;
-                case 2:
-                    this.StringId = StringId.ConfigurationModifier2Union;
-                    this.Arguments = new object[] { GetDisplayString(modifiers[0]), GetDisplayString(modifiers[1]) };
-                    break;
-                case 3:
-                    this.StringId = StringId.ConfigurationModifier3Union;
-                    this.Arguments = new object[] { GetDisplayString(modifiers[0]), GetDisplayString(modifiers[1]), GetDisplayString(modifiers[2]) };
-                    break;
-                default:
-                    this.StringId = StringId.ConfigurationModifier3Union;
-                    this.Arguments = new object[] { GetDisplayString(modifiers[0]), GetDisplayString(modifiers[1]), new ConfigurationModifierDescription(modifiers.GetRange(2, modifiers.Count - 2)) };
-                    break;
+                List<ConfigurationModifier> enabled = this.GetModifiers();
+                switch (enabled.Count)
+                {
+                    case 0:
+                        return StringId.Empty;
+                    case 1:
+                        return GetDisplayString(enabled[0]);
+                    case 2:
+                        return StringId.ConfigurationModifier2Union;
+                    default:
+                        return StringId.ConfigurationModifier3Union;
+                }
             }
         }
 
-        public StringId StringId { get; private set; }
-
-        public object[] Arguments { get; private set; }
+        public object[] Arguments
+        {
+            get
+            {
+                List<ConfigurationModifier> enabled = this.GetModifiers();
+                switch (enabled.Count)
+                {
+                    case 0:
+                    case 1:
+                        return new object[0];
+                    case 2:
+                        return new object[] { GetDisplayString(enabled[0]), GetDisplayString(enabled[1]) };
+                    case 3:
+                        return new object[] { GetDisplayString(enabled[0]), GetDisplayString(enabled[1]), GetDisplayString(enabled[2]) };
+                    default:
+                        return new object[] { GetDisplayString(enabled[0]), GetDisplayString(enabled[1]), new ConfigurationModifierDescription(enabled.GetRange(2, enabled.Count - 2)) };
+                }
+            }
+        }
 
         /// <summary>
         /// Set when the modifiers changed, so whoever shows the text knows to refresh it.
@@ -85,18 +104,23 @@ namespace Bellalin.Common.Models.Commands
             }
         }
 
-        private static List<ConfigurationModifier> GetEnabledModifiers(ConfigurationModifierSettings configurationModifierSettings)
+        private List<ConfigurationModifier> GetModifiers()
         {
-            List<ConfigurationModifier> modifiers = new List<ConfigurationModifier>();
+            if (this.configurationModifierSettings == null)
+            {
+                return this.modifiers;
+            }
+
+            List<ConfigurationModifier> enabled = new List<ConfigurationModifier>();
             for (int i = 0; i < ModifiersToUse.Length; i++)
             {
-                if (configurationModifierSettings.HasModifierEnabled(ModifiersToUse[i]))
+                if (this.configurationModifierSettings.HasModifierEnabled(ModifiersToUse[i]))
                 {
-                    modifiers.Add(ModifiersToUse[i]);
+                    enabled.Add(ModifiersToUse[i]);
                 }
             }
 
-            return modifiers;
+            return enabled;
         }
     }
 }
