@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.States;
@@ -78,7 +79,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J4: two pads join the lobby, one picks an avatar, all ready, the match starts with their boards and a robot's, and its players are ranked by points, ties sharing a place.</summary>
+        /// <summary>J4: two pads join the lobby, one picks an avatar, a modifier is turned on, all ready, the match starts with their boards and a robot's, and its players are ranked by points, ties sharing a place.</summary>
         [Fact]
         public void TwoPadsJoinPickAvatarsAndStartAMatch()
         {
@@ -101,6 +102,31 @@ namespace Tests
 
                 player.Enter( "p1 y" );
                 Assert.Equal( AvatarType.JungleKing, joined.Player.AvatarType );
+
+                player.Start.Game.ProfileManager.PrimaryProfile.UnlockableSettings.UnlockModifier( ConfigurationModifier.FloatingBlockers );
+                player.Enter( "start" );
+                player.Enter( "down" );
+                player.Enter( "a" );
+                Choose( player, StringId.ConfigureModifiers );
+                var modifiersMenu = (MenuGameStateBase)player.Start.Game.CurrentState;
+                while( !( modifiersMenu.Options[modifiersMenu.SelectedOptionsIndex].InnerCommand is ConfigurationModifierCommand ) )
+                {
+                    player.Enter( "down" );
+                }
+
+                var modifiers = (ConfigurationModifierCommand)modifiersMenu.Options[modifiersMenu.SelectedOptionsIndex].InnerCommand;
+                while( modifiers.SelectedModifier != ConfigurationModifier.FloatingBlockers )
+                {
+                    player.Enter( "right" );
+                }
+
+                player.Enter( "a" );
+                player.Enter( "a" );
+                Assert.Equal( StringId.ConfigurationModifierTogglingBlockers, modifiers.ActiveModifiers.StringId );
+                player.Enter( "b" );
+                player.Enter( "b" );
+                player.Enter( "b" );
+                Assert.Equal( GameStateType.Configuring, State( player ) );
 
                 player.Enter( "a" );
                 player.Enter( "p1 a" );
