@@ -6,11 +6,13 @@ namespace Bellalin.Unity.Assets.Resources
     using System.Reflection;
     using Bellalin.Common.Models.Challenges;
     using Bellalin.Common.Models.Resources;
+    using Bellalin.Common.Models.Settings;
 
     /// <summary>
     /// The English text of each StringId, read from the strings table that ships in this assembly
-    /// (one "Id=Text" a line, {0} where callers pass arguments). An id missing from the table shows
-    /// its name.
+    /// (one "Id=Text" a line, {0} where callers pass arguments). Arguments that are strings of their
+    /// own (ids, contents, descriptions, modifiers) are localized too. An id missing from the table
+    /// shows its name.
     /// </summary>
     public static class Strings
     {
@@ -61,6 +63,11 @@ namespace Bellalin.Unity.Assets.Resources
             {
                 var content = (ContentString)arg;
                 return content.StringId.HasValue ? Localize(content.StringId.Value) : content.Text;
+            }
+
+            if (arg is ConfigurationModifier)
+            {
+                return Localize(((ConfigurationModifier)arg).ToStringId());
             }
 
             var description = arg as IStringDescription;
