@@ -79,9 +79,9 @@ namespace Tests
             }
         }
 
-        /// <summary>J4: two pads join the lobby, one picks an avatar, a modifier is turned on, all ready, the match starts with their boards and a robot's, and its players are ranked by points, ties sharing a place.</summary>
+        /// <summary>J4: two pads join the lobby, one picks an avatar, a modifier is turned on; a battle is played to a winner on the big pedestal, and all ready again starts the rematch; ties share a place.</summary>
         [Fact]
-        public void TwoPadsJoinPickAvatarsAndStartAMatch()
+        public void TwoPadsJoinPickAvatarsAndModifiersPlayToARankedWinnerAndARematch()
         {
             using( var player = new Player() )
             {
@@ -93,7 +93,11 @@ namespace Tests
                 Assert.Equal( 3, lobby.Simulations.OfType<SimulationToConfigure>().Count( slot => slot.Player.PlayerType == PlayerType.Local ) );
 
                 var joined = Slot( lobby, 1 );
-                player.Start.Game.ProfileManager.PrimaryProfile.UnlockableSettings.UnlockAvatar( AvatarType.JungleKing );
+                var host = player.Start.Game.ProfileManager.PrimaryProfile;
+                host.UnlockableSettings.UnlockAvatar( AvatarType.JungleKing );
+                host.UnlockableSettings.UnlockModifier( ConfigurationModifier.FloatingBlockers );
+                AvatarUnlockedMenu.PendingUnlockedAvatars.Clear();
+                ModifierUnlockedMenu.PendingUnlockedModifiers.Clear();
                 player.Enter( "p1 y" );
                 while( joined.AvatarSelector.CurrentAvatar != AvatarType.JungleKing )
                 {
@@ -103,7 +107,6 @@ namespace Tests
                 player.Enter( "p1 y" );
                 Assert.Equal( AvatarType.JungleKing, joined.Player.AvatarType );
 
-                player.Start.Game.ProfileManager.PrimaryProfile.UnlockableSettings.UnlockModifier( ConfigurationModifier.FloatingBlockers );
                 player.Enter( "start" );
                 player.Enter( "down" );
                 player.Enter( "a" );
@@ -125,30 +128,46 @@ namespace Tests
                 Assert.Equal( StringId.ConfigurationModifierTogglingBlockers, modifiers.ActiveModifiers.StringId );
                 player.Enter( "b" );
                 player.Enter( "b" );
-                player.Enter( "b" );
-                Assert.Equal( GameStateType.Configuring, State( player ) );
 
-                player.Enter( "a" );
-                player.Enter( "p1 a" );
-                player.Enter( "p2 a" );
-                player.Enter( "wait 5" );
-                Assert.Equal( GameStateType.Playing, State( player ) );
+                // The lobby menu's first entry changes the mode; a battle ends when a board is left.
+                player.Enter( "up" );
+                player.Enter( "right" );
+                player.Enter( "b" );
+                var settings = (ISettings)Field( player.Start.Versus, "settings" );
+                Assert.Equal( ModeType.Elimination, settings.MatchModeSettings.ModeType );
+                settings.MatchModeSettings.MatchLimitSetting.SelectedOptionIndex = 0;
+                ReadyAll( player );
                 var match = player.Start.Versus.Match;
-                Assert.Equal( 4, match.Simulations.Count );
+                Assert.Equal( GameStateType.Playing, State( player ) );
                 Assert.Equal( AvatarType.JungleKing, match.Simulations[1].Player.AvatarType );
+
+                for( var i = 0; i < 60 && State( player ) == GameStateType.Playing; i++ )
+                {
+                    player.Enter( "wait 30" );
+                }
+
+                Assert.Equal( GameStateType.Configuring, State( player ) );
+                var slots = ( (Configuring)player.Start.Game.CurrentState ).Simulations.OfType<SimulationToConfigure>().ToList();
+                Assert.Single( slots, slot => slot.Player.GamePerformance.PedestalType == PedestalType.Big );
+                Assert.All( slots, slot => Assert.Equal( ConfiguringState.ShowingPedestal, slot.CurrentConfiguringState ) );
+
+                ReadyAll( player );
+                Assert.Equal( GameStateType.Playing, State( player ) );
+                Assert.NotSame( match, player.Start.Versus.Match );
 
                 bool noWinner;
                 var points = new[] { 50, 80, 80, 10 };
+                match = player.Start.Versus.Match;
                 for( var i = 0; i < points.Length; i++ )
                 {
-                    match.Simulations[i].Player.Stats.Set( StatType.PointsInSession, points[i] );
+                    match.Simulations[i].Player.Stats.Set( settings.MatchModeSettings.PrimaryStat.Value, points[i] );
                 }
 
                 Assert.Equal( new[] { 3, 1, 1, 4 }, player.Start.Versus.CalculatePlacements( out noWinner ) );
                 Assert.False( noWinner );
                 for( var i = 0; i < points.Length; i++ )
                 {
-                    match.Simulations[i].Player.Stats.Set( StatType.PointsInSession, 30 );
+                    match.Simulations[i].Player.Stats.Set( settings.MatchModeSettings.PrimaryStat.Value, 30 );
                 }
 
                 Assert.Equal( new[] { 0, 0, 0, 0 }, player.Start.Versus.CalculatePlacements( out noWinner ) );
@@ -326,6 +345,7 @@ namespace Tests
                 Assert.Equal( ownAvatar, mine.AvatarSelector.CurrentAvatar );
 
                 mine.Profile.UnlockableSettings.UnlockAvatar( AvatarType.QueenBee );
+                AvatarUnlockedMenu.PendingUnlockedAvatars.Clear();
                 player.Enter( "y" );
                 while( mine.AvatarSelector.CurrentAvatar != AvatarType.QueenBee )
                 {
@@ -422,6 +442,14 @@ namespace Tests
         private static SimulationToConfigure Slot( Configuring lobby, int slot )
         {
             return lobby.Simulations.OfType<SimulationToConfigure>().Single( simulation => simulation.Slot == slot );
+        }
+
+        private static void ReadyAll( Player player )
+        {
+            player.Enter( "a" );
+            player.Enter( "p1 a" );
+            player.Enter( "p2 a" );
+            player.Enter( "wait 5" );
         }
 
         private static IPlatformServices PlatformServices( Player player )
