@@ -25,7 +25,7 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
         /// </summary>
         public BossBattleSettings(ConfigurationModifierSettings configurationModifierSettings, AvatarType?[] avatars, PlayerType?[] playerTypes, int slotOffset,
             BossOrientation bossOrientation, int roundsToWin, StatType totalPlaytime, StatType totalResetsBeforeSolving)
-            : base(ModeType.PuzzleBossBattle, StringId.StoryModeName, StringId.TC_ModeElimination_Score, false, ClearEffect.Unhighlightable, BlockType.PuzzleBlock, 5, 14, 0, 6, 14, 14, -1, 0,
+            : base(ModeType.PuzzleBossBattle, StringId.StoryModeName, StringId.TC_ModeElimination_Score, false, ClearEffect.PausePreviousAndMovingNext, BlockType.PuzzleBlock, 5, 14, 0, 6, 14, 14, -1, 0,
                    StatType.WinsInSession, StatType.PointsInSession, null, null, new[] { StatType.WinsInSession }, 0f, 0f, GetTimeForRespawn, StatType.PuzzlesSolvedInRound,
                    StringId.PuzzleRaceScoreType, StringId.PuzzleRaceScoreType, StringId.Null, StringId.Null,
                    false, false, true, false, false, SimulationTargeterType.Null, true, false, null, 1000, 0, 100000000, true, false, false,

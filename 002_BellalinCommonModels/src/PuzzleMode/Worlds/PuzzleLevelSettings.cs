@@ -18,7 +18,7 @@ namespace Bellalin.Common.Models.PuzzleMode.Worlds
     {
         public PuzzleLevelSettings(ConfigurationModifierSettings configurationModifierSettings, StatType totalPlaytime, StatType totalResetsBeforeSolving,
             StatType dateStarted, StatType easiestWorld, StatType easiestWorldAttempts, StatType hardestWorld, StatType hardestWorldAttempts)
-            : base(ModeType.StandardStoryPuzzle, StringId.StoryModeName, StringId.Null, true, ClearEffect.Unhighlightable, BlockType.PuzzleBlock, 5, 14, 0, 6, 14, 14, 1, 0,
+            : base(ModeType.StandardStoryPuzzle, StringId.StoryModeName, StringId.Null, true, ClearEffect.PausePreviousAndMovingNext, BlockType.PuzzleBlock, 5, 14, 0, 6, 14, 14, 1, 0,
                    null, null, null, null, new[] { StatType.FastestTimeToCompletePuzzleInSession }, 0f, 0f, GetTimeForRespawn, StatType.TimeToCompletePuzzleInRound,
                    StringId.BestTimeTikScoreType, StringId.OneBestTimeTikScoreType, StringId.BestTimeTikScoreType, StringId.OneBestTimeTikScoreType,
                    false, false, false, true, false, SimulationTargeterType.Null, true, false, null, 1000, 0, 100000000, true, true, false,
