@@ -51,11 +51,6 @@ namespace Bellalin.Common.Models.Persistence
         /// A null saved value leaves the target untouched, so defaults survive when nothing was
         /// stored.
         /// </summary>
-        public void UpdateMatchModeLimitSettings(MatchModeLimitSettings matchModeLimitSettings)
-        {
-            UpdateMatchModeLimitSettings(this, matchModeLimitSettings);
-        }
-
         public static void UpdateMatchModeLimitSettings(LimitSettings limitSettings, MatchModeLimitSettings matchModeLimitSettings)
         {
             if (limitSettings != null)
