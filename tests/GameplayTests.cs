@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Bellalin.Common.Models;
 using Bellalin.Common.Models.BoardPieces;
+using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.Matches;
@@ -35,6 +36,53 @@ namespace Tests
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("HOME", this.previousHome);
+        }
+
+        /// <summary>J3: Heartbeat from Arcade Mode; the ship moves and fires, three of a colour clear, rows come in until the board is full, and the round ends with its results.</summary>
+        [Fact]
+        public void HeartbeatRoundIsPlayedToItsEnd()
+        {
+            using (var unity = new UnityPlayer.Player())
+            {
+                foreach (var line in new[] { "down", "down", "a", "down", "a", "wait 5" })
+                {
+                    unity.Enter(line);
+                }
+
+                var match = unity.Start.Versus.Match;
+                var simulation = match.Simulations.Single();
+                Assert.Equal(MatchState.Playing, match.MatchState);
+                int patternsCompleted = 0;
+                int rowsAdded = 0;
+                simulation.PatternComplete += (sender, e) => patternsCompleted++;
+                simulation.Board.RowAdded += (sender, e) => rowsAdded++;
+
+                foreach (int column in PlanThreeOfAColour(simulation))
+                {
+                    while (simulation.Ship.Column != column)
+                    {
+                        int before = simulation.Ship.Column;
+                        unity.Enter(column < before ? "left" : "right");
+                        Assert.Equal(before + Math.Sign(column - before), simulation.Ship.Column);
+                    }
+
+                    unity.Enter("a");
+                }
+
+                unity.Enter("wait 1");
+                Assert.Equal(1, patternsCompleted);
+
+                for (int wait = 0; wait < 120 && match.MatchState == MatchState.Playing; wait++)
+                {
+                    unity.Enter("wait 0.5");
+                }
+
+                Assert.True(rowsAdded > 0);
+                Assert.True(simulation.Board.IsFull);
+                Assert.NotEqual(MatchState.Playing, match.MatchState);
+                unity.Enter("wait 5");
+                Assert.Equal(GameStateType.Configuring, unity.Start.Game.CurrentState.GameStateType);
+            }
         }
 
         /// <summary>Three blocks of one colour picked up clear; a fourth colour picked up after them starts a new pattern.</summary>
@@ -209,6 +257,36 @@ namespace Tests
             {
                 simulation.Update(Frame, players);
             }
+        }
+
+        /// <summary>Columns to fire at, in turn, to pick up three blocks of one colour from the bottoms of the columns.</summary>
+        private static List<int> PlanThreeOfAColour(ISimulation simulation)
+        {
+            foreach (BlockType colour in new[] { BlockType.Red, BlockType.Yellow, BlockType.Blue, BlockType.Green, BlockType.Purple, BlockType.Gray })
+            {
+                var heights = simulation.Board.Columns.Select(c => c.Count).ToArray();
+                var plan = new List<int>();
+                for (bool found = true; found && plan.Count < 3;)
+                {
+                    found = false;
+                    for (int column = 0; column < heights.Length && plan.Count < 3; column++)
+                    {
+                        if (heights[column] > 0 && simulation.Board.Columns[column][heights[column] - 1].BlockType == colour)
+                        {
+                            heights[column]--;
+                            plan.Add(column);
+                            found = true;
+                        }
+                    }
+                }
+
+                if (plan.Count == 3)
+                {
+                    return plan;
+                }
+            }
+
+            throw new InvalidOperationException("no three of a colour at the bottoms of the columns");
         }
     }
 }
