@@ -10,13 +10,13 @@ namespace Bellalin.Common.Models.Settings
         public ShockWaveSettings(int grid, float minimumSpeed, float speedHeadway, float speedChangeScale, float driftSpeed, float upperBoundScale, float lowerBoundScale, float speedChangeIntervalMillis)
         {
             NumberOfParticles = grid;
-            TransparencyDamping = minimumSpeed;
-            SmokeLength = speedHeadway;
+            VelocityScalar = minimumSpeed;
+            TransparencyDamping = speedHeadway;
             VelocityDamping = speedChangeScale;
-            VelocityScalar = driftSpeed;
+            RotationalScalar = driftSpeed;
             RotationalDamping = upperBoundScale;
             TopPosition = lowerBoundScale;
-            RotationalScalar = speedChangeIntervalMillis;
+            SmokeLength = speedChangeIntervalMillis;
         }
 
         public int NumberOfParticles { get; set; }
