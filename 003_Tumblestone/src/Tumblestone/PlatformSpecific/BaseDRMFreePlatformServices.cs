@@ -15,6 +15,7 @@ using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Sessions;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.States;
+using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Tracing;
 using Bellalin.Common.Models.Utilities;
 using Tumblestone.PlatformSpecific.Tracing;
@@ -66,6 +67,7 @@ namespace Tumblestone.PlatformSpecific
             }
 
             var sessionFactory = new NetworkSessionFactory( inputManager, notificationFactory, notificationManager, PlatformOverlay, playerFactory, PlayerProfileFactory, puzzleModeFactory, settings, null, null, networkMessageFactory, networkTransport, pictureFactory, voiceChannelFactory, EntitlementManager );
+            ScoreboardService = new NetworkScoreboardService( networkMessageFactory, networkTransport, PlayerProfileFactory, GameServiceSettings.PrefetchOtherScoreboardTypes, GameServiceSettings.ScoreboardCacheTimeInMinutes, GameServiceSettings.ScoreboardTypesToDisplay );
             
             sessionManager   = new LocalSessionManager( inputManager, notificationFactory, notificationManager, playerFactory, PlayerProfileFactory, puzzleModeFactory, settings );
 
