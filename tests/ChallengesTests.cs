@@ -16,6 +16,7 @@ using Bellalin.Common.Models.Resources;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Unity.Assets.Lobby;
 using Bellalin.Unity.Assets.Resources;
+using LoopbackNetwork;
 using UnityPlayer;
 using Xunit;
 
@@ -102,13 +103,15 @@ namespace Tests
 
                     // The round's score goes to the leaderboard that the arcade leaderboard screen shows.
                     ( (INetworkProfile)profile ).AdditionalData = new byte[0];
-                    var service = new NetworkScoreboardService( new NetworkMessageFactory(), ScoreServer.Create(), ProfileLookup.Create( (INetworkProfile)profile ), false, 5f, new[] { ScoreboardType.Global } );
+                    var transport = new LoopbackTransport( new LoopbackService(), new NetworkMessageFactory(), null );
+                    var service = new NetworkScoreboardService( new NetworkMessageFactory(), transport, ProfileLookup.Create( (INetworkProfile)profile ), false, 5f, new[] { ScoreboardType.Global } );
                     var keeper = new ScoreKeeper( service, ScoreboardId.Marathon );
                     keeper.StartRound( new List<IPlayer>( players ), StatType.BestMarathonScoreInRound, StatType.BestMarathonScoreInRound );
                     keeper.StopRound( 0f );
 
                     var scoreboard = new Scoreboard( service, StringId.Marathon, new[] { ScoreboardId.Marathon }, new[] { ScoreboardType.Global }, null, null, profile, profile.Challenges, 0, null, null );
                     scoreboard.FetchScores();
+                    transport.Update( 0f );
                     Assert.Equal( ScoreboardResultState.Success, scoreboard.State );
                     Assert.Equal( 1500, scoreboard.Scores.Single().Value );
                     Assert.Same( profile, scoreboard.Scores.Single().PlayerProfile );
@@ -235,52 +238,6 @@ namespace Tests
                 }
 
                 return targetMethod.ReturnType.IsValueType && targetMethod.ReturnType != typeof( void ) ? Activator.CreateInstance( targetMethod.ReturnType ) : null;
-            }
-        }
-
-        /// <summary>The online scoreboard: it keeps the best score of each player and answers queries.</summary>
-        public class ScoreServer : DispatchProxy
-        {
-            private readonly List<NetworkScoreNetworkMessage> scores = new List<NetworkScoreNetworkMessage>();
-            private EventHandler<NetworkMessageEventArgs> received;
-
-            public static INetworkTransport Create()
-            {
-                return Create<INetworkTransport, ScoreServer>();
-            }
-
-            protected override object Invoke( MethodInfo targetMethod, object[] args )
-            {
-                if( targetMethod.Name == "add_MessageReceived" )
-                {
-                    this.received += (EventHandler<NetworkMessageEventArgs>)args[0];
-                }
-                else if( targetMethod.Name == "remove_MessageReceived" )
-                {
-                    this.received -= (EventHandler<NetworkMessageEventArgs>)args[0];
-                }
-                else if( targetMethod.Name == "SendServiceMessage" )
-                {
-                    var added = args[0] as NetworkScoreNetworkMessage;
-                    var query = args[0] as NetworkScoreListNetworkMessage;
-                    if( added != null )
-                    {
-                        this.scores.Add( added );
-                        this.Reply( added.ScoreboardId, ScoreboardType.PersonalBest, new List<NetworkScoreNetworkMessage> { added } );
-                    }
-                    else if( query != null && query.MessageType == NetworkMessageType.NetworkQueryScores )
-                    {
-                        this.Reply( query.ScoreboardId, query.ScoreboardType, this.scores.Where( score => score.ScoreboardId == query.ScoreboardId ).ToList() );
-                    }
-                }
-
-                return null;
-            }
-
-            private void Reply( ScoreboardId scoreboardId, ScoreboardType scoreboardType, List<NetworkScoreNetworkMessage> list )
-            {
-                var reply = new NetworkScoreListNetworkMessage( NetworkMessageType.NetworkScoreList, PlayerId.Empty, scoreboardId, scoreboardType, ScoreboardResultState.Success, 0, list.Count, list );
-                this.received( this, new NetworkMessageEventArgs( reply ) );
             }
         }
 

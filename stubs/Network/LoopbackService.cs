@@ -1,11 +1,13 @@
 // Stand-in: the platform's online lobby service (create, find, join and leave sessions, host and
-// settings changes, routing of direct messages), which can't be had here. It serves the
-// LoopbackTransports of one process; nothing is canned, every answer comes from the requests.
+// settings changes, routing of direct messages) and score server (adding scores, querying a
+// scoreboard), which can't be had here. It serves the LoopbackTransports of one process; nothing
+// is canned, every answer comes from the requests.
 using System.Collections.Generic;
 using System.IO;
 using Bellalin.Common.Models.Network.Messages;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Sessions;
+using Bellalin.Common.Models.Stats;
 
 namespace LoopbackNetwork
 {
@@ -16,6 +18,7 @@ namespace LoopbackNetwork
     {
         private readonly List<LoopbackTransport> machines = new List<LoopbackTransport>();
         private readonly List<Lobby> lobbies = new List<Lobby>();
+        private readonly List<NetworkScoreNetworkMessage> scores = new List<NetworkScoreNetworkMessage>();
         private ulong nextMachineId = 1;
         private ulong nextSessionId = 1;
 
@@ -117,6 +120,17 @@ namespace LoopbackNetwork
                     }
 
                     break;
+
+                case NetworkMessageType.NetworkScoreAdd:
+                    var added = (NetworkScoreNetworkMessage)message;
+                    this.scores.Add(added);
+                    from.Deliver(CreateScoreList(added.ScoreboardId, ScoreboardType.PersonalBest, new List<NetworkScoreNetworkMessage> { added }));
+                    break;
+
+                case NetworkMessageType.NetworkQueryScores:
+                    var query = (NetworkScoreListNetworkMessage)message;
+                    from.Deliver(CreateScoreList(query.ScoreboardId, query.ScoreboardType, this.scores.FindAll(s => s.ScoreboardId == query.ScoreboardId)));
+                    break;
             }
         }
 
@@ -214,6 +228,11 @@ namespace LoopbackNetwork
 
             return new NetworkSessionNetworkMessage(messageType, PlayerId.Empty, lobby.Id, lobby.Settings, lobby.Players.ToArray(), machineIds, null,
                 lobby.MaxNetworkPlayers, lobby.Host, state, 0);
+        }
+
+        private static NetworkMessage CreateScoreList(ScoreboardId scoreboardId, ScoreboardType scoreboardType, List<NetworkScoreNetworkMessage> list)
+        {
+            return new NetworkScoreListNetworkMessage(NetworkMessageType.NetworkScoreList, PlayerId.Empty, scoreboardId, scoreboardType, ScoreboardResultState.Success, 0, list.Count, list);
         }
 
         private class Lobby

@@ -21,6 +21,7 @@ using Bellalin.Common.Models.Utilities;
 using Tumblestone.PlatformSpecific.Tracing;
 using Tumblestone.PlatformSpecific.Persistence;
 using Bellalin.Common.Models.Persistence;
+using LoopbackNetwork;
 using UnityEngine;
 
 namespace Tumblestone.PlatformSpecific
@@ -57,7 +58,8 @@ namespace Tumblestone.PlatformSpecific
         /// <summary>
         /// Once shut down, falls back to the base local session manager. Otherwise it builds a
         /// network session factory that is never used and returns a tracked local manager, which
-        /// cleanup later releases.
+        /// cleanup later releases. The transport is a loopback, the stand-in of the platform's
+        /// online service.
         /// </summary>
         public override ISessionManager CreateSessionManager( IInputManager inputManager, INotificationFactory notificationFactory, INetworkMessageFactory networkMessageFactory, INotificationManager notificationManager, IPictureFactory pictureFactory, IPlayerFactory playerFactory, IPuzzleModeFactory puzzleModeFactory, ISettings settings, IVoiceChannelFactory voiceChannelFactory, IPresenceFactory presenceFactory )
         {
@@ -66,6 +68,7 @@ namespace Tumblestone.PlatformSpecific
                 return base.CreateSessionManager(inputManager, notificationFactory, networkMessageFactory, notificationManager, pictureFactory, playerFactory, puzzleModeFactory, settings, voiceChannelFactory, presenceFactory);
             }
 
+            networkTransport = new LoopbackTransport( new LoopbackService(), networkMessageFactory, presenceFactory );
             var sessionFactory = new NetworkSessionFactory( inputManager, notificationFactory, notificationManager, PlatformOverlay, playerFactory, PlayerProfileFactory, puzzleModeFactory, settings, null, null, networkMessageFactory, networkTransport, pictureFactory, voiceChannelFactory, EntitlementManager );
             ScoreboardService = new NetworkScoreboardService( networkMessageFactory, networkTransport, PlayerProfileFactory, GameServiceSettings.PrefetchOtherScoreboardTypes, GameServiceSettings.ScoreboardCacheTimeInMinutes, GameServiceSettings.ScoreboardTypesToDisplay );
             
@@ -78,6 +81,8 @@ namespace Tumblestone.PlatformSpecific
         {
             if( shutdown )
                 return;
+
+            networkTransport.Update( elapsedTime );
         }
 
         public override void CopyUrl( string url )
