@@ -70,6 +70,90 @@ namespace Bellalin.Common.Models.PuzzleMode
 
         public PracticePuzzleInfo PracticePuzzleInfo { get; private set; }
 
+        /// <summary>
+        /// The level list of a story world, kept under that world's stats, with its avatar in the human seat of each boss battle.
+        /// </summary>
+        protected static List<MatchModeSettings> GetStoryLevelSpecificMatchModeSettings(AvatarType player, StatType puzzleTime, StatType resetsBeforeSolving, StatType dateStarted,
+            StatType easiestPuzzle, StatType easiestPuzzleAttempts, StatType hardestPuzzle, StatType hardestPuzzleAttempts, StatType bossBattleTime, StatType infinipuzzleTime)
+        {
+            List<MatchModeSettings> settings = new List<MatchModeSettings>();
+
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock, ConfigurationModifier.RowShift), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.StaggeredBlockLock, ConfigurationModifier.SecondShotPassThrough), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RowShift, ConfigurationModifier.NoRepeatedColumns3), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock, ConfigurationModifier.Sprouts), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RowShift, ConfigurationModifier.StaggeredBlockLock), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.SecondShotPassThrough, ConfigurationModifier.NoRepeatedColumns3), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock, ConfigurationModifier.StaggeredBlockLock), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.DoubleShot, ConfigurationModifier.ColumnFlip), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts, ConfigurationModifier.StaggeredBlockLock), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+
+            ConfigurationModifierSettings modifierA = new ConfigurationModifierSettings();
+            modifierA.SetModifier(ConfigurationModifier.RepeatedColorLock, ConfigurationModifierAvailability.Random);
+            modifierA.SetModifier(ConfigurationModifier.Sprouts, ConfigurationModifierAvailability.Random);
+            modifierA.SetModifier(ConfigurationModifier.StaggeredBlockLock, ConfigurationModifierAvailability.Random);
+            modifierA.SetModifier(ConfigurationModifier.RowShift, ConfigurationModifierAvailability.Random);
+            modifierA.SetModifier(ConfigurationModifier.DoubleShot, ConfigurationModifierAvailability.Random);
+            modifierA.SetModifier(ConfigurationModifier.ColumnFlip, ConfigurationModifierAvailability.Random);
+            modifierA.SetModifier(ConfigurationModifier.SecondShotPassThrough, ConfigurationModifierAvailability.Random);
+            modifierA.SetModifier(ConfigurationModifier.NoRepeatedColumns3, ConfigurationModifierAvailability.Random);
+
+            modifierA.SetMinMaxRanges(0, 0, 1, 1, 1, 1);
+
+            settings.Add(new BossBattleSettings(modifierA, new AvatarType?[] {player, AvatarType.SnowQueen, AvatarType.QueenOfHearts, AvatarType.JungleKing}, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard, PlayerType.RobotHard, PlayerType.RobotHard}, 0, BossOrientation.PassingHorizontal, 3, bossBattleTime, resetsBeforeSolving));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip, ConfigurationModifier.SecondShotPassThrough), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock, ConfigurationModifier.DoubleShot), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts, ConfigurationModifier.SecondShotPassThrough), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RowShift, ConfigurationModifier.DoubleShot), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts, ConfigurationModifier.ColumnFlip), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RowShift, ConfigurationModifier.SecondShotPassThrough), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts, ConfigurationModifier.DoubleShot), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip, ConfigurationModifier.NoRepeatedColumns3), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock, ConfigurationModifier.SecondShotPassThrough), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+
+            ConfigurationModifierSettings modifierB = new ConfigurationModifierSettings();
+            modifierB.SetModifier(ConfigurationModifier.RepeatedColorLock, ConfigurationModifierAvailability.Random);
+            modifierB.SetModifier(ConfigurationModifier.Sprouts, ConfigurationModifierAvailability.Random);
+            modifierB.SetModifier(ConfigurationModifier.StaggeredBlockLock, ConfigurationModifierAvailability.Random);
+            modifierB.SetModifier(ConfigurationModifier.RowShift, ConfigurationModifierAvailability.Random);
+            modifierB.SetModifier(ConfigurationModifier.DoubleShot, ConfigurationModifierAvailability.Random);
+            modifierB.SetModifier(ConfigurationModifier.ColumnFlip, ConfigurationModifierAvailability.Random);
+            modifierB.SetModifier(ConfigurationModifier.SecondShotPassThrough, ConfigurationModifierAvailability.Random);
+            modifierB.SetModifier(ConfigurationModifier.NoRepeatedColumns3, ConfigurationModifierAvailability.Random);
+
+            modifierB.SetMinMaxRanges(0, 0, 2, 2, 2, 2);
+
+            settings.Add(new BossBattleSettings(modifierB, new AvatarType?[] {player, AvatarType.SausageKing, AvatarType.QueenBee, AvatarType.LichKing}, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard, PlayerType.RobotHard, PlayerType.RobotHard }, 0, BossOrientation.PassingHorizontal, 3, bossBattleTime, resetsBeforeSolving));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock, ConfigurationModifier.ColumnFlip), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.DoubleShot, ConfigurationModifier.SecondShotPassThrough), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.StaggeredBlockLock, ConfigurationModifier.ColumnFlip), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RowShift, ConfigurationModifier.DoubleShot), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.ColumnFlip, ConfigurationModifier.DoubleShot, ConfigurationModifier.RepeatedColorLock), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RowShift, ConfigurationModifier.RepeatedColorLock, ConfigurationModifier.StaggeredBlockLock), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.RepeatedColorLock, ConfigurationModifier.DoubleShot, ConfigurationModifier.SecondShotPassThrough), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+            settings.Add(new PuzzleLevelSettings(new ConfigurationModifierSettings(ConfigurationModifier.Sprouts, ConfigurationModifier.SecondShotPassThrough, ConfigurationModifier.ColumnFlip), puzzleTime, resetsBeforeSolving, dateStarted, easiestPuzzle, easiestPuzzleAttempts, hardestPuzzle, hardestPuzzleAttempts));
+
+            settings.Add(new InfinipuzzleSettings(new ConfigurationModifierSettings(), infinipuzzleTime, resetsBeforeSolving));
+
+            ConfigurationModifierSettings modifierC = new ConfigurationModifierSettings();
+            modifierC.SetModifier(ConfigurationModifier.ShotBlockers, ConfigurationModifierAvailability.Random);
+            modifierC.SetModifier(ConfigurationModifier.FloatingBlockers, ConfigurationModifierAvailability.Random);
+            modifierC.SetModifier(ConfigurationModifier.Wildcards, ConfigurationModifierAvailability.Random);
+            modifierC.SetModifier(ConfigurationModifier.RepeatedColorLock, ConfigurationModifierAvailability.Random);
+            modifierC.SetModifier(ConfigurationModifier.Sprouts, ConfigurationModifierAvailability.Random);
+            modifierC.SetModifier(ConfigurationModifier.StaggeredBlockLock, ConfigurationModifierAvailability.Random);
+            modifierC.SetModifier(ConfigurationModifier.RowShift, ConfigurationModifierAvailability.Random);
+            modifierC.SetModifier(ConfigurationModifier.DoubleShot, ConfigurationModifierAvailability.Random);
+            modifierC.SetModifier(ConfigurationModifier.ColumnFlip, ConfigurationModifierAvailability.Random);
+            modifierC.SetModifier(ConfigurationModifier.SecondShotPassThrough, ConfigurationModifierAvailability.Random);
+            modifierC.SetModifier(ConfigurationModifier.NoRepeatedColumns3, ConfigurationModifierAvailability.Random);
+
+            modifierC.SetMinMaxRanges(1, 1, 2, 2, 3, 3);
+
+            settings.Add(new BossBattleSettings(modifierC, new AvatarType?[] {player, AvatarType.QueenOfTheNile, AvatarType.GoblinKing, AvatarType.SeaQueen}, new PlayerType?[] { PlayerType.Local, PlayerType.RobotHard, PlayerType.RobotHard, PlayerType.RobotHard }, 0, BossOrientation.TransitioningUp, 5, bossBattleTime, resetsBeforeSolving));
+            return settings;
+        }
+
         private int GetLevelId(int pathIndex)
         {
             return (this.Index + 1) * 100 + pathIndex;
