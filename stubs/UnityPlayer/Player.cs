@@ -235,6 +235,7 @@ namespace UnityPlayer
                 text.AppendLine( "loaded: " + string.Join( ", ", views.Resources() ) );
             }
 
+            start.ReplayBuffer.AddFrame( text.ToString() );
             return text.ToString();
         }
 

@@ -39,6 +39,9 @@ namespace Tumblestone
 
         public IVersus Versus { get; private set; }
 
+        /// <summary>The frames the engine shows, which replays are taken from.</summary>
+        public ReplayBuffer ReplayBuffer { get; private set; }
+
         private void Awake()
         {
             platformServices = PlatformServicesFactory.CreateFactory().CreatePlatformServices( Application.persistentDataPath, Application.temporaryCachePath );
@@ -67,7 +70,8 @@ namespace Tumblestone
             var puzzleModeFactory = new PuzzleModeFactory();
             var playerFactory = new PlayerFactory( new PlayerBrainFactory( inputManager, settings ), profileFactory );
             var sessionManager = platformServices.CreateSessionManager( inputManager, notificationFactory, networkMessageFactory, notificationManager, null, playerFactory, puzzleModeFactory, settings, null, presenceFactory );
-            var recordingRepository = new NullRecordingRepository();
+            ReplayBuffer = new ReplayBuffer( ReplayBuffer.MaxFrames );
+            var recordingRepository = new RecordingRepository( ReplayBuffer );
             var matchFactory = new MatchFactory( settings, new SimulationFactory( soundDevice, settings, puzzleModeFactory ), platformServices.ScoreboardService, soundDevice, platformServices.PlatformOverlay, recordingRepository, platformServices.EventTracker );
             Versus = new Versus( profileManager, matchFactory, inputManager, notificationFactory, notificationManager, platformServices, sessionManager, settings, soundDevice, puzzleModeFactory, presenceFactory, new RandomHelper(), recordingRepository );
             AchievementTracker.Instance = new AchievementTracker( platformServices );
