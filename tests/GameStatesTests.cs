@@ -44,6 +44,8 @@ namespace Tests
             this.home = Path.Combine( Path.GetTempPath(), "tumblestone-states-" + Guid.NewGuid().ToString( "N" ) );
             Directory.CreateDirectory( Path.Combine( this.home, "Documents" ) );
             Environment.SetEnvironmentVariable( "HOME", this.home );
+            // A match that another test left mid-way leaves the lobby's static flag for challenge results set.
+            Configuring.ShowChallenges = false;
         }
 
         public void Dispose()
