@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Lobby;
 using Bellalin.Common.Models.Resources;
 using Tumblestone.Input;
 using UnityPlayer;
@@ -28,6 +29,7 @@ namespace Tests
             var home = Path.Combine( Path.GetTempPath(), "tumblestone-sound-" + Guid.NewGuid().ToString( "N" ) );
             Directory.CreateDirectory( Path.Combine( home, "Documents" ) );
             Environment.SetEnvironmentVariable( "HOME", home );
+            Configuring.ShowChallenges = false;
             var previousOut = Console.Out;
             var output = new StringWriter();
             Console.SetOut( output );
