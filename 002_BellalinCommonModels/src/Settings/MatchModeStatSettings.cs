@@ -105,8 +105,8 @@ namespace Bellalin.Common.Models.Settings
             StatType modeUniqueStat02,
             StatType modeUniqueStat03,
             StatType modeUniqueStat04)
+            : this(wins, modeKeyStat01, modeKeyStat02, modeKeyStat03, modeKeyStat04, modeKeyStat05, modeKeyStat06, modeKeyStat07, modeKeyStat08, modeKeyStat09, modeKeyStat10, modeKeyStat11, modeKeyStat12, modeKeyStat13, modeKeyStat14, modeKeyStat15, modeUniqueStat00, modeUniqueStat01, modeUniqueStat02, modeUniqueStat03, modeUniqueStat04, default(StatType))
         {
-            this.TotalRoundVictories = wins;
             this.TotalRoundVictoriesConsecutive = winStreak;
             this.TotalRoundVictoriesConsecutiveBest = maxWinStreak;
             this.TotalRoundLosses = losses;
@@ -179,26 +179,6 @@ namespace Bellalin.Common.Models.Settings
             this.TotalMatchVictoriesOverHigherRankedHumanConsecutiveBest = matchMaxWinStreakLowPlayers;
             this.TotalMatchDrawsWithHigherRankedHuman = matchDrawsHigherRankedPlayers;
             this.TotalMatchLossesToHigherRankedHuman = matchLossesHigherRankedPlayers;
-            this.ResetsInRound = modeKeyStat01;
-            this.ResetsInSession = modeKeyStat02;
-            this.TotalResets = modeKeyStat03;
-            this.TotalResetseBeforeSolving = modeKeyStat04;
-            this.ScoreInRound = modeKeyStat05;
-            this.ScoreBeforeMismatch = modeKeyStat06;
-            this.TripletStreak = modeKeyStat07;
-            this.TripletStreakBeforeMismatch = modeKeyStat08;
-            this.AllBlocksCleared = modeKeyStat09;
-            this.AllBlocksClearedBeforeMismatch = modeKeyStat10;
-            this.TotalAllBlocksCleared = modeKeyStat11;
-            this.WildcardTriplets = modeKeyStat12;
-            this.WildcardTripletsBeforeMismatch = modeKeyStat13;
-            this.SegmentsClearedInRound = modeKeyStat14;
-            this.TotalSegmentsCleared = modeKeyStat15;
-            this.TotalPlaytime = modeUniqueStat00;
-            this.TripletMade = modeUniqueStat01;
-            this.TripletMissed = modeUniqueStat02;
-            this.BlockSmashed = modeUniqueStat03;
-            this.WildcardSmashed = modeUniqueStat04;
         }
 
         /// <summary>
