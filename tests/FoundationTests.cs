@@ -5,6 +5,7 @@ using System.Linq;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Input;
 using Bellalin.Common.Models.Lobby;
+using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Resources;
 using Tumblestone.Input;
 using UnityPlayer;
@@ -37,10 +38,17 @@ namespace Tests
             {
                 using( var player = new Player() )
                 {
-                    foreach( var line in new[] { "down", "down", "a", "a", "wait 6", "a" } )
+                    foreach( var line in new[] { "down", "down", "a", "a", "wait 6" } )
                     {
                         player.Enter( line );
                     }
+
+                    for( var wait = 0; wait < 20 && player.Start.Versus.Match.MatchState != MatchState.Playing; wait++ )
+                    {
+                        player.Enter( "wait 0.5" );
+                    }
+
+                    player.Enter( "a" );
                 }
             }
             finally
