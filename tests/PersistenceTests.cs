@@ -56,20 +56,35 @@ namespace Tests
             Assert.Equal(2, restarted.Stats.Get(StatType.TotalRoundVictoriesFreeplay));
         }
 
-        /// <summary>J10: the trial's locked arcade stays locked; asking the store to upgrade unlocks nothing.</summary>
+        /// <summary>J10: with the viral edition on record the title hands over to its upsell, and asking the store to upgrade unlocks nothing.</summary>
         [Fact]
-        public void TrialFeatureStaysLockedAfterUpgradeAttempt()
+        public void LockedEditionShowsItsUpsellAndStaysLocked()
         {
-            var playerId = NewLocalPlayer();
-            var manager = new UnpaidStore();
-            var profiles = new PlayerProfileManager();
-            profiles.AddProfile(new NullProfile(playerId));
-            manager.SetProfileManager(profiles);
-            Func<Entitlement, bool> isValidUpgrade = entitlement => entitlement.CanPlayArcade == FeatureAvailability.Unlocked;
+            var previousHome = Environment.GetEnvironmentVariable("HOME");
+            Directory.CreateDirectory(Path.Combine(this.dataFolder, "Documents"));
+            Environment.SetEnvironmentVariable("HOME", this.dataFolder);
+            ClearEntitlementCache();
+            EntitlementManager.CurrentEntitlement = Entitlement.ViralEntitlement;
+            try
+            {
+                using (var player = new UnityPlayer.Player())
+                {
+                    player.Enter("wait 1");
+                    var upsell = Assert.IsType<TrialExpired>(player.Start.Game.CurrentState);
+                    Assert.Equal(TrialExpired.UpsellReason.ViralPackStarted, upsell.Reason);
 
-            Assert.Equal(FeatureAvailability.TrialOnly, manager.GetEntitlementFor(playerId).CanPlayArcade);
-            Assert.True(manager.AttemptToUpgrade(playerId).IsFinished);
-            Assert.False(isValidUpgrade(manager.GetEntitlementFor(playerId)));
+                    player.Enter("a");
+                    player.Enter("wait 1");
+                    Assert.Same(upsell, player.Start.Game.CurrentState);
+                    Assert.Equal(FeatureAvailability.Locked, player.Start.Game.ProfileManager.PrimaryProfile.Entitlement.CanPlayStory);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("HOME", previousHome);
+                EntitlementManager.CurrentEntitlement = Entitlement.FullEntitlement;
+                ClearEntitlementCache();
+            }
         }
 
         /// <summary>J11: the latest game, as the screens showed it, is kept as a replay.</summary>
@@ -246,6 +261,12 @@ namespace Tests
             var profile = new NetworkProfile(playerId, "Player", repository, settings, PlatformServicesType.DrmFreeInstall, new UnpaidStore());
             repository.Update(0f);
             return profile;
+        }
+
+        private static void ClearEntitlementCache()
+        {
+            var cache = typeof(EntitlementManager).GetField("EntitlementCache", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            ((System.Collections.IDictionary)cache.GetValue(null)).Clear();
         }
 
         /// <summary>A store that has the starter edition on record and answers every upgrade unpaid.</summary>
