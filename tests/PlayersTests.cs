@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using Bellalin.Common.Models.Entitlements;
+using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Input;
+using Bellalin.Common.Models.Lobby;
 using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Persistence;
 using Bellalin.Common.Models.Players;
@@ -38,16 +40,15 @@ namespace Tests
             Environment.SetEnvironmentVariable("HOME", this.previousHome);
         }
 
-        /// <summary>J5: left idle on Title, the program starts a robots-only match; a robot plays its board until the round is over.</summary>
+        /// <summary>J5: the host makes a lobby slot a robot and starts an elimination battle; the robot plays its board until the round is over.</summary>
         [Fact]
         public void RobotPlaysItsBoardToTheEndOfTheRound()
         {
             using (var player = new UnityPlayer.Player())
             {
-                player.Enter("wait 31");
+                var robot = StartLobbyMatchWithARobot(player, ModeType.Elimination);
                 var match = player.Start.Versus.Match;
-                Assert.NotNull(match);
-                var robot = match.Players.First(p => p.IsRobot);
+                Assert.Contains(robot, match.Players);
                 Assert.IsType<AIPathingBrain>(robot.Brain);
 
                 for (int frame = 0; frame < 60 * 60 * 20 && match.MatchState < MatchState.RoundStopping; frame++)
@@ -60,13 +61,13 @@ namespace Tests
             }
         }
 
-        /// <summary>On a robot's board where only one column can start or finish a match of three, the puzzle brain shoots that column.</summary>
+        /// <summary>On a robot's board in a lobby battle where only one column can start or finish a match of three, the puzzle brain shoots that column.</summary>
         [Fact]
         public void PuzzleBrainShootsTheOnlyColumnThatCanMakeAMatch()
         {
             using (var player = new UnityPlayer.Player())
             {
-                player.Enter("wait 31");
+                StartLobbyMatchWithARobot(player, ModeType.Elimination);
                 var match = player.Start.Versus.Match;
                 var aiSettings = new Settings().AISettings[(int)PlayerType.RobotHard];
                 for (int frame = 0; frame < 60 * 60 * 5 && match.MatchState < MatchState.RoundStopping; frame++)
@@ -191,6 +192,37 @@ namespace Tests
             Assert.True(actions[3].PlayerDefeated);
             Assert.Equal(40, actions[3].RowsToAdd);
             Assert.Empty(remote.ApplyRemoteData(local.HistoryData, 0, local.HistoryDataUsed));
+        }
+
+        /// <summary>Title &gt; Multiplayer; in the lobby the host selects the second slot and steps it to a hard robot, picks the mode on the lobby menu's first entry and readies.</summary>
+        private static IPlayer StartLobbyMatchWithARobot(UnityPlayer.Player player, ModeType mode)
+        {
+            player.Enter("down");
+            player.Enter("a");
+            var lobby = (Configuring)player.Start.Game.CurrentState;
+            for (int i = 0; i < 4 && lobby.SelectedIndex != 1; i++)
+            {
+                player.Enter("right");
+            }
+
+            var robot = player.Start.Versus.SessionManager.CurrentSession.Players[1];
+            for (int i = 0; i < 7 && robot.PlayerType != PlayerType.RobotHard; i++)
+            {
+                player.Enter("up");
+            }
+
+            player.Enter("start");
+            for (int i = 0; i < 3 && player.Start.Versus.MatchSettings.ModeType != mode; i++)
+            {
+                player.Enter("right");
+            }
+
+            Assert.Equal(PlayerType.RobotHard, robot.PlayerType);
+            Assert.Equal(mode, player.Start.Versus.MatchSettings.ModeType);
+            player.Enter("b");
+            player.Enter("a");
+            player.Enter("wait 5");
+            return robot;
         }
     }
 }
