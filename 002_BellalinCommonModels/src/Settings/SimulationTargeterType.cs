@@ -4,7 +4,7 @@ namespace Bellalin.Common.Models.Settings
     {
         Null,
         Random,
-        TugOfWar,
         NewPuzzleSegmentToLowestNumberOfBoards,
+        TugOfWar = Null,
     }
 }

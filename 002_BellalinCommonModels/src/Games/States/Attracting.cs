@@ -107,7 +107,7 @@ namespace Bellalin.Common.Models.Games.States
                 mode = (int)settings.MultiPlayerModes[mode];
             }
 
-            settings.MatchModeSettings = settings.MatchModesAvailable[0];
+            settings.MatchModeSettings = settings.MatchModesAvailable[mode];
             var playerCount = settings.MatchPlayerSettings.MaxPlayers;
             versus.SessionManager.CreateLocalSession(NullController.Instance);
             versus.CreateMatch();
