@@ -1,7 +1,7 @@
 // Stand-in: the platform's online lobby service (create, find, join and leave sessions, host and
 // settings changes, routing of direct messages) and score server (adding scores, querying a
 // scoreboard), which can't be had here. It serves the LoopbackTransports of one process; nothing
-// is canned, every answer comes from the requests.
+// is canned, every answer comes from the requests; a scoreboard keeps each player's best, ranked.
 using System.Collections.Generic;
 using System.IO;
 using Bellalin.Common.Models.Network.Messages;
@@ -123,15 +123,31 @@ namespace LoopbackNetwork
 
                 case NetworkMessageType.NetworkScoreAdd:
                     var added = (NetworkScoreNetworkMessage)message;
-                    this.scores.Add(added);
-                    from.Deliver(CreateScoreList(added.ScoreboardId, ScoreboardType.PersonalBest, new List<NetworkScoreNetworkMessage> { added }));
+                    var best = this.scores.Find(s => s.ScoreboardId == added.ScoreboardId && s.Player == added.Player);
+                    if (best == null || added.Score > best.Score)
+                    {
+                        this.scores.Remove(best);
+                        this.scores.Add(added);
+                    }
+
+                    from.Deliver(CreateScoreList(added.ScoreboardId, ScoreboardType.PersonalBest, this.Ranked(added.ScoreboardId).FindAll(s => s.Player == added.Player)));
                     break;
 
                 case NetworkMessageType.NetworkQueryScores:
                     var query = (NetworkScoreListNetworkMessage)message;
-                    from.Deliver(CreateScoreList(query.ScoreboardId, query.ScoreboardType, this.scores.FindAll(s => s.ScoreboardId == query.ScoreboardId)));
+                    from.Deliver(CreateScoreList(query.ScoreboardId, query.ScoreboardType, this.Ranked(query.ScoreboardId)));
                     break;
             }
+        }
+
+        /// <summary>
+        /// A scoreboard's table: each player's best, highest first, ranked from 1.
+        /// </summary>
+        private List<NetworkScoreNetworkMessage> Ranked(ScoreboardId scoreboardId)
+        {
+            List<NetworkScoreNetworkMessage> table = this.scores.FindAll(s => s.ScoreboardId == scoreboardId);
+            table.Sort((a, b) => b.Score.CompareTo(a.Score));
+            return table.ConvertAll(s => new NetworkScoreNetworkMessage(s.MessageType, s.Sender, s.Player, s.ScoreboardId, s.Character, s.PlatformType, table.IndexOf(s) + 1, s.Score));
         }
 
         private void Join(Lobby lobby, LoopbackTransport machine, PlayerId[] players)

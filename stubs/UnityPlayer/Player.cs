@@ -1,8 +1,11 @@
 // Stand-in for the Unity player's running instance: the scene with the start script, the typed
-// buttons set on the Rewired stand-in, and the screen printed as text.
+// buttons set on the Rewired stand-in, the screen printed as text, and the game's trace written to
+// Player.log in the data folder, as the engine's player log.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text;
 using Bellalin.Common.Models.BoardPieces;
@@ -11,6 +14,7 @@ using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.Lobby;
 using Bellalin.Common.Models.Resources;
+using Bellalin.Common.Models.Stats;
 using Bellalin.Unity.Assets.Resources;
 using Rewired;
 using Tumblestone;
@@ -30,6 +34,7 @@ namespace UnityPlayer
         private readonly Animations animations = new Animations();
         private readonly Action onQuitting;
         private readonly Application.LogCallback onLog;
+        private readonly TraceListener playerLog;
         private bool quitRun;
 
         public Player()
@@ -45,6 +50,10 @@ namespace UnityPlayer
                 }
             };
             Application.logMessageReceived += this.onLog;
+            var dataFolder = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.MyDocuments ), "Tumblestone" );
+            Directory.CreateDirectory( dataFolder );
+            this.playerLog = new TextWriterTraceListener( new StreamWriter( new FileStream( Path.Combine( dataFolder, "Player.log" ), FileMode.Create, FileAccess.Write, FileShare.ReadWrite ) ) { AutoFlush = true } );
+            System.Diagnostics.Trace.Listeners.Add( this.playerLog );
             ReInput.players.GetPlayer( 0 ).controllers.hasKeyboard = true;
             this.Start = this.scene.Load<GameStart>( "Start" );
             this.Views = new ViewBinder( this.scene, this.Start );
@@ -91,6 +100,8 @@ namespace UnityPlayer
                 this.scene.Quit();
                 Application.quitting -= this.onQuitting;
                 Application.logMessageReceived -= this.onLog;
+                System.Diagnostics.Trace.Listeners.Remove( this.playerLog );
+                this.playerLog.Close();
                 ClearInput();
             }
         }
@@ -197,6 +208,17 @@ namespace UnityPlayer
                         text.AppendFormat( "  {0}: {1}", Strings.Localize( pair.Label ), game.ProfileManager.PrimaryProfile.Stats.Get( pair.Stat ) ).AppendLine();
                     }
                 }
+
+                foreach( var slot in challenges.Slots.OfType<Scoreboard>() )
+                {
+                    AppendScoreboard( text, slot );
+                }
+            }
+
+            var arcadeLeaderboard = state as ArcadeLeaderboard;
+            if( arcadeLeaderboard != null && arcadeLeaderboard.Scoreboard != null )
+            {
+                AppendScoreboard( text, (Scoreboard)arcadeLeaderboard.Scoreboard );
             }
 
             var configuring = state as Configuring;
@@ -237,6 +259,17 @@ namespace UnityPlayer
 
             start.ReplayBuffer.AddFrame( text.ToString() );
             return text.ToString();
+        }
+
+        /// <summary>A leaderboard: its title and scope, then its rows with the selected one marked.</summary>
+        private static void AppendScoreboard( StringBuilder text, Scoreboard scoreboard )
+        {
+            text.AppendFormat( "{0} {1} ({2}): {3}", scoreboard.IsSelected ? ">" : " ", Strings.Localize( scoreboard.Title ), Strings.Localize( scoreboard.Subtitle ), scoreboard.State ).AppendLine();
+            for( var i = 0; i < scoreboard.Scores.Count; i++ )
+            {
+                var score = scoreboard.Scores[i];
+                text.AppendFormat( "  {0} {1}. {2} {3}", i == scoreboard.SelectedScoreIndex ? ">" : " ", score.Rank, score.PlayerName, score.Value ).AppendLine();
+            }
         }
 
         private static void AppendBoard( StringBuilder text, Bellalin.Common.Models.Boards.IBoard board, IShip ship )

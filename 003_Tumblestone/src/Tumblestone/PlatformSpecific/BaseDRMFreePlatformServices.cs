@@ -1,4 +1,5 @@
 using System.Globalization;
+using Bellalin.Common.Models.Achievements;
 using Bellalin.Common.Models.Bragging;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.Input;
@@ -39,6 +40,7 @@ namespace Tumblestone.PlatformSpecific
             : base( new DRMFreeGameServiceSettings( platformServicesType ) )
         {
             EventTracker = new UnityAnalyticsEventTracker();
+            AchievementTracker.SupportsStatBasedAchievements = true;
         }
 
         /// <summary>
