@@ -209,6 +209,12 @@ namespace UnityPlayer
                     }
                 }
 
+                foreach( var slot in challenges.Slots.OfType<ChallengesSlot>().Where( slot => slot.ShowProgress ) )
+                {
+                    var progress = slot.ChallengeMaker.Progress;
+                    text.AppendFormat( "{0} {1}: {2}/{3}", Strings.Localize( StringId.RankStat ), progress.Level, progress.LevelRelativeExperience, Strings.Localize( StringId.Quest_XP, progress.ExperienceNeededForNextLevel ) ).AppendLine();
+                }
+
                 foreach( var slot in challenges.Slots.OfType<Scoreboard>() )
                 {
                     AppendScoreboard( text, slot );
@@ -219,6 +225,19 @@ namespace UnityPlayer
             if( arcadeLeaderboard != null && arcadeLeaderboard.Scoreboard != null )
             {
                 AppendScoreboard( text, (Scoreboard)arcadeLeaderboard.Scoreboard );
+            }
+
+            var unlocked = state as UnlockedMenuBase;
+            if( unlocked != null && unlocked.Header != null && unlocked.Subheader != null )
+            {
+                text.AppendLine( Strings.Localize( unlocked.Header.StringId, unlocked.Header.Arguments ) );
+                text.AppendLine( Strings.Localize( unlocked.Subheader.StringId, unlocked.Subheader.Arguments ) );
+            }
+
+            var challengeUnlocked = state as ChallengeUnlockedMenu;
+            if( challengeUnlocked != null && challengeUnlocked.Challenge != null )
+            {
+                text.AppendLine( Strings.Localize( StringId.Quest_XP, challengeUnlocked.Challenge.Xp ) );
             }
 
             var configuring = state as Configuring;
