@@ -124,6 +124,56 @@ namespace Tests
             }
         }
 
+        /// <summary>J8: after a Heartbeat round, Extras > Leaderboards lists its score, fetched through the scoreboard service.</summary>
+        [Fact]
+        public void LeaderboardListsTheRoundsScore()
+        {
+            using( var player = new Player() )
+            {
+                foreach( var line in new[] { "down", "down", "a", "down", "a", "wait 5" } )
+                {
+                    player.Enter( line );
+                }
+
+                var simulation = player.Start.Versus.Match.Simulations.Single();
+                foreach( var column in ThreeOfAColour( simulation.Board ) )
+                {
+                    while( simulation.Ship.Column != column )
+                    {
+                        player.Enter( column < simulation.Ship.Column ? "left" : "right" );
+                    }
+
+                    player.Enter( "a" );
+                }
+
+                for( var i = 0; i < 60 && player.Start.Game.CurrentState.GameStateType != Bellalin.Common.Models.Games.GameStateType.Configuring; i++ )
+                {
+                    player.Enter( "wait 5" );
+                }
+
+                foreach( var line in new[] { "b", "wait 2", "b", "wait 2" } )
+                {
+                    player.Enter( line );
+                }
+
+                Choose( player, StringId.ViewExtras );
+                Choose( player, StringId.ViewLeaderboards );
+                foreach( var line in new[] { "right", "right", "right", "wait 1" } )
+                {
+                    player.Enter( line );
+                }
+
+                var profile = player.Start.Game.ProfileManager.PrimaryProfile;
+                var heartbeat = ( (Bellalin.Common.Models.Games.States.Challenges)player.Start.Game.CurrentState ).Slots.OfType<Scoreboard>().Single( slot => slot.IsSelected );
+                Assert.Equal( ScoreboardId.Heartbeat, heartbeat.SelectedScoreboardId );
+                Assert.Equal( ScoreboardResultState.Success, heartbeat.State );
+                Assert.True( profile.Stats.Get( StatType.BestHeartbeatScoreInRound ) >= 3 );
+                Assert.Equal( profile.Stats.Get( StatType.BestHeartbeatScoreInRound ), heartbeat.Scores.Single().Value );
+                Assert.Equal( profile.PlayerId, heartbeat.Scores.Single().PlayerProfile.PlayerId );
+                Assert.Empty( player.Exceptions );
+            }
+        }
+
         /// <summary>A reset-when-queried test starts again from the current value each time it fails.</summary>
         [Fact]
         public void ChallengeTestResetsItsStartingValueWhenItFails()
@@ -216,6 +266,34 @@ namespace Tests
 
             Assert.Contains( text, player.Screen() );
             player.Enter( "a" );
+        }
+
+        /// <summary>Columns to shoot in turn for three blocks of one colour from the bottoms (a column may give two).</summary>
+        private static List<int> ThreeOfAColour( Bellalin.Common.Models.Boards.IBoard board )
+        {
+            foreach( var colour in board.Columns.SelectMany( column => column ).Select( block => block.BlockType ).Distinct() )
+            {
+                var heights = board.Columns.Select( column => column.Count ).ToArray();
+                var plan = new List<int>();
+                for( var pass = 0; pass < 3; pass++ )
+                {
+                    for( var column = 0; column < heights.Length && plan.Count < 3; column++ )
+                    {
+                        if( heights[column] > 0 && board.Columns[column][heights[column] - 1].BlockType == colour )
+                        {
+                            heights[column]--;
+                            plan.Add( column );
+                        }
+                    }
+                }
+
+                if( plan.Count == 3 )
+                {
+                    return plan;
+                }
+            }
+
+            throw new InvalidOperationException( "no three of a colour at the bottoms of the columns" );
         }
 
         /// <summary>Platform services that record the achievements marked complete.</summary>

@@ -70,7 +70,7 @@ namespace Bellalin.Common.Models.Players.Profiles
 
         public virtual INetworkProfile CreateNetworkProfile(PlayerId playerId)
         {
-            throw new NotImplementedException();
+            return new NetworkProfile(playerId, null, null, this.EntitlementManager);
         }
 
         public IPlayerProfile CreateProfile(PlayerType playerType)
