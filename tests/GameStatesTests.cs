@@ -177,7 +177,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J6: the map shows World 1's levels; the first plays its cutscene panel by panel, caption by caption, then its puzzle.</summary>
+        /// <summary>J6: the map shows World 1's levels; the first plays its cutscene panel by panel, caption by caption, then its puzzle, whose solution clears it and moves on to the next level.</summary>
         [Fact]
         public void StoryLevelPlaysItsCutsceneThenItsPuzzle()
         {
@@ -212,6 +212,28 @@ namespace Tests
                 var settings = (ISettings)Field( player.Start.Versus, "settings" );
                 Assert.Equal( ModeType.StandardStoryPuzzle, settings.MatchModeSettings.ModeType );
                 Assert.Equal( 0, settings.PuzzleSettings.PuzzleId );
+
+                // The rest of puzzle 0's solution, after the 21 moves that rubber banding clears before play.
+                var simulation = player.Start.Versus.Match.Simulations.Single();
+                Assert.Equal( 12, simulation.Board.Columns.Sum( column => column.Count ) );
+                foreach( var column in new[] { 0, 0, 1, 0, 3, 4, 1, 3, 1, 4, 4, 2 } )
+                {
+                    while( simulation.Ship.Column != column )
+                    {
+                        var before = simulation.Ship.Column;
+                        player.Enter( column < before ? "left" : "right" );
+                        Assert.NotEqual( before, simulation.Ship.Column );
+                    }
+
+                    player.Enter( "up" );
+                }
+
+                player.Enter( "wait 5" );
+                Assert.True( profile.GetLevelStatus( 100 ).IsCleared() );
+                player.Enter( "a" );
+                player.Enter( "wait 3" );
+                Assert.Equal( GameStateType.Overworld, State( player ) );
+                Assert.Equal( 101, profile.SelectedLevelId );
             }
         }
 
