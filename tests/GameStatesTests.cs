@@ -234,6 +234,9 @@ namespace Tests
                 player.Enter( "wait 3" );
                 Assert.Equal( GameStateType.Overworld, State( player ) );
                 Assert.Equal( 101, profile.SelectedLevelId );
+                // The data folder outlives the test: level 100 is left as the other tests expect it.
+                profile.GetLevelStatus( 100 ).Type = 0;
+                profile.SelectedLevelId = 100;
             }
         }
 
