@@ -40,6 +40,20 @@ namespace Tests
             Environment.SetEnvironmentVariable("HOME", this.previousHome);
         }
 
+        /// <summary>A Tug of War match started from the lobby is built and played: its targeter type is one the targeter factory knows.</summary>
+        [Fact]
+        public void TugOfWarMatchStartsFromTheLobby()
+        {
+            using (var player = new UnityPlayer.Player())
+            {
+                StartLobbyMatchWithARobot(player, ModeType.TugOfWar);
+                player.Enter("wait 5");
+                Assert.NotNull(player.Start.Versus.Match);
+                Assert.Equal(MatchState.Playing, player.Start.Versus.Match.MatchState);
+                Assert.Empty(player.Exceptions);
+            }
+        }
+
         /// <summary>J5: the host makes a lobby slot a robot and starts an elimination battle; the robot plays its board until the round is over.</summary>
         [Fact]
         public void RobotPlaysItsBoardToTheEndOfTheRound()
