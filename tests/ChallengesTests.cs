@@ -136,7 +136,7 @@ namespace Tests
                 }
 
                 var simulation = player.Start.Versus.Match.Simulations.Single();
-                foreach( var column in ThreeOfAColour( simulation.Board ) )
+                foreach( var column in GameplayTests.PlanThreeOfAColour( simulation ) )
                 {
                     while( simulation.Ship.Column != column )
                     {
@@ -266,34 +266,6 @@ namespace Tests
 
             Assert.Contains( text, player.Screen() );
             player.Enter( "a" );
-        }
-
-        /// <summary>Columns to shoot in turn for three blocks of one colour from the bottoms (a column may give two).</summary>
-        private static List<int> ThreeOfAColour( Bellalin.Common.Models.Boards.IBoard board )
-        {
-            foreach( var colour in board.Columns.SelectMany( column => column ).Select( block => block.BlockType ).Distinct() )
-            {
-                var heights = board.Columns.Select( column => column.Count ).ToArray();
-                var plan = new List<int>();
-                for( var pass = 0; pass < 3; pass++ )
-                {
-                    for( var column = 0; column < heights.Length && plan.Count < 3; column++ )
-                    {
-                        if( heights[column] > 0 && board.Columns[column][heights[column] - 1].BlockType == colour )
-                        {
-                            heights[column]--;
-                            plan.Add( column );
-                        }
-                    }
-                }
-
-                if( plan.Count == 3 )
-                {
-                    return plan;
-                }
-            }
-
-            throw new InvalidOperationException( "no three of a colour at the bottoms of the columns" );
         }
 
         /// <summary>Platform services that record the achievements marked complete.</summary>

@@ -260,7 +260,7 @@ namespace Tests
         }
 
         /// <summary>Columns to fire at, in turn, to pick up three blocks of one colour from the bottoms of the columns.</summary>
-        private static List<int> PlanThreeOfAColour(ISimulation simulation)
+        internal static List<int> PlanThreeOfAColour(ISimulation simulation)
         {
             foreach (BlockType colour in new[] { BlockType.Red, BlockType.Yellow, BlockType.Blue, BlockType.Green, BlockType.Purple, BlockType.Gray })
             {
