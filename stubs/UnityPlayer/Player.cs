@@ -11,6 +11,7 @@ using System.Text;
 using Bellalin.Common.Models.BoardPieces;
 using Bellalin.Common.Models.Commands;
 using Bellalin.Common.Models.Games;
+using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.Lobby;
 using Bellalin.Common.Models.Resources;
@@ -180,7 +181,7 @@ namespace UnityPlayer
                     var commandState = option.GetCommandState();
                     if( commandState != CommandState.Hidden )
                     {
-                        text.AppendFormat( "{0} {1}{2}", i == menu.SelectedOptionsIndex ? ">" : " ", Strings.Localize( option.Id, option.GetStringArg ), commandState == CommandState.Disabled ? " (disabled)" : string.Empty ).AppendLine();
+                        text.AppendFormat( "{0} {1}{2}", i == menu.SelectedOptionsIndex ? ">" : " ", Label( option ), commandState == CommandState.Disabled ? " (disabled)" : string.Empty ).AppendLine();
                     }
                 }
             }
@@ -278,6 +279,46 @@ namespace UnityPlayer
 
             start.ReplayBuffer.AddFrame( text.ToString() );
             return text.ToString();
+        }
+
+        /// <summary>
+        /// A menu entry's label; for an argument command (or a compound's active one) with its chosen
+        /// option beside it, in the command's OptionId format, or as it is where that is StringId.Null.
+        /// </summary>
+        private static string Label( AnimatedCommand option )
+        {
+            var compound = option.InnerCommand as CompoundCommand;
+            var command = compound != null ? compound.ActiveCommand : option.InnerCommand;
+            var label = Strings.Localize( command.Id, command.GetStringArg );
+            var argument = command as IArgumentCommand;
+            if( argument == null )
+            {
+                return label;
+            }
+
+            // SelectedOption is Options[SelectedIndex]; OptionId is read by name, as IArgumentCommand
+            // does not declare it and ArgumentCommand<T> is internal to the models.
+            var value = argument.Options[argument.SelectedIndex];
+            var format = (StringId)argument.GetType().GetProperty( "OptionId" ).GetValue( argument );
+            if( value is MultiplayerModeType )
+            {
+                // As LobbyMenu.UpdateMode maps it; Battle's variants, Freeplay and Elimination, share one label.
+                var mode = (MultiplayerModeType)value;
+                value = mode == MultiplayerModeType.PuzzleRace ? ModeType.PuzzleRace : mode == MultiplayerModeType.TugOfWar ? ModeType.TugOfWar : ModeType.Elimination;
+            }
+
+            StringId id;
+            if( StringIdHelper.TryGetStringId( value, out id ) )
+            {
+                value = id;
+            }
+
+            if( format != StringId.Null )
+            {
+                return label + ": " + Strings.Localize( format, value );
+            }
+
+            return label + ": " + ( value is StringId ? Strings.Localize( (StringId)value ) : Convert.ToString( value, CultureInfo.CurrentCulture ) );
         }
 
         /// <summary>A leaderboard: its title and scope, then its rows with the selected one marked.</summary>
