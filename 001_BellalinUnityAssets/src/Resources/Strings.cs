@@ -62,7 +62,7 @@ namespace Bellalin.Unity.Assets.Resources
             if (arg is ContentString)
             {
                 var content = (ContentString)arg;
-                return content.StringId.HasValue ? Localize(content.StringId.Value) : content.Text;
+                return content.StringId.HasValue ? Localize(content.StringId.Value, content.Arguments) : content.Text;
             }
 
             if (arg is ConfigurationModifier)
