@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using CSharpUtils;
 using Bellalin.Common.Models.Settings;
@@ -9,18 +10,21 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
 {
     /// <summary>
     /// Reads puzzles from the embedded file Puzzles.bytes: the number of puzzles (16 bits), each
-    /// puzzle's bit offset from the start of the file (32 bits each), little-endian, then the
-    /// puzzles in the bit layout PuzzleData reads, easiest first. A puzzle id is the rank of a
-    /// puzzle in the file; a story level's id (world * 30 + path index) therefore gets harder
-    /// along the story.
+    /// puzzle's bit offset from the start of the file (32 bits each), the modifier set each puzzle
+    /// was made for (16 bits each: the ConfigurationModifier bits), little-endian, then the puzzles
+    /// in the bit layout PuzzleData reads. A puzzle id is the rank of a puzzle in the file: the
+    /// story levels' puzzles come first (world * 30 + path index), then the puzzles of each other
+    /// modifier set, easiest first.
     /// </summary>
     public sealed class PuzzleModeFactory : IPuzzleModeFactory
     {
         private const string ResourceName = "Bellalin.Common.Models.data.Puzzles.bytes";
         private const int FileIndex = 0;
+        private const ulong ModifierSetMask = 2047;
 
         private readonly byte[] data;
         private readonly int[] bitOffsets;
+        private readonly Dictionary<int, List<int>> puzzleIdsByModifierSet = new Dictionary<int, List<int>>();
         private PuzzleDataCache cache = new PuzzleDataCache();
 
         public PuzzleModeFactory()
@@ -35,19 +39,29 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
             for (int i = 0; i < this.bitOffsets.Length; i++)
             {
                 this.bitOffsets[i] = (int)BitConverter.ToUInt32(data, 2 + 4 * i);
+                int modifierSet = BitConverter.ToUInt16(data, 2 + 4 * this.bitOffsets.Length + 2 * i);
+                List<int> puzzleIds;
+                if (!this.puzzleIdsByModifierSet.TryGetValue(modifierSet, out puzzleIds))
+                {
+                    puzzleIds = new List<int>();
+                    this.puzzleIdsByModifierSet.Add(modifierSet, puzzleIds);
+                }
+
+                puzzleIds.Add(i);
             }
         }
 
         /// <summary>
-        /// A random puzzle within the difficulty range of the settings, where 0 is the easiest
-        /// puzzle of the file and 1 the hardest.
+        /// A random puzzle made for the modifiers in play, within the difficulty range of the
+        /// settings, where 0 is the easiest of those puzzles and 1 the hardest.
         /// </summary>
         public int GetNextPuzzleID(IRandomHelper random, PuzzleSettings puzzleSettings, ConfigurationModifierSettings configurationModifierSettings)
         {
-            int lastIndex = this.bitOffsets.Length - 1;
+            List<int> puzzleIds = this.puzzleIdsByModifierSet[(int)(configurationModifierSettings.GetPacket() & ModifierSetMask)];
+            int lastIndex = puzzleIds.Count - 1;
             int easiest = (int)(puzzleSettings.MinimumPuzzleDifficulty * lastIndex);
             int hardest = (int)(puzzleSettings.MaximumPuzzleDifficulty * lastIndex);
-            return random.RandomBetweenInt(easiest, Math.Max(easiest, hardest) + 1);
+            return puzzleIds[random.RandomBetweenInt(easiest, Math.Max(easiest, hardest) + 1)];
         }
 
         public PuzzleData GetPuzzle(PuzzleSettings puzzleSettings, ConfigurationModifierSettings configurationModifierSettings)
