@@ -10,17 +10,20 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
 {
     /// <summary>
     /// Reads puzzles from the embedded file Puzzles.bytes: the number of puzzles (16 bits), each
-    /// puzzle's bit offset from the start of the file (32 bits each), the modifier set each puzzle
-    /// was made for (16 bits each: the ConfigurationModifier bits), little-endian, then the puzzles
-    /// in the bit layout PuzzleData reads. A puzzle id is the rank of a puzzle in the file: the
-    /// story levels' puzzles come first (world * 30 + path index), then the puzzles of each other
-    /// modifier set, easiest first.
+    /// puzzle's bit offset from the start of the file (32 bits each), what each puzzle was made
+    /// for (16 bits each: the ConfigurationModifier bits, and the PuzzleFormat from bit 11 on),
+    /// little-endian, then the puzzles in the bit layout PuzzleData reads; two ids may share one
+    /// puzzle. A puzzle id is the rank of a puzzle in the file: the story levels' puzzles come
+    /// first (world * 30 + path index), then the puzzles of each format and modifier set, easiest
+    /// first. Tug of War stacks its puzzles on one board whole, so its puzzles carry no
+    /// rubber banding.
     /// </summary>
     public sealed class PuzzleModeFactory : IPuzzleModeFactory
     {
         private const string ResourceName = "Bellalin.Common.Models.data.Puzzles.bytes";
         private const int FileIndex = 0;
         private const ulong ModifierSetMask = 2047;
+        private const int PuzzleFormatShift = 11;
 
         private readonly byte[] data;
         private readonly int[] bitOffsets;
@@ -52,12 +55,13 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
         }
 
         /// <summary>
-        /// A random puzzle made for the modifiers in play, within the difficulty range of the
-        /// settings, where 0 is the easiest of those puzzles and 1 the hardest.
+        /// A random puzzle made for the format and the modifiers in play, within the difficulty
+        /// range of the settings, where 0 is the easiest of those puzzles and 1 the hardest.
         /// </summary>
         public int GetNextPuzzleID(IRandomHelper random, PuzzleSettings puzzleSettings, ConfigurationModifierSettings configurationModifierSettings)
         {
-            List<int> puzzleIds = this.puzzleIdsByModifierSet[(int)(configurationModifierSettings.GetPacket() & ModifierSetMask)];
+            int modifierSet = (int)(configurationModifierSettings.GetPacket() & ModifierSetMask);
+            List<int> puzzleIds = this.puzzleIdsByModifierSet[modifierSet | ((int)puzzleSettings.PuzzleFormat << PuzzleFormatShift)];
             int lastIndex = puzzleIds.Count - 1;
             int easiest = (int)(puzzleSettings.MinimumPuzzleDifficulty * lastIndex);
             int hardest = (int)(puzzleSettings.MaximumPuzzleDifficulty * lastIndex);
@@ -67,7 +71,7 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
         public PuzzleData GetPuzzle(PuzzleSettings puzzleSettings, ConfigurationModifierSettings configurationModifierSettings)
         {
             int bitOffset = this.GetBitOffset(puzzleSettings.PuzzleId);
-            int? rubberBandingRemovals = PuzzleData.GetRubberBandingRemovals(true, configurationModifierSettings);
+            int? rubberBandingRemovals = PuzzleData.GetRubberBandingRemovals(puzzleSettings.PuzzleFormat != PuzzleFormat.TugOfWar, configurationModifierSettings);
 
             PuzzleData puzzleData;
             if (!this.cache.GetFromCache(FileIndex, bitOffset, rubberBandingRemovals, out puzzleData))
