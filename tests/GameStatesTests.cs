@@ -81,7 +81,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J4: two pads join the lobby, one picks an avatar, a modifier is turned on; a battle is played to a winner on the big pedestal, and all ready again starts the rematch; ties share a place.</summary>
+        /// <summary>J4: two pads join the lobby, one picks an avatar, a modifier is turned on; a Puzzle Race under it is won by the robot, a battle is played to a winner on the big pedestal, and all ready again starts the rematch; ties share a place.</summary>
         [Fact]
         public void TwoPadsJoinPickAvatarsAndModifiersPlayToARankedWinnerAndARematch()
         {
@@ -130,28 +130,27 @@ namespace Tests
                 Assert.Equal( StringId.ConfigurationModifierTogglingBlockers, modifiers.ActiveModifiers.StringId );
                 player.Enter( "b" );
                 player.Enter( "b" );
+                player.Enter( "b" );
+
+                // The lobby's first mode, a Puzzle Race under that modifier: the robot in the last slot solves puzzles until it has won the match.
+                var settings = (ISettings)Field( player.Start.Versus, "settings" );
+                Assert.Equal( ModeType.PuzzleRace, settings.MatchModeSettings.ModeType );
+                settings.MatchModeSettings.MatchLimitSetting.SelectedOptionIndex = 0;
+                ReadyAll( player );
+                Assert.All( player.Start.Versus.Match.Simulations, board => Assert.True( board.ConfigurationModifierSettings.HasModifierEnabled( ConfigurationModifier.FloatingBlockers ) ) );
+                var slots = PlayToTheResults( player );
+                Assert.Equal( PedestalType.Big, slots.Single( slot => slot.Player.IsRobot ).Player.GamePerformance.PedestalType );
 
                 // The lobby menu's first entry changes the mode; a battle ends when a board is left.
-                player.Enter( "up" );
+                player.Enter( "start" );
                 player.Enter( "right" );
                 player.Enter( "b" );
-                var settings = (ISettings)Field( player.Start.Versus, "settings" );
                 Assert.Equal( ModeType.Elimination, settings.MatchModeSettings.ModeType );
                 settings.MatchModeSettings.MatchLimitSetting.SelectedOptionIndex = 0;
                 ReadyAll( player );
                 var match = player.Start.Versus.Match;
-                Assert.Equal( GameStateType.Playing, State( player ) );
                 Assert.Equal( AvatarType.JungleKing, match.Simulations[1].Player.AvatarType );
-
-                for( var i = 0; i < 60 && State( player ) == GameStateType.Playing; i++ )
-                {
-                    player.Enter( "wait 30" );
-                }
-
-                Assert.Equal( GameStateType.Configuring, State( player ) );
-                var slots = ( (Configuring)player.Start.Game.CurrentState ).Simulations.OfType<SimulationToConfigure>().ToList();
-                Assert.Single( slots, slot => slot.Player.GamePerformance.PedestalType == PedestalType.Big );
-                Assert.All( slots, slot => Assert.Equal( ConfiguringState.ShowingPedestal, slot.CurrentConfiguringState ) );
+                PlayToTheResults( player );
 
                 ReadyAll( player );
                 Assert.Equal( GameStateType.Playing, State( player ) );
@@ -477,6 +476,24 @@ namespace Tests
             player.Enter( "p1 a" );
             player.Enter( "p2 a" );
             player.Enter( "wait 5" );
+        }
+
+        /// <summary>Plays until the match is over and the lobby shows its results: one winner on the big pedestal.</summary>
+        private static System.Collections.Generic.List<SimulationToConfigure> PlayToTheResults( Player player )
+        {
+            Assert.Equal( GameStateType.Playing, State( player ) );
+            for( var i = 0; i < 60 && State( player ) == GameStateType.Playing; i++ )
+            {
+                player.Enter( "wait 30" );
+            }
+
+            // The lobby takes ready presses half a second after it shows.
+            player.Enter( "wait 1" );
+            Assert.Equal( GameStateType.Configuring, State( player ) );
+            var slots = ( (Configuring)player.Start.Game.CurrentState ).Simulations.OfType<SimulationToConfigure>().ToList();
+            Assert.Single( slots, slot => slot.Player.GamePerformance.PedestalType == PedestalType.Big );
+            Assert.All( slots, slot => Assert.Equal( ConfiguringState.ShowingPedestal, slot.CurrentConfiguringState ) );
+            return slots;
         }
 
         private static IPlatformServices PlatformServices( Player player )

@@ -11,6 +11,8 @@ using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
+using Bellalin.Common.Models.Utilities;
+using CSharpUtils;
 using Tumblestone.Sounds;
 using Xunit;
 
@@ -196,6 +198,37 @@ namespace Tests
             }
         }
 
+        /// <summary>A puzzle drawn for a lobby's modifier set is cleared by its stored solution under that set: the board takes the solution's first shots away before play, the rest empty it.</summary>
+        [Fact]
+        public void PuzzleDrawnForALobbyModifierSetIsClearedByItsStoredSolution()
+        {
+            using (var unity = StartArcade())
+            {
+                var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
+                var settings = new Settings();
+                settings.MatchModeSettings = settings.MatchModesAvailable[(int)ModeType.PuzzleRace];
+                var modifiers = settings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings;
+                modifiers.SetModifier(ConfigurationModifier.NoRepeatedColumns3, ConfigurationModifierAvailability.Enabled);
+                var factory = new PuzzleModeFactory();
+                settings.PuzzleSettings.PuzzleFormat = settings.MatchModeSettings.PuzzleFormat;
+                settings.PuzzleSettings.PuzzleId = factory.GetNextPuzzleID(new RandomHelper(), settings.PuzzleSettings, modifiers);
+                var simulation = new SimulationFactory(new SoundDevice(), settings, factory).Create(players[0], 0f, null, false, 0, false, 0);
+                int emptied = 0;
+                simulation.Emptied += (sender, e) => emptied++;
+                simulation.Setup();
+                simulation.Start(players);
+                Run(simulation, players, 5f);
+
+                int preCleared = modifiers.GetNumberOfBlocksToRemoveForRubberBanding(RubberBandingType.None);
+                foreach (int column in StoredSolution(settings.PuzzleSettings.PuzzleId, preCleared).TakeWhile(column => emptied == 0).Take(100))
+                {
+                    FireAt(simulation, players, column);
+                }
+
+                Assert.Equal(1, emptied);
+            }
+        }
+
         private static UnityPlayer.Player StartArcade()
         {
             var unity = new UnityPlayer.Player();
@@ -256,6 +289,18 @@ namespace Tests
             for (float time = 0; time < seconds; time += Frame)
             {
                 simulation.Update(Frame, players);
+            }
+        }
+
+        /// <summary>A puzzle's stored solution from the given shot on: the file keeps it whole, past the shots that PuzzleData reads for the board's pre-clear.</summary>
+        private static IEnumerable<int> StoredSolution(int puzzleId, int firstShot)
+        {
+            var stream = new MemoryStream();
+            typeof(PuzzleModeFactory).Assembly.GetManifestResourceStream("Bellalin.Common.Models.data.Puzzles.bytes").CopyTo(stream);
+            var data = stream.ToArray();
+            for (int shot = firstShot; ; shot++)
+            {
+                yield return new PuzzleData(new BitReader(data, (int)BitConverter.ToUInt32(data, 2 + 4 * puzzleId)), shot + 1).Solution[shot];
             }
         }
 
