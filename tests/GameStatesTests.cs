@@ -176,7 +176,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J6: the map shows World 1's levels; the first plays its cutscene panel by panel, caption by caption, then its puzzle, whose solution clears it and moves on to the next level.</summary>
+        /// <summary>J6: the map shows World 1's levels; the first plays its cutscene panel by panel, caption by caption, then its puzzle, whose solution clears it; the avatar walks on to the next level, which starts.</summary>
         [Fact]
         public void StoryLevelPlaysItsCutsceneThenItsPuzzle()
         {
@@ -231,8 +231,10 @@ namespace Tests
                 Assert.True( profile.GetLevelStatus( 100 ).IsCleared() );
                 player.Enter( "a" );
                 player.Enter( "wait 3" );
-                Assert.Equal( GameStateType.Overworld, State( player ) );
+                // Back on the map the avatar walks on to the next level, which starts by itself.
+                Assert.Equal( GameStateType.Playing, State( player ) );
                 Assert.Equal( 101, profile.SelectedLevelId );
+                Assert.Equal( 1, settings.PuzzleSettings.PuzzleId );
                 // The data folder outlives the test: level 100 is left as the other tests expect it.
                 profile.GetLevelStatus( 100 ).Type = 0;
                 profile.SelectedLevelId = 100;
@@ -384,7 +386,7 @@ namespace Tests
             }
         }
 
-        /// <summary>A map level opens only once the one before it is cleared; the practice puzzle once level 19 is.</summary>
+        /// <summary>A map level opens only once the one before it is cleared, and the avatar walks to it; the practice puzzle opens once level 19 is.</summary>
         [Fact]
         public void OverworldLevelsOpenInTurn()
         {
@@ -408,6 +410,8 @@ namespace Tests
                 overworld.TakeActionOnLevel( 1 );
                 Assert.Equal( 1, overworld.CurrentLevel );
                 Assert.Equal( 101, overworld.SelectedLevelId );
+                player.Enter( "wait 1" );
+                Assert.True( overworld.PlayerAvatar.CanAct );
 
                 Assert.False( overworld.IsCurrentWorldPracticePuzzleUnlocked() );
                 settings.MarkLevelAsCompleted( 119, 10 );

@@ -2,10 +2,12 @@
 // or the overworld changes world, a screen transition plays, telling the state when it starts and
 // when it has finished and counting it in Game.ActiveTransitionCount; the overworld's silhouette
 // intro plays, then gives the map back; the avatar's shot animation plays, then the avatar is
-// Active again; a cutscene caption is typed out, then the cutscene can advance.
+// Active again; the avatar walks to the next level, then tells its level change; a cutscene
+// caption is typed out, then the cutscene can advance.
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.States;
 using Bellalin.Common.Models.Players;
+using Bellalin.Common.Models.PuzzleMode;
 using Bellalin.Common.Models.PuzzleMode.Cutscenes;
 using Bellalin.Unity.Assets.Resources;
 using UnityEngine;
@@ -17,6 +19,7 @@ namespace UnityPlayer
         private const float TransitionSeconds = 0.5f;
         private const float SilhouetteSeconds = 1f;
         private const float ShotSeconds = 0.5f;
+        private const float WalkSeconds = 0.5f;
 
         private IGameState state;
         private int world = -1;
@@ -24,6 +27,7 @@ namespace UnityPlayer
         private float transitionLeft;
         private float silhouetteLeft = SilhouetteSeconds;
         private float shotLeft = ShotSeconds;
+        private float walkLeft = WalkSeconds;
         private Caption caption;
         private float typingLeft;
 
@@ -58,6 +62,13 @@ namespace UnityPlayer
             {
                 overworld.PlayerAvatar.AnimationState = CharacterAnimationState.Active;
                 this.shotLeft = ShotSeconds;
+            }
+
+            var walk = overworld != null ? overworld.PlayerAvatar.CurrentState as ChangingLevel : null;
+            if( walk != null && !walk.IsComplete && ( this.walkLeft -= Time.deltaTime ) <= 0f )
+            {
+                walk.Refresh();
+                this.walkLeft = WalkSeconds;
             }
 
             var cutscene = current as CutscenePlayer;
