@@ -61,7 +61,15 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
         public int GetNextPuzzleID(IRandomHelper random, PuzzleSettings puzzleSettings, ConfigurationModifierSettings configurationModifierSettings)
         {
             int modifierSet = (int)(configurationModifierSettings.GetPacket() & ModifierSetMask);
-            List<int> puzzleIds = this.puzzleIdsByModifierSet[modifierSet | ((int)puzzleSettings.PuzzleFormat << PuzzleFormatShift)];
+            int format = (int)puzzleSettings.PuzzleFormat << PuzzleFormatShift;
+            List<int> puzzleIds;
+            if (!this.puzzleIdsByModifierSet.TryGetValue(modifierSet | format, out puzzleIds))
+            {
+                // A few sets have no puzzle made for them (README names them): they are given
+                // one made for no modifiers.
+                puzzleIds = this.puzzleIdsByModifierSet[format];
+            }
+
             int lastIndex = puzzleIds.Count - 1;
             int easiest = (int)(puzzleSettings.MinimumPuzzleDifficulty * lastIndex);
             int hardest = (int)(puzzleSettings.MaximumPuzzleDifficulty * lastIndex);
