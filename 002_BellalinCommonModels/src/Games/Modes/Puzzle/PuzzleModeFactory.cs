@@ -27,7 +27,7 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
 
         private readonly byte[] data;
         private readonly int[] bitOffsets;
-        private readonly Dictionary<int, List<int>> puzzleIdsByModifierSet = new Dictionary<int, List<int>>();
+        private readonly Dictionary<int, List<int>> puzzleIdsByFormatAndModifierSet = new Dictionary<int, List<int>>();
         private PuzzleDataCache cache = new PuzzleDataCache();
 
         public PuzzleModeFactory()
@@ -42,12 +42,12 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
             for (int i = 0; i < this.bitOffsets.Length; i++)
             {
                 this.bitOffsets[i] = (int)BitConverter.ToUInt32(data, 2 + 4 * i);
-                int modifierSet = BitConverter.ToUInt16(data, 2 + 4 * this.bitOffsets.Length + 2 * i);
+                int madeFor = BitConverter.ToUInt16(data, 2 + 4 * this.bitOffsets.Length + 2 * i);
                 List<int> puzzleIds;
-                if (!this.puzzleIdsByModifierSet.TryGetValue(modifierSet, out puzzleIds))
+                if (!this.puzzleIdsByFormatAndModifierSet.TryGetValue(madeFor, out puzzleIds))
                 {
                     puzzleIds = new List<int>();
-                    this.puzzleIdsByModifierSet.Add(modifierSet, puzzleIds);
+                    this.puzzleIdsByFormatAndModifierSet.Add(madeFor, puzzleIds);
                 }
 
                 puzzleIds.Add(i);
@@ -63,11 +63,11 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
             int modifierSet = (int)(configurationModifierSettings.GetPacket() & ModifierSetMask);
             int format = (int)puzzleSettings.PuzzleFormat << PuzzleFormatShift;
             List<int> puzzleIds;
-            if (!this.puzzleIdsByModifierSet.TryGetValue(modifierSet | format, out puzzleIds))
+            if (!this.puzzleIdsByFormatAndModifierSet.TryGetValue(modifierSet | format, out puzzleIds))
             {
                 // A few sets have no puzzle made for them (README names them): they are given
                 // one made for no modifiers.
-                puzzleIds = this.puzzleIdsByModifierSet[format];
+                puzzleIds = this.puzzleIdsByFormatAndModifierSet[format];
             }
 
             int lastIndex = puzzleIds.Count - 1;
