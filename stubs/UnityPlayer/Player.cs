@@ -283,12 +283,23 @@ namespace UnityPlayer
 
         /// <summary>
         /// A menu entry's label; for an argument command (or a compound's active one) with its chosen
-        /// option beside it, in the command's OptionId format, or as it is where that is StringId.Null.
+        /// option beside it, in the command's OptionId format, or as it is where that is StringId.Null;
+        /// for a row of modifiers, the row.
         /// </summary>
         private static string Label( AnimatedCommand option )
         {
             var compound = option.InnerCommand as CompoundCommand;
             var command = compound != null ? compound.ActiveCommand : option.InnerCommand;
+            var row = command as ConfigurationModifierCommand;
+            if( row != null )
+            {
+                // As the engine's view draws the row: each modifier by name with its state, the one
+                // under the cursor in brackets, and why it can't change, where the menu says so.
+                var names = row.Modifiers.Select( ( modifier, i ) => string.Format( i == row.SelectedIndex ? "[{0}: {1}]" : "{0}: {1}", Strings.Localize( modifier.ToStringId() ), row.GetAvailability( modifier ) ) );
+                var why = row.GetAvailabilityDescription( row.SelectedModifier );
+                return string.Join( ", ", names ) + ( why != null ? " (" + Strings.Localize( why.StringId, why.Arguments ) + ")" : string.Empty );
+            }
+
             var label = Strings.Localize( command.Id, command.GetStringArg );
             var argument = command as IArgumentCommand;
             if( argument == null )
