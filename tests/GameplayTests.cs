@@ -11,6 +11,7 @@ using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
+using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Utilities;
 using CSharpUtils;
 using Tumblestone.Sounds;
@@ -226,6 +227,37 @@ namespace Tests
                 }
 
                 Assert.Equal(1, emptied);
+            }
+        }
+
+        /// <summary>Infinite Puzzle under Repeated Color Lock starts with its small puzzle whole, every block live (no pre-clear shot a locked block), and a mismatched shot, with bad moves not blocked, counts as a mistake while play goes on.</summary>
+        [Fact]
+        public void InfinitePuzzleMismatchUnderRepeatedColorLockIsCountedAsAMistake()
+        {
+            using (var unity = StartArcade())
+            {
+                var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
+                var settings = new Settings();
+                settings.MatchModeSettings = settings.MatchModesAvailable[(int)ModeType.InfinitePuzzle];
+                var modifiers = settings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings;
+                modifiers.SetModifier(ConfigurationModifier.RepeatedColorLock, ConfigurationModifierAvailability.Enabled);
+                settings.MatchModeSettings.MatchLimitSetting.BlockBadMoves = false;
+                var factory = new PuzzleModeFactory();
+                settings.PuzzleSettings.PuzzleFormat = settings.MatchModeSettings.PuzzleFormat;
+                settings.PuzzleSettings.MaximumPuzzleDifficulty = 0f;
+                settings.PuzzleSettings.PuzzleId = factory.GetNextPuzzleID(new RandomHelper(), settings.PuzzleSettings, modifiers);
+                var simulation = new SimulationFactory(new SoundDevice(), settings, factory).Create(players[0], 0f, null, false, 0, false, 0);
+                simulation.Setup();
+                simulation.Start(players);
+                Run(simulation, players, 5f);
+
+                var bottoms = simulation.Board.Columns.Select((column, index) => new { index, block = column.LastOrDefault() }).Where(b => b.block != null && b.block.BlockType.IsStandardColor()).ToList();
+                Assert.All(simulation.Board.Columns.SelectMany(column => column), block => Assert.True(block.IsAlive));
+                FireAt(simulation, players, bottoms[0].index);
+                FireAt(simulation, players, bottoms.First(b => b.block.BlockType != bottoms[0].block.BlockType).index);
+
+                Assert.Equal(1, simulation.Player.Stats.Get(StatType.MismatchesInRound));
+                Assert.Equal(SimulationState.Playing, simulation.SimulationState);
             }
         }
 

@@ -15,8 +15,9 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
     /// little-endian, then the puzzles in the bit layout PuzzleData reads; two ids may share one
     /// puzzle. A puzzle id is the rank of a puzzle in the file: the story levels' puzzles come
     /// first (world * 30 + path index), then the puzzles of each format and modifier set, easiest
-    /// first. Tug of War stacks its puzzles on one board whole, so its puzzles carry no
-    /// rubber banding.
+    /// first. Tug of War stacks its puzzles on one board whole, and Arcade Infinipuzzle starts
+    /// its board with as many rows as fit the mode's starting rows and adds the next puzzles
+    /// whole above them: both draw the same small puzzles, which carry no rubber banding.
     /// </summary>
     public sealed class PuzzleModeFactory : IPuzzleModeFactory
     {
@@ -79,7 +80,8 @@ namespace Bellalin.Common.Models.Games.Modes.Puzzle
         public PuzzleData GetPuzzle(PuzzleSettings puzzleSettings, ConfigurationModifierSettings configurationModifierSettings)
         {
             int bitOffset = this.GetBitOffset(puzzleSettings.PuzzleId);
-            int? rubberBandingRemovals = PuzzleData.GetRubberBandingRemovals(puzzleSettings.PuzzleFormat != PuzzleFormat.TugOfWar, configurationModifierSettings);
+            bool usesRubberBanding = puzzleSettings.PuzzleFormat != PuzzleFormat.TugOfWar && puzzleSettings.PuzzleFormat != PuzzleFormat.ArcadeInfinipuzzle;
+            int? rubberBandingRemovals = PuzzleData.GetRubberBandingRemovals(usesRubberBanding, configurationModifierSettings);
 
             PuzzleData puzzleData;
             if (!this.cache.GetFromCache(FileIndex, bitOffset, rubberBandingRemovals, out puzzleData))
