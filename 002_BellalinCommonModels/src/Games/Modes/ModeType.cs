@@ -2,7 +2,8 @@ namespace Bellalin.Common.Models.Games.Modes
 {
     /// <summary>
     /// Game modes. Settings.MatchModesAvailable is indexed by these values. Battle, Puzzle and None
-    /// name the battle mode that is not Elimination, as the lobby and the save file use them.
+    /// name the battle mode that is not Elimination, as the lobby and the save file use them;
+    /// PracticePuzzle names the story's puzzle race entry, which the practice puzzles play.
     /// </summary>
     public enum ModeType
     {
@@ -14,12 +15,12 @@ namespace Bellalin.Common.Models.Games.Modes
         Heartbeat = 5,
         PuzzleRace = 6,
         InfinitePuzzle = 7,
-        PracticePuzzle = 8,
         TugOfWar = 9,
         PuzzleBossBattle = 10,
         InfinitePuzzleStory = 11,
         Battle = Freeplay,
         Puzzle = Freeplay,
-        None = Freeplay
+        None = Freeplay,
+        PracticePuzzle = StoryModePuzzleRace
     }
 }

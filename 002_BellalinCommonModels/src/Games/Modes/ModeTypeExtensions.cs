@@ -10,7 +10,6 @@ namespace Bellalin.Common.Models.Games.Modes
             switch (modeType)
             {
                 case ModeType.StandardStoryPuzzle:
-                case ModeType.StoryModePuzzleRace:
                 case ModeType.PracticePuzzle:
                 case ModeType.PuzzleBossBattle:
                 case ModeType.InfinitePuzzleStory:
