@@ -206,21 +206,12 @@ namespace Tests
             using (var unity = StartArcade())
             {
                 var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
-                var settings = new Settings();
-                settings.MatchModeSettings = settings.MatchModesAvailable[(int)ModeType.PuzzleRace];
-                var modifiers = settings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings;
-                modifiers.SetModifier(ConfigurationModifier.NoRepeatedColumns3, ConfigurationModifierAvailability.Enabled);
-                var factory = new PuzzleModeFactory();
-                settings.PuzzleSettings.PuzzleFormat = settings.MatchModeSettings.PuzzleFormat;
-                settings.PuzzleSettings.PuzzleId = factory.GetNextPuzzleID(new RandomHelper(), settings.PuzzleSettings, modifiers);
-                var simulation = new SimulationFactory(new SoundDevice(), settings, factory).Create(players[0], 0f, null, false, 0, false, 0);
+                var settings = PuzzleSettings(ModeType.PuzzleRace, ConfigurationModifier.NoRepeatedColumns3);
+                var simulation = StartPuzzle(players, settings);
                 int emptied = 0;
                 simulation.Emptied += (sender, e) => emptied++;
-                simulation.Setup();
-                simulation.Start(players);
-                Run(simulation, players, 5f);
 
-                int preCleared = modifiers.GetNumberOfBlocksToRemoveForRubberBanding(RubberBandingType.None);
+                int preCleared = simulation.ConfigurationModifierSettings.GetNumberOfBlocksToRemoveForRubberBanding(RubberBandingType.None);
                 foreach (int column in StoredSolution(settings.PuzzleSettings.PuzzleId, preCleared).TakeWhile(column => emptied == 0).Take(100))
                 {
                     FireAt(simulation, players, column);
@@ -237,19 +228,10 @@ namespace Tests
             using (var unity = StartArcade())
             {
                 var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
-                var settings = new Settings();
-                settings.MatchModeSettings = settings.MatchModesAvailable[(int)ModeType.InfinitePuzzle];
-                var modifiers = settings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings;
-                modifiers.SetModifier(ConfigurationModifier.RepeatedColorLock, ConfigurationModifierAvailability.Enabled);
+                var settings = PuzzleSettings(ModeType.InfinitePuzzle, ConfigurationModifier.RepeatedColorLock);
                 settings.MatchModeSettings.MatchLimitSetting.BlockBadMoves = false;
-                var factory = new PuzzleModeFactory();
-                settings.PuzzleSettings.PuzzleFormat = settings.MatchModeSettings.PuzzleFormat;
                 settings.PuzzleSettings.MaximumPuzzleDifficulty = 0f;
-                settings.PuzzleSettings.PuzzleId = factory.GetNextPuzzleID(new RandomHelper(), settings.PuzzleSettings, modifiers);
-                var simulation = new SimulationFactory(new SoundDevice(), settings, factory).Create(players[0], 0f, null, false, 0, false, 0);
-                simulation.Setup();
-                simulation.Start(players);
-                Run(simulation, players, 5f);
+                var simulation = StartPuzzle(players, settings);
 
                 var bottoms = simulation.Board.Columns.Select((column, index) => new { index, block = column.LastOrDefault() }).Where(b => b.block != null && b.block.BlockType.IsStandardColor()).ToList();
                 Assert.All(simulation.Board.Columns.SelectMany(column => column), block => Assert.True(block.IsAlive));
@@ -293,6 +275,32 @@ namespace Tests
 
             Run(simulation, players, 2f);
             Assert.Equal(SimulationState.Playing, simulation.SimulationState);
+            return simulation;
+        }
+
+        /// <summary>Settings for a puzzle board of the mode under the given modifiers, its puzzles of the mode's format.</summary>
+        private static Settings PuzzleSettings(ModeType modeType, params ConfigurationModifier[] modifiers)
+        {
+            var settings = new Settings();
+            settings.MatchModeSettings = settings.MatchModesAvailable[(int)modeType];
+            foreach (var modifier in modifiers)
+            {
+                settings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings.SetModifier(modifier, ConfigurationModifierAvailability.Enabled);
+            }
+
+            settings.PuzzleSettings.PuzzleFormat = settings.MatchModeSettings.PuzzleFormat;
+            return settings;
+        }
+
+        /// <summary>A puzzle board made by the program's factories from the settings: its puzzle drawn for its modifiers, set up, started, its rows in.</summary>
+        private static ISimulation StartPuzzle(List<IPlayer> players, Settings settings)
+        {
+            var factory = new PuzzleModeFactory();
+            settings.PuzzleSettings.PuzzleId = factory.GetNextPuzzleID(new RandomHelper(), settings.PuzzleSettings, settings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings);
+            var simulation = new SimulationFactory(new SoundDevice(), settings, factory).Create(players[0], 0f, null, false, 0, false, 0);
+            simulation.Setup();
+            simulation.Start(players);
+            Run(simulation, players, 5f);
             return simulation;
         }
 
