@@ -2207,7 +2207,7 @@ namespace Bellalin.Common.Models.Boards
                     }
                     
                     this.RowShiftManager.ShiftColumns(runLean, willMoveDownRows, false, isFloatingBlockerOrPuzzleDivider);
-                    if (alterations != null)
+                    if (alterations != null && !isFloatingBlockerOrPuzzleDivider)
                     {
                         alterations.Add(new BoardAlteration(AlterationType.RowShift, -1, -1, null));
                     }
