@@ -198,6 +198,43 @@ namespace Tests
             }
         }
 
+        /// <summary>Puzzle Race under Row Shift and No Repeated Columns 3: a shot that mismatches is counted and play goes on, the row shift carrying only the blocks of its row (the board's search for a triplet after the shot, which shifts and undoes, threw), and every column stays in row order.</summary>
+        [Fact]
+        public void RowShiftWithNoRepeatedColumns3PlaysThroughAMismatch()
+        {
+            using (var unity = StartArcade())
+            {
+                var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
+                var settings = new Settings();
+                settings.MatchModeSettings = settings.MatchModesAvailable[(int)ModeType.PuzzleRace];
+                var modifiers = settings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings;
+                modifiers.SetModifier(ConfigurationModifier.RowShift, ConfigurationModifierAvailability.Enabled);
+                modifiers.SetModifier(ConfigurationModifier.NoRepeatedColumns3, ConfigurationModifierAvailability.Enabled);
+                var factory = new PuzzleModeFactory();
+                settings.PuzzleSettings.PuzzleFormat = settings.MatchModeSettings.PuzzleFormat;
+                settings.PuzzleSettings.MinimumPuzzleDifficulty = 1f;
+                settings.PuzzleSettings.PuzzleId = factory.GetNextPuzzleID(new RandomHelper(), settings.PuzzleSettings, modifiers);
+                var simulation = new SimulationFactory(new SoundDevice(), settings, factory).Create(players[0], 0f, null, false, 0, false, 0);
+                simulation.Setup();
+                simulation.Start(players);
+                Run(simulation, players, 5f);
+
+                foreach (int column in new[] { 4, 0, 1, 1, 4, 2, 2, 2, 4, 1, 0, 3, 0, 3, 2 })
+                {
+                    FireAt(simulation, players, column);
+                }
+
+                Assert.True(simulation.HasMadeMismatch);
+                Assert.Equal(SimulationState.Playing, simulation.SimulationState);
+                for (int column = 0; column < simulation.Board.NumberOfColumns; column++)
+                {
+                    var blocks = simulation.Board.Columns[column];
+                    Assert.All(blocks, block => Assert.Equal(column, block.Column));
+                    Assert.Equal(blocks.Select(block => block.Row).OrderBy(row => row), blocks.Select(block => block.Row));
+                }
+            }
+        }
+
         /// <summary>A puzzle drawn for a lobby's modifier set is cleared by its stored solution under that set: the board takes the solution's first shots away before play, the rest empty it.</summary>
         [Fact]
         public void PuzzleDrawnForALobbyModifierSetIsClearedByItsStoredSolution()
