@@ -215,7 +215,7 @@ namespace Tests
                 // The rest of puzzle 0's solution, after the 21 moves that rubber banding clears before play.
                 var simulation = player.Start.Versus.Match.Simulations.Single();
                 Assert.Equal( 12, simulation.Board.Columns.Sum( column => column.Count ) );
-                foreach( var column in new[] { 0, 0, 1, 0, 3, 4, 1, 3, 1, 4, 4, 2 } )
+                foreach( var column in new[] { 0, 2, 1, 4, 0, 2, 3, 3, 2, 1, 0, 4 } )
                 {
                     while( simulation.Ship.Column != column )
                     {

@@ -220,7 +220,7 @@ namespace Tests
                 simulation.Start(players);
                 Run(simulation, players, 5f);
 
-                foreach (int column in new[] { 4, 0, 1, 1, 4, 2, 2, 2, 4, 1, 0, 3, 0, 3, 2 })
+                foreach (int column in new[] { 3, 1, 2, 3, 1, 2, 4, 2, 4, 3, 0, 4, 1, 1, 1, 3, 3, 4, 1, 2, 0, 1, 2, 4, 1, 2, 4, 0, 0, 3, 1, 1, 4, 0, 1 })
                 {
                     FireAt(simulation, players, column);
                 }
