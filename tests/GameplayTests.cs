@@ -206,19 +206,9 @@ namespace Tests
             using (var unity = StartArcade())
             {
                 var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
-                var settings = new Settings();
-                settings.MatchModeSettings = settings.MatchModesAvailable[(int)ModeType.PuzzleRace];
-                var modifiers = settings.MatchModeSettings.MatchLimitSetting.ConfigurationModifierSettings;
-                modifiers.SetModifier(ConfigurationModifier.RowShift, ConfigurationModifierAvailability.Enabled);
-                modifiers.SetModifier(ConfigurationModifier.NoRepeatedColumns3, ConfigurationModifierAvailability.Enabled);
-                var factory = new PuzzleModeFactory();
-                settings.PuzzleSettings.PuzzleFormat = settings.MatchModeSettings.PuzzleFormat;
+                var settings = PuzzleSettings(ModeType.PuzzleRace, ConfigurationModifier.RowShift, ConfigurationModifier.NoRepeatedColumns3);
                 settings.PuzzleSettings.MinimumPuzzleDifficulty = 1f;
-                settings.PuzzleSettings.PuzzleId = factory.GetNextPuzzleID(new RandomHelper(), settings.PuzzleSettings, modifiers);
-                var simulation = new SimulationFactory(new SoundDevice(), settings, factory).Create(players[0], 0f, null, false, 0, false, 0);
-                simulation.Setup();
-                simulation.Start(players);
-                Run(simulation, players, 5f);
+                var simulation = StartPuzzle(players, settings);
 
                 foreach (int column in new[] { 3, 1, 2, 3, 1, 2, 4, 2, 4, 3, 0, 4, 1, 1, 1, 3, 3, 4, 1, 2, 0, 1, 2, 4, 1, 2, 4, 0, 0, 3, 1, 1, 4, 0, 1 })
                 {
