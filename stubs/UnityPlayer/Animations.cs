@@ -3,13 +3,18 @@
 // when it has finished and counting it in Game.ActiveTransitionCount; the overworld's silhouette
 // intro plays, then gives the map back; the avatar's shot animation plays, then the avatar is
 // Active again; the avatar walks to the next level, then tells its level change; a cutscene
-// caption is typed out, then the cutscene can advance.
+// caption is typed out, then the cutscene can advance; a block's view holds its block while it is
+// on a board, so that a board cleared at a round's end lets its blocks fly off and remove
+// themselves, rather than handing them back while they are still listed.
+using Bellalin.Common.Models.BoardPieces;
 using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.States;
+using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.PuzzleMode;
 using Bellalin.Common.Models.PuzzleMode.Cutscenes;
 using Bellalin.Unity.Assets.Resources;
+using System.Linq;
 using UnityEngine;
 
 namespace UnityPlayer
@@ -81,6 +86,22 @@ namespace UnityPlayer
             else if( cutscene != null && !cutscene.CanAdvance && ( this.typingLeft -= Time.deltaTime ) <= 0f )
             {
                 cutscene.CanAdvance = true;
+            }
+        }
+
+        public void Hold( IMatch match )
+        {
+            if( match == null )
+            {
+                return;
+            }
+
+            foreach( var simulation in match.Simulations )
+            {
+                foreach( var block in simulation.Board.Pieces.OfType<IBlock>() )
+                {
+                    block.IsHeldByView = block.IsAlive;
+                }
             }
         }
 

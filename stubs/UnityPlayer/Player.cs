@@ -110,6 +110,7 @@ namespace UnityPlayer
         private void AfterFrame()
         {
             this.animations.Follow( this.Start.Game );
+            this.animations.Hold( this.Start.Versus.Match );
             this.Views.Bind();
         }
 
