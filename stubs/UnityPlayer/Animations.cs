@@ -89,6 +89,7 @@ namespace UnityPlayer
             }
         }
 
+        /// <summary>Each live block on a board on screen is held by its view; a handed-back one is not.</summary>
         public void Hold( IMatch match )
         {
             if( match == null )
