@@ -115,6 +115,7 @@ namespace Bellalin.Common.Models.BoardPieces
             this.CanBeDestroyed = true;
             this.Opacity = 1.0f;
             this.Pieces = pieces;
+            this.IsPassThrough = false;
             this.RenderAsPassThrough = false;
             this.WillRenderAsPassThrough = false;
             this.IsScheduledToBeRemovedByMissile = false;
