@@ -285,11 +285,9 @@ namespace Bellalin.Common.Models.BoardPieces
                     this.puzzleSegmentQueue.Enqueue(BlockType.ShotBlocker);
                 }
 
-                var lastColumnSucceeded = true;
-
-                // Queues rows from the top down to startingNumberOfRows + 1 only, stopping at the
-                // first column too short to supply the row.
-                for (int row = maxRow - 1; row > startingNumberOfRows && lastColumnSucceeded != false; --row)
+                // Queues rows from the bottom of the puzzle up to row startingNumberOfRows; a column
+                // too short to supply a row leaves its cell empty.
+                for (int row = maxRow - 1; row >= startingNumberOfRows; --row)
                 {
                     for (int col = 0; col < startingBoard.Length; ++col)
                     {
@@ -297,10 +295,7 @@ namespace Bellalin.Common.Models.BoardPieces
                         if (row < puzzleData.StartingConfiguration[col].Count)
                             this.puzzleSegmentQueue.Enqueue(puzzleData.StartingConfiguration[col][row]);
                         else
-                        {
-                            lastColumnSucceeded = false;
-                            break;
-                        }
+                            this.puzzleSegmentQueue.Enqueue(null);
                     }
                 }
             }
