@@ -226,7 +226,8 @@ namespace Bellalin.Common.Models.BoardPieces
             }
             else
             {
-                this.soundPlayer.Play(SoundEffect.FireDoubleShot);
+                // A ship that fires double shots plays their sound; any other its character's own.
+                this.soundPlayer.Play(this.NumberOfShotsPerFire > 1 ? SoundEffect.FireDoubleShot : this.fireSound);
             }
             // The colour comes from the targeted block when one is given; with no block, the
             // height of the current target is used as the target row instead.
