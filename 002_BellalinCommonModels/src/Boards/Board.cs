@@ -733,7 +733,7 @@ namespace Bellalin.Common.Models.Boards
 
                     newBlock.Actualize(ActualizationType.TotalRefresh);
                     rowsToAdd.Enqueue(newBlock);
-                    this.Columns[j].Insert(0, newBlock);
+                    this.Columns[j % this.NumberOfColumns].Insert(0, newBlock);
                 }
                 else
                 {
