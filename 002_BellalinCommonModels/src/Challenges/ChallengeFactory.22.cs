@@ -440,7 +440,7 @@ namespace Bellalin.Common.Models.Challenges
                                                  ChallengeImage.ForegroundHeartbeat,
                                                  1275,
                                                  StringId.QuestHeartbeatTripletStreakAfterScore,
-                                                 new ContentString("50"), new ContentString("300"), null, null, null,
+                                                 new ContentString("25"), new ContentString("150"), null, null, null,
                                                  ChallengeBucketId.HeartbeatBucket,
                                                  -1,
                                                  statsEHeartbeatTriplets,
@@ -448,7 +448,7 @@ namespace Bellalin.Common.Models.Challenges
                                                  null,
                                                  TestStatAfterScore(Stats.StatType.HeartbeatTripletStreak, 25,
                                                                     Stats.StatType.HeartbeatScoreInRound, 150));
-                         // This finished copy repeats the display strings "50" and "300" as they
+                         // This finished copy repeats the display strings "25" and "150" as they
                          // appear in the unfinished case.
                          return new Challenge(ChallengeAndMedalId.E10_HeartbeatTripletStreakAfterScore_0,
                                              ChallengeImage.BackgroundBigCopper02,
@@ -456,7 +456,7 @@ namespace Bellalin.Common.Models.Challenges
                                              ChallengeImage.ForegroundHeartbeat,
                                              1275,
                                              StringId.QuestHeartbeatTripletStreakAfterScore,
-                                             new ContentString("50"), new ContentString("300"), null, null, null,
+                                             new ContentString("25"), new ContentString("150"), null, null, null,
                                              ChallengeBucketId.HeartbeatBucket,
                                              -1,
                                              null, null, null, null);
