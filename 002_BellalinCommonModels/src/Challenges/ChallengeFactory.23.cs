@@ -202,7 +202,7 @@ namespace Bellalin.Common.Models.Challenges
 						testStat: isCompleted ? null : TestStat(StatType.HeartbeatAllBlocksCleared, 2)
 					);
 
-				// The displayed parameters are 50 and 300, and the test compares the triplet
+				// The displayed parameters are 50 and 150, and the test compares the triplet
 				// streak against 50 and the round score against 150. The test uses the score stat
 				// alongside the streak stat, but the stats event is the triplets one alone. Any
 				// change to these numbers has to be made in both the strings and the test call.
@@ -219,7 +219,7 @@ namespace Bellalin.Common.Models.Challenges
 						StringId.QuestHeartbeatTripletStreakAfterScore,
 
 						new ContentString("50"),
-						new ContentString("300"),
+						new ContentString("150"),
 						null,
 						null,
 						null,
