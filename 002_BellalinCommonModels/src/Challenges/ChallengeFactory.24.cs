@@ -197,13 +197,13 @@ namespace Bellalin.Common.Models.Challenges
                     if (!isCompleted)
                     {
                         // The test reads HeartbeatAllBlocksClearedBeforeMismatch with a threshold
-                        // of 3, while the template shows "2". The shown text and the tested number
+                        // of 3, and the template shows "3". The shown text and the tested number
                         // are set independently in this call.
                         return new Challenge(
                             ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_2,
                             ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallSilver10, ChallengeImage.ForegroundHeartbeat,
                             2975, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural,
-                            new ContentString("2"),
+                            new ContentString("3"),
                             null, null, null, null, ChallengeBucketId.HeartbeatBucket, -1, statsEHeartbeatBlocksCleared,
                             noEnhancer, null,
                             TestStat(Stats.StatType.HeartbeatAllBlocksClearedBeforeMismatch, 3));
@@ -212,7 +212,7 @@ namespace Bellalin.Common.Models.Challenges
                         ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_2,
                         ChallengeImage.BackgroundBigPlatinum02, ChallengeImage.BackgroundSmallSilver10, ChallengeImage.ForegroundHeartbeat,
                         2975, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural,
-                        new ContentString("2"),
+                        new ContentString("3"),
                         null, null, null, null, ChallengeBucketId.HeartbeatBucket,
                         -1, null, null, null, null);
                 case ChallengeAndMedalId.E40_HeartbeatWildcardTripletTimer_3:
@@ -472,13 +472,13 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_3:
                     if (!isCompleted)
                     {
-                        // The test threshold is 4, while the template shows "2". They come from
+                        // The test threshold is 4, and the template shows "4". They come from
                         // separate literals.
                         return new Challenge(
                             ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_3,
                             ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallRainbow01, ChallengeImage.ForegroundHeartbeat,
                             3225, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural,
-                            new ContentString("2"),
+                            new ContentString("4"),
                             null, null, null, null, ChallengeBucketId.HeartbeatBucket, -1, statsEHeartbeatBlocksCleared,
                             noEnhancer, null,
                             TestStat(Stats.StatType.HeartbeatAllBlocksClearedBeforeMismatch, 4));
@@ -487,7 +487,7 @@ namespace Bellalin.Common.Models.Challenges
                         ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_3,
                         ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallRainbow01, ChallengeImage.ForegroundHeartbeat,
                         3225, StringId.QuestHeartbeatBlocksClearedNoMismatchPlural,
-                        new ContentString("2"),
+                        new ContentString("4"),
                         null, null, null, null, ChallengeBucketId.HeartbeatBucket,
                         -1, null, null, null, null);
                 case ChallengeAndMedalId.E41_HeartbeatWildcardTripletNoMismatch_0:
@@ -567,14 +567,14 @@ namespace Bellalin.Common.Models.Challenges
                 case ChallengeAndMedalId.E33_HeartbeatBlocksClearedAfterScore_4:
                     if (!isCompleted)
                     {
-                        // The gate threshold passed to the test is 300, while the template shows
-                        // "150". They are separate literals.
+                        // The gate threshold passed to the test is 300, and the template shows
+                        // "300". They are separate literals.
                         return new Challenge(
                             ChallengeAndMedalId.E33_HeartbeatBlocksClearedAfterScore_4,
                             ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver08, ChallengeImage.ForegroundHeartbeat,
                             3325, StringId.QuestHeartbeatBlocksClearedAfterScorePlural,
                             new ContentString("2"),
-                            new ContentString("150"),
+                            new ContentString("300"),
                             null, null, null, ChallengeBucketId.HeartbeatBucket,
                             -1, statsEHeartbeatBlocksShotBlocksCleared, noEnhancer, null,
                             TestStatAfterScore(Stats.StatType.HeartbeatAllBlocksCleared,
@@ -589,7 +589,7 @@ namespace Bellalin.Common.Models.Challenges
                         ChallengeImage.BackgroundBigRainbow02, ChallengeImage.BackgroundSmallSilver08, ChallengeImage.ForegroundHeartbeat,
                         3325, StringId.QuestHeartbeatBlocksClearedAfterScorePlural,
                         new ContentString("2"),
-                        new ContentString("150"), null, null,
+                        new ContentString("300"), null, null,
                         null, ChallengeBucketId.HeartbeatBucket,
                         -1, null, null, null, null);
                 // Ids that this tier does not handle return null, so callers must be ready for a
