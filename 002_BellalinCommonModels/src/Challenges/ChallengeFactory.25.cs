@@ -63,7 +63,7 @@ namespace Bellalin.Common.Models.Challenges
                         ChallengeBucketId.HeartbeatBucket,
                         -1);
 
-                // The text argument here is "2", but the test threshold is 5. These are separate
+                // The text argument here is "5", and the test threshold is 5. These are separate
                 // values, so changing one does not update the other.
                 case ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_4:          // Clear all blocks after at least x blocks have been cleared without a mismatch in Heartbeat Mode
                     if (!isCompleted)
@@ -75,7 +75,7 @@ namespace Bellalin.Common.Models.Challenges
                             ChallengeImage.ForegroundHeartbeat,
                             3375,
                             StringId.QuestHeartbeatBlocksClearedNoMismatchPlural,
-                            new ContentString("2"),
+                            new ContentString("5"),
                             null, null, null, null,
                             ChallengeBucketId.HeartbeatBucket,
                             -1,
@@ -93,7 +93,7 @@ namespace Bellalin.Common.Models.Challenges
                         ChallengeImage.ForegroundHeartbeat,
                         3375,
                         StringId.QuestHeartbeatBlocksClearedNoMismatchPlural,
-                        new ContentString("2"),
+                        new ContentString("5"),
                         null, null, null, null,
                         ChallengeBucketId.HeartbeatBucket,
                         -1);
