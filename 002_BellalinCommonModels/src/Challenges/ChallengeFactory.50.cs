@@ -658,8 +658,8 @@ namespace Bellalin.Common.Models.Challenges
                                          new ContentString("3"),
                                          bucketId: ChallengeBucketId.PuzzleRaceBucket,
                                          position: 709);
-                // The "2" and "4" arguments appear in the text. The test checks 1 Nightmare bot
-                // victory, 1 play with 4 or more random modifiers and 1 play with rubber banding.
+                // The "2" and "4" arguments appear in the text. The test checks 2 Nightmare bot
+                // victories, 1 play with 4 or more random modifiers and 1 play with rubber banding.
                 case ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_22:
                     // This uses TestStat even though it has a rubber banding condition, unlike the
                     // G031RmRb cases.
@@ -680,7 +680,7 @@ namespace Bellalin.Common.Models.Challenges
                                              statsGPuzzleRaceMatchVictories: statsGPuzzleRaceMatchVictories,
                                              enhancer: noEnhancer,
                                              startingValueFromStat: StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-                                             testStat: TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing4OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
+                                             testStat: TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 2, StatType.ConsecutiveMatchPlaysUsing4OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
                     }
                     // Position 409 must match the not-completed branch.
                     return new Challenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_22,
