@@ -40,9 +40,10 @@ namespace Bellalin.Common.Models.Challenges
                         // The "3" in the text and the 3 passed to the test must agree, as must the
                         // modifier string and the modifier stat (ColumnFlip here). Change them
                         // together. StartingValueFromStat and the test's first pair read the same
-                        // stat. In this method, a first count above 1 always goes with
-                        // TestStatAndResetStartingValueWhenQueried, and a count of 1 always goes
-                        // with TestStat. Keep that pairing when a count changes. Each further
+                        // stat. In this method, a first count above 1 goes with
+                        // TestStatAndResetStartingValueWhenQueried, except in the G030RmRb case,
+                        // which keeps TestStat like the rest of its series, and a count of 1 always
+                        // goes with TestStat. Keep that pairing when a count changes. Each further
                         // stat-and-count pair is one more condition, here the modifier stat with
                         // count 1.
                         return new Challenge(ChallengeAndMedalId.G030_PuzzleRaceMatchVictoryOverBotUsingModifier_103,
@@ -162,7 +163,7 @@ namespace Bellalin.Common.Models.Challenges
                         new ContentString("2"), new ContentString(StringId.RobotNightmarePlural), new ContentString("9"),
                         null, ChallengeBucketId.PuzzleRaceBucket, 909, statsGPuzzleRaceMatchVictories, noEnhancer,
                         StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-                        TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1, StatType.ConsecutiveMatchPlaysUsing9OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1)
+                        TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 2, StatType.ConsecutiveMatchPlaysUsing9OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1)
                     );
                     }
                     return new Challenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_27,
