@@ -270,7 +270,7 @@ namespace Bellalin.Common.Models.Challenges
                 this.Level = CalculateLevelForExperience(this.Experience);
 
                 // Check if this is the level 25 achievement
-                if (this.ExperienceImmediate >= Progress.CalculateExperienceNeededForLevel(25))
+                if (this.ExperienceImmediate >= Progress.CalculateExperienceNeededForLevel(24))
                 {
                     AchievementTracker.Instance.CompleteAchievementDirect(this.player, AchievementId.Rank25);
                 }
@@ -368,7 +368,6 @@ namespace Bellalin.Common.Models.Challenges
             this.ExperienceImmediate = xp;
             this.Experience = xp;
                 
-            this.lastRecordedXp = xp;
             this.Level = CalculateLevelForExperience(this.Experience);
             
             // Any pending animations would now add on top of a total that already includes them,
