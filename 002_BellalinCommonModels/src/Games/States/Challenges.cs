@@ -264,7 +264,7 @@ namespace Bellalin.Common.Models.Games.States
         {
             // The selected slot gets the first chance at every input. Left, right and close act
             // only when the slot does not consume the action.
-            bool handled = Slots[SelectedIndex].OnInput(inputType);
+            bool handled = Slots.Count > SelectedIndex && Slots[SelectedIndex].OnInput(inputType);
             if (handled == false)
             {
                 // With a single slot there is nothing to switch to, so left and right fall through
@@ -369,8 +369,13 @@ namespace Bellalin.Common.Models.Games.States
                 this.AddScoreboards(scoreboardIds);
             }
 
-            // At least one scoreboard must have been added here, otherwise indexing an empty list
-            // throws.
+            // No scoreboard is added when no scoreboard types are configured, so an empty list
+            // leaves nothing to select.
+            if (this.Slots.Count <= this.SelectedIndex)
+            {
+                return;
+            }
+
             this.Slots[this.SelectedIndex].IsSelected = true;
 
             // Only the first shown board fetches now. The others fetch when the SelectedIndex
