@@ -268,7 +268,10 @@ namespace Bellalin.Common.Models.Games.States
 		            break;
 		        }
 		    }
-            ChangeMode(modeType, settings, hostProfile);
+            if (ChangeMode(modeType, settings, hostProfile) < 0 && multiplayerModeType == MultiplayerModeType.Battle)
+            {
+                ChangeMode(modeType == ModeType.Freeplay ? ModeType.Elimination : ModeType.Freeplay, settings, hostProfile);
+            }
 		    argumentCommand.SelectedIndex = selectedIndex;
             settingsDescription.IsDirty = true;
 		}
