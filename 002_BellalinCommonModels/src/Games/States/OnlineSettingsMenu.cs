@@ -87,7 +87,7 @@ namespace Bellalin.Common.Models.Games.States
                 options.Add(sessionPrivacyCheckboxCommand);
             }
 
-            // The label says open, but the value is stored in TreatBotSlotsAsClosed; the choices
+            // The label says open, so the value is stored inverted in TreatBotSlotsAsClosed; the choices
             // are given as true, then false.
             options.Add(
                 new ArgumentCommand<bool>(
@@ -95,7 +95,7 @@ namespace Bellalin.Common.Models.Games.States
                     StringId.CountEmptyBotSlotsAsOpenInstructions,
                     this.UpdateTreatBotSlotsAsClosed,
                     this.CanUpdateOption,
-                    this.versus.SessionManager.CurrentSession.TreatBotSlotsAsClosed,
+                    !this.versus.SessionManager.CurrentSession.TreatBotSlotsAsClosed,
                     true,
                     false));
 
@@ -125,7 +125,7 @@ namespace Bellalin.Common.Models.Games.States
 
         private void UpdateTreatBotSlotsAsClosed(ArgumentCommand<bool> sender, bool isEnabled)
         {
-            this.versus.SessionManager.CurrentSession.TreatBotSlotsAsClosed = isEnabled;
+            this.versus.SessionManager.CurrentSession.TreatBotSlotsAsClosed = !isEnabled;
         }
     }
 }
