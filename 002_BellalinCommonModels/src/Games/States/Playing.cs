@@ -839,7 +839,7 @@ namespace Bellalin.Common.Models.Games.States
 				}
 				simulationFor.DropOutTime = 0f;
 				DropLocalPlayer(simulationFor.Player);
-				if (num < settings.MatchPlayerSettings.MinPlayers)
+				if ((settings.ExpoSettings.MakePlayerRobotWhenDroppingOut ? num : num - 1) < settings.MatchPlayerSettings.MinPlayers)
 				{
 					Trace.Log(TraceLevel.Info, TraceComponent.Versus, "Exiting Playing since there are not enough players left");
 					// Returning the controller tells OnUpdate to leave the Playing state.
