@@ -206,6 +206,7 @@ namespace Bellalin.Common.Models.Games.States
                     else
                     {
                         this.timeUntilInputUnlocked = 0.0f;
+                        this.modifierOfTheDay = false;
                     }
 
                     this.networkLobbyCreationCancelled = false;
@@ -219,8 +220,8 @@ namespace Bellalin.Common.Models.Games.States
                 return;
             }
 
-            // The flag is set even when the online check then refuses, and stays set until back is
-            // chosen or the menu is re-entered.
+            // The flag is set before the online check and cleared if the check refuses, when back
+            // is chosen, or when the menu is re-entered.
             this.modifierOfTheDay = true;
 
             CheckOnlinePermissionsAndPossiblyExecuteOnlineLobby(hostController);
