@@ -117,8 +117,13 @@ namespace Bellalin.Common.Models.Network {
         /// </summary>
         ~LoggingNetworkTransport() {
             // Only closes the log file; the event subscription on the wrapped transport is left
-            // for Dispose, since it may already be gone when the finalizer runs.
-            this.CleanUpNativeResources();
+            // for Dispose, since it may already be gone when the finalizer runs. The file stream may
+            // have been finalized first, in which case the file cannot be closed from here.
+            try {
+                this.CleanUpNativeResources();
+            } catch (ObjectDisposedException) {
+            } catch (IOException) {
+            }
         }
 
         /// <summary>
