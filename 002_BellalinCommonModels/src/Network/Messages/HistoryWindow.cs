@@ -91,13 +91,14 @@ namespace Bellalin.Common.Models.Network.Messages {
         public void Serialize(PlayerId parentPlayerId, BinaryWriter writer) {
             this.Player.Serialize(writer, parentPlayerId);
             writer.Write(this.HistoryPositionStart);
-            // Lengths above 65535 are cut to their low 16 bits on the wire, while the byte copy
-            // below still uses the full length, so they must stay in range.
-            writer.Write((ushort)this.HistoryDataLength);
-            if (this.HistoryData != null && this.HistoryDataLength > 0) {
-                // Copies HistoryDataLength bytes starting at historyDataStart; the buffer must
+            // The length is 16 bits on the wire, so lengths above 65535 are capped and the byte
+            // copy below uses the same capped length.
+            ushort wireLength = this.HistoryDataLength > ushort.MaxValue ? ushort.MaxValue : (ushort)this.HistoryDataLength;
+            writer.Write(wireLength);
+            if (this.HistoryData != null && wireLength > 0) {
+                // Copies the written length of bytes starting at historyDataStart; the buffer must
                 // hold both.
-                writer.Write(this.HistoryData, (int)this.historyDataStart, (int)this.HistoryDataLength);
+                writer.Write(this.HistoryData, (int)this.historyDataStart, wireLength);
             }
         }
         #endregion
