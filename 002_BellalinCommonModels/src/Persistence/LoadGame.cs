@@ -138,9 +138,15 @@ namespace Bellalin.Common.Models.Persistence
         public void OnLocalReadFailed()
         {
             this.FailedToLoadLocalData = true;
-            // The load ends here only if the network side is already done or waiting; otherwise
+            // Network data parked while waiting for the local read is merged now, which ends the
+            // load. Otherwise the load ends here only if the network side is already done; if not,
             // the network callback finishes it.
-            if (this.FailedToLoadNetworkData || this.pendingNetworkData != null)
+            if (this.pendingNetworkData != null)
+            {
+                OnNetworkReadSucceeded(pendingNetworkData.One, pendingNetworkData.Two, pendingNetworkData.Three);
+                this.pendingNetworkData = null;
+            }
+            else if (this.FailedToLoadNetworkData)
             {
                 MarkLoadAsFinished();
             }
@@ -153,7 +159,7 @@ namespace Bellalin.Common.Models.Persistence
             if (Stats.Id < networkStats.Id && !this.localDataIsLegacySave)
             {
                 // Network file supercedes local file, so don't merge the local file
-                if (!this.hasMergedLocalData)
+                if (!this.hasMergedLocalData && !this.FailedToLoadLocalData)
                 {
                     this.pendingNetworkData = new Utilities.Tuple<IPlayerSettings, IStatTracker, ChallengeData>(networkSettings, networkStats, networkChallenges);
                     Trace.Log(TraceLevel.Info, TraceComponent.Persistence, "Network data is available before local. Waiting to merge network data.");
@@ -182,7 +188,7 @@ namespace Bellalin.Common.Models.Persistence
             }
             else
             {
-                if (!this.hasMergedLocalData)
+                if (!this.hasMergedLocalData && !this.FailedToLoadLocalData)
                 {
                     this.pendingNetworkData = new Utilities.Tuple<IPlayerSettings, IStatTracker, ChallengeData>(networkSettings, networkStats, networkChallenges);
                     Trace.Log(TraceLevel.Info, TraceComponent.Persistence, "Network data is available before local. Waiting to merge network data.");
