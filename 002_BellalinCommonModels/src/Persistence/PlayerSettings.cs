@@ -923,9 +923,9 @@ namespace Bellalin.Common.Models.Persistence
                         {
                             toLevel.IsSkipped = false;
 
-                            // One copy is cleared, so the clear outranks the skip and the larger
-                            // Type keeps the higher state.
-                            toLevel.Type = Math.Max(toLevel.Type, fromLevel.Type);
+                            // One copy is cleared, so the clear outranks the skip and the cleared
+                            // copy's Type is kept, the larger one when both are cleared.
+                            toLevel.Type = !toLevel.IsCleared() ? fromLevel.Type : (fromLevel.IsCleared() ? Math.Max(toLevel.Type, fromLevel.Type) : toLevel.Type);
                             toLevel.TimeSpent = Math.Max(toLevel.TimeSpent, fromLevel.TimeSpent);
                         }
                         else if (toLevel.Type != 0 || fromLevel.Type != 0)
@@ -1004,6 +1004,11 @@ namespace Bellalin.Common.Models.Persistence
                         toLevel.IsSkipped = false;
                         toLevel.Type = 0;
                         toLevel.TimeSpent = 0;
+                    }
+                    else if (fromLevel.Type == 0)
+                    {
+                        // Only this copy holds failed attempts, so its counts stay as they are.
+                        toLevel.IsSkipped = false;
                     }
                     else
                     {
