@@ -344,6 +344,7 @@ namespace Bellalin.Common.Models.Players.History
                     bool isCheckpoint = false;
                     int addedPuzzleSegment = 0;
                     int addedPuzzleId = 0;
+                    int recordStartPosition = position;
 
                     if (localRecord == HistoryType.ResetPuzzle)
                     {
@@ -413,7 +414,7 @@ namespace Bellalin.Common.Models.Players.History
                     {
                         // This is the absolute position of the incoming byte: chunk start plus
                         // offset.
-                        this.LastResetPosition = (uint)position + historyPositionStart;
+                        this.LastResetPosition = (uint)recordStartPosition + historyPositionStart;
                         if (hadZeroByte)
                         {
                             //  Don't testing the reset position on first round start, we get mixed up so need this magic bool!
