@@ -469,9 +469,9 @@ namespace Bellalin.Common.Models.Players
             }
 
             PlayerState = PlayerState.Waiting;
-            // Position is only overwritten while one is still pending; once consumed by a brain it
-            // stays null.
-            if(this.position != null)
+            // Position is only overwritten when a new one is supplied; otherwise any pending one
+            // is kept.
+            if(position != null)
             {
                 this.position = position;
             }
