@@ -174,7 +174,7 @@ namespace Bellalin.Common.Models.PuzzleMode
                     else
                     {
                         x = (avatar.BossOffset - 1) * 0.40f;
-                        y = ((avatar.BossOffset % 2) * 0.75f) - 0.25f;
+                        y = direction * (((avatar.BossOffset % 2) * 0.75f) - 0.25f);
                     }
 
                     break;
