@@ -205,14 +205,20 @@ namespace Bellalin.Common.Models.Resources
                 case "th": return StringId.LanguageOptionThai;
                 case "tr": return StringId.LanguageOptionTurkish;
                 case "uk": return StringId.LanguageOptionUkranian;
-                // Only the full culture name decides the Chinese script. Only the exact name
-                // "zh-HK" gives Traditional; every other Chinese culture, including neutral "zh",
-                // falls back to Simplified.
+                // Only the full culture name decides the Chinese script. "zh-HK", "zh-TW", "zh-CHT"
+                // and any "zh-Hant" culture give Traditional; every other Chinese culture, including
+                // neutral "zh", falls back to Simplified.
                 case "zh":
+                    if (culture.Name.StartsWith("zh-Hant", StringComparison.OrdinalIgnoreCase))
+                    {
+                        return StringId.LanguageOptionTraditionalChinese;
+                    }
                     switch (culture.Name)
                     {
                         case "zh-CH": return StringId.LanguageOptionSimplifiedChinese;
                         case "zh-HK": return StringId.LanguageOptionTraditionalChinese;
+                        case "zh-TW": return StringId.LanguageOptionTraditionalChinese;
+                        case "zh-CHT": return StringId.LanguageOptionTraditionalChinese;
                     }
                     return StringId.LanguageOptionSimplifiedChinese;
             }
