@@ -945,9 +945,14 @@ namespace Bellalin.Common.Models.Sessions
                     return;
                 }
 
+                if (networkProfile == null)
+                {
+                    networkProfile = new NetworkProfile(newProfile.PlayerId, string.Empty, newProfile.Stats, this.entitlementManager);
+                }
+
                 controller.IsJoining = true;
-                // The tuple's third item may be null when newProfile is not an INetworkProfile,
-                // while the introduction loop in Update reads that item's IntroductionTick.
+                // A newProfile that is not an INetworkProfile is wrapped above, since the
+                // introduction loop in Update reads the third item's IntroductionTick.
                 this.pendingLocalPlayers.Add(new Tuple<IController, IPlayerProfile, INetworkProfile>(controller, newProfile, networkProfile));
 
                 NetworkMessage message = this.networkMessageFactory.CreateNetworkJoinSession(
