@@ -251,7 +251,10 @@ namespace Bellalin.Common.Models.Sessions
 
             // Messages from this player that were held back run only after the profile and players
             // exist.
-            RunUnsolicitedMessagesForPlayer(networkProfile.PlayerId);
+            if (networkProfile != null)
+            {
+                RunUnsolicitedMessagesForPlayer(networkProfile.PlayerId);
+            }
         }
 
         private void OnNetworkProfileUpdated(NetworkPlayerNetworkMessage message)
