@@ -248,13 +248,16 @@ namespace Bellalin.Common.Models.Sessions
 
 															IPlayer otherPlayer = GetPlayer(remoteProfile);
 															
-															otherPlayer.RandomHelperFactory.SetIncrementingSeed(seed);
-															if (inProgressSettings != null && inProgressSettings.Seeds != null)
+															if (otherPlayer != null)
+															{
+																otherPlayer.RandomHelperFactory.SetIncrementingSeed(seed);
+															}
+															if (otherPlayer != null && inProgressSettings != null && inProgressSettings.Seeds != null)
 															{
 																inProgressSettings.Seeds[players.IndexOf(otherPlayer)] = seed;
 															}
 
-															for (int i = 0, j = 0; i < SynchronizedStats.Length && i < statCount; i++)
+															for (int i = 0, j = 0; otherPlayer != null && i < SynchronizedStats.Length && i < statCount; i++)
 															{
 																otherPlayer.Stats.Set(SynchronizedStats[i], message.Scores[scoreIndex + j++]);
 															}
