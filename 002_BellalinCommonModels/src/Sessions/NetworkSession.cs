@@ -613,7 +613,7 @@ namespace Bellalin.Common.Models.Sessions
                     // started for it.
                     for (int i = 0; !addPlayer && i < pendingLocalPlayers.Count; ++i)
                     {
-                        if (pendingLocalPlayers[i].Equals(controller))
+                        if (pendingLocalPlayers[i].One.Equals(controller))
                         {
                             addPlayer = true;
                             break;
