@@ -118,8 +118,9 @@ namespace Bellalin.Common.Models.Sessions
                 "Creating lobby [private={0}, members={1}, type={2}", sessionPrivacy.ToString(),
                 this.Settings.MatchPlayerSettings.MaxPlayers, this.Settings.MatchModeSettings.ModeType);
 
-            // The new session replaces CurrentSession directly, without calling
-            // CloseCurrentSession first.
+            // The old session and any matchmaking finder are released before the new session
+            // becomes current.
+            this.CloseCurrentSession();
             var session = this.networkSessionFactory.CreateNewNetworkSession(hostController, sessionPrivacy);
             this.CurrentSession = session;
             return session;
