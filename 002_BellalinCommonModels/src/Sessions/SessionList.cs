@@ -62,8 +62,8 @@ namespace Bellalin.Common.Models.Sessions
         public static void Serialize(ISessionList list, BinaryWriter writer)
         {
             writer.Write((ushort)list.Count);
-            // Ids are taken from the list's current position onward, so a list that has already
-            // been partly walked yields fewer ids here.
+            // Ids are taken from the start of the list, even if it has already been partly walked.
+            list.Reset();
             for (int i = Math.Min(list.Count, MaxSessions), j = 0; j < i; j++)
             {
                 SessionId id;
