@@ -103,7 +103,8 @@ namespace Bellalin.Common.Models.Stats
                 {
                     NetworkScoreNetworkMessage score = message.Scores[0];
 
-                    if (score.Player == this.Score.PlayerProfile.PlayerId)
+                    if (score.Player == this.Score.PlayerProfile.PlayerId
+                        && score.Rank != -1)
                     {
                         this.Score = new Score(
                             this.ScoreboardId,
