@@ -59,7 +59,7 @@ namespace Bellalin.Common.Models.Achievements
         { AchievementId.InfinipuzzleModifier333, new Tuple<StatType, Int32>(StatType.MaxInfinipuzzleScoreInRoundUsingModifiers, 333) },
         { AchievementId.Marathon1234, new Tuple<StatType, Int32>(StatType.BestMarathonScoreInRound, 1234) },
         { AchievementId.MarathonClearBoard, new Tuple<StatType, Int32>(StatType.BestMarathonAllBlocksCleared, 1) },
-        { AchievementId.Rank25, new Tuple<StatType, Int32>(StatType.Experience, Challenges.Progress.CalculateExperienceNeededForLevel(25)) },
+        { AchievementId.Rank25, new Tuple<StatType, Int32>(StatType.Experience, Challenges.Progress.CalculateExperienceNeededForLevel(24)) },
         { AchievementId.Complete25Challenges, new Tuple<StatType, Int32>(StatType.ChallengesCompleted, 25) }
       };
 
