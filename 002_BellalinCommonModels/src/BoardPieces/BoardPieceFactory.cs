@@ -186,7 +186,11 @@ namespace Bellalin.Common.Models.BoardPieces
                     return new List<BlockType?>();
                 }
 
-                int numberOfRows = puzzleData.StartingConfiguration[0].Count;
+                int numberOfRows = 0;
+                for (int y = 0; y < puzzleData.StartingConfiguration.Length; ++y)
+                {
+                    numberOfRows = Math.Max(numberOfRows, puzzleData.StartingConfiguration[y].Count);
+                }
 
                 // Build the segment by iterating through the puzzle configuration arrays (each array is an array of columns)
                 for (int i = numberOfRows - 1; i >= 0; --i)
@@ -194,7 +198,8 @@ namespace Bellalin.Common.Models.BoardPieces
                     for (int y = 0; y < puzzleData.StartingConfiguration.Length; ++y)
                     {
                         var startingConfiguration = puzzleData.StartingConfiguration[y];
-                        var blockToAdd = startingConfiguration[i];
+                        // A column too short for this row leaves its cell empty.
+                        var blockToAdd = i < startingConfiguration.Count ? startingConfiguration[i] : null;
                         this.puzzleSegmentQueue.Enqueue(blockToAdd);
 
                         if (blockToAdd.HasValue)
