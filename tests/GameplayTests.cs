@@ -11,6 +11,7 @@ using Bellalin.Common.Models.Matches;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
+using Bellalin.Common.Models.Sounds;
 using Bellalin.Common.Models.Stats;
 using Bellalin.Common.Models.Utilities;
 using CSharpUtils;
@@ -245,6 +246,40 @@ namespace Tests
                 }
 
                 Assert.Equal(1, emptied);
+            }
+        }
+
+        /// <summary>Puzzle Race with the final shot's slow-down turned off: every shot, the one that empties the board too, plays the fire sound of the ship's character, not the double shot's.</summary>
+        [Fact]
+        public void ShotThatEmptiesTheBoardPlaysTheFireSoundOfTheShipsCharacter()
+        {
+            using (var unity = StartArcade())
+            {
+                var players = new List<IPlayer> { unity.Start.Versus.Match.Players[0] };
+                var settings = PuzzleSettings(ModeType.PuzzleRace);
+                settings.MatchModeSettings.MatchLimitSetting.SlowDownFinalShot = false;
+                var simulation = StartPuzzle(players, settings);
+                int emptied = 0;
+                simulation.Emptied += (sender, e) => emptied++;
+                var previousOut = Console.Out;
+                var output = new StringWriter();
+                Console.SetOut(output);
+                try
+                {
+                    int preCleared = simulation.ConfigurationModifierSettings.GetNumberOfBlocksToRemoveForRubberBanding(RubberBandingType.None);
+                    foreach (int column in StoredSolution(settings.PuzzleSettings.PuzzleId, preCleared).TakeWhile(column => emptied == 0).Take(100))
+                    {
+                        FireAt(simulation, players, column);
+                    }
+                }
+                finally
+                {
+                    Console.SetOut(previousOut);
+                }
+
+                Assert.Equal(1, emptied);
+                Assert.Contains("[sound] " + simulation.Ship.FireSound + " ", output.ToString());
+                Assert.DoesNotContain("[sound] " + SoundEffect.FireDoubleShot, output.ToString());
             }
         }
 
