@@ -159,7 +159,7 @@ namespace Bellalin.Common.Models.Challenges
                         return new Challenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_27,
                              ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallSilver03, ChallengeImage.ForegroundPuzzleRace,
                             5800,
-                        StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier, new ContentString(StringId.PuzzleRace),
+                        StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifierRubberBanding, new ContentString(StringId.PuzzleRace),
                         new ContentString("2"), new ContentString(StringId.RobotNightmarePlural), new ContentString("9"),
                         null, ChallengeBucketId.PuzzleRaceBucket, 909, statsGPuzzleRaceMatchVictories, noEnhancer,
                         StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
@@ -169,7 +169,7 @@ namespace Bellalin.Common.Models.Challenges
                     return new Challenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_27,
                          ChallengeImage.BackgroundBigRainbow01, ChallengeImage.BackgroundSmallSilver03, ChallengeImage.ForegroundPuzzleRace,
                         5800,
-                        StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier, new ContentString(StringId.PuzzleRace),
+                        StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifierRubberBanding, new ContentString(StringId.PuzzleRace),
                         new ContentString("2"), new ContentString(StringId.RobotNightmarePlural), new ContentString("9"),
                         null, ChallengeBucketId.PuzzleRaceBucket, 909, null, null, null, null
                     );
