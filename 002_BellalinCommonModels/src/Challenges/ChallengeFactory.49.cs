@@ -376,7 +376,7 @@ namespace Bellalin.Common.Models.Challenges
                         return new Challenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_20,
                       ChallengeImage.BackgroundBigGold02, ChallengeImage.BackgroundSmallGold05,
                       ChallengeImage.ForegroundPuzzleRace, 5200,
-                      StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier,
+                      StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifierRubberBanding,
                       new ContentString(StringId.PuzzleRace),
                       new ContentString("2"), new ContentString(StringId.RobotNightmarePlural),
                       new ContentString("2"), null,
@@ -384,7 +384,7 @@ namespace Bellalin.Common.Models.Challenges
                       209, statsGPuzzleRaceMatchVictories,
                       noEnhancer,
                       StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-                      TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1,
+                      TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 2,
                       StatType.ConsecutiveMatchPlaysUsing2OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
                     }
                     else
@@ -392,7 +392,7 @@ namespace Bellalin.Common.Models.Challenges
                         return new Challenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_20,
                       ChallengeImage.BackgroundBigGold02, ChallengeImage.BackgroundSmallGold05,
                       ChallengeImage.ForegroundPuzzleRace, 5200,
-                      StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier,
+                      StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifierRubberBanding,
                       new ContentString(StringId.PuzzleRace),
                       new ContentString("2"), new ContentString(StringId.RobotNightmarePlural),
                       new ContentString("2"), null,
@@ -410,7 +410,7 @@ namespace Bellalin.Common.Models.Challenges
                         return new Challenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_21,
                       ChallengeImage.BackgroundBigGold02, ChallengeImage.BackgroundSmallPlatinum05,
                       ChallengeImage.ForegroundPuzzleRace, 5250,
-                      StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier,
+                      StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifierRubberBanding,
                       new ContentString(StringId.PuzzleRace),
                       new ContentString("2"), new ContentString(StringId.RobotNightmarePlural),
                       new ContentString("3"), null,
@@ -418,7 +418,7 @@ namespace Bellalin.Common.Models.Challenges
                       309, statsGPuzzleRaceMatchVictories,
                       noEnhancer,
                       StartingValueFromStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace),
-                      TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 1,
+                      TestStat(StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace, 2,
                       StatType.ConsecutiveMatchPlaysUsing3OrMoreRandomModifiers, 1, StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled, 1));
                     }
                     else
@@ -426,7 +426,7 @@ namespace Bellalin.Common.Models.Challenges
                         return new Challenge(ChallengeAndMedalId.G030RmRb_PuzzleRaceMatchVictoryOverBotUsingRandomModifier_21,
                       ChallengeImage.BackgroundBigGold02, ChallengeImage.BackgroundSmallPlatinum05,
                       ChallengeImage.ForegroundPuzzleRace, 5250,
-                      StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier,
+                      StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifierRubberBanding,
                       new ContentString(StringId.PuzzleRace),
                       new ContentString("2"), new ContentString(StringId.RobotNightmarePlural),
                       new ContentString("3"), null,
