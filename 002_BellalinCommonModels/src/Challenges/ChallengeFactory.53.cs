@@ -35,7 +35,7 @@ namespace Bellalin.Common.Models.Challenges
                     // built. Keep these two stat types equal.
                     if ( !isCompleted )
                     {
-                        // Needs one victory against a nightmare bot while two other conditions
+                        // Needs two victories against nightmare bots while two other conditions
                         // hold together. The run must use 10 or more random modifiers, and rubber
                         // banding must be enabled. The text arguments "2" and "10" fill the goal
                         // string, and "10" matches the
@@ -46,7 +46,7 @@ namespace Bellalin.Common.Models.Challenges
                             ChallengeImage.BackgroundSmallGold11,
                             ChallengeImage.ForegroundPuzzleRace,
                             5825,
-                            StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier,
+                            StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifierRubberBanding,
                             new ContentString ( StringId.PuzzleRace ),
                             new ContentString ( "2" ),
                             new ContentString ( StringId.RobotNightmarePlural ),
@@ -58,7 +58,7 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                       count: 1,
+                                       count: 2,
                                        statType1: StatType.ConsecutiveMatchPlaysUsing10OrMoreRandomModifiers,
                                        count1: 1,
                                        statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
@@ -72,7 +72,7 @@ namespace Bellalin.Common.Models.Challenges
                         ChallengeImage.BackgroundSmallGold11,
                         ChallengeImage.ForegroundPuzzleRace,
                         5825,
-                        StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier,
+                        StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifierRubberBanding,
                         new ContentString ( StringId.PuzzleRace ),
                         new ContentString ( "2" ),
                         new ContentString ( StringId.RobotNightmarePlural ),
@@ -328,7 +328,7 @@ namespace Bellalin.Common.Models.Challenges
                             ChallengeImage.BackgroundSmallPlatinum06,
                             ChallengeImage.ForegroundPuzzleRace,
                             5850,
-                            StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier,
+                            StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifierRubberBanding,
                             new ContentString ( StringId.PuzzleRace ),
                             new ContentString ( "2" ),
                             new ContentString ( StringId.RobotNightmarePlural ),
@@ -340,7 +340,7 @@ namespace Bellalin.Common.Models.Challenges
                             noEnhancer,
                             StartingValueFromStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace ),
                             TestStat ( StatType.TotalMatchVictoriesOverNightmareBotConsecutivePuzzleRace,
-                                       count: 1,
+                                       count: 2,
                                        statType1: StatType.ConsecutiveMatchPlaysUsing11RandomModifiers,
                                        count1: 1,
                                        statType2: StatType.ConsecutiveMatchPlaysWithRubberBandingEnabled,
@@ -352,7 +352,7 @@ namespace Bellalin.Common.Models.Challenges
                         ChallengeImage.BackgroundSmallPlatinum06,
                         ChallengeImage.ForegroundPuzzleRace,
                         5850,
-                        StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifier,
+                        StringId.QuestMultiplayerMatchVictoryOverPlayerUsingRandomModifierRubberBanding,
                         new ContentString ( StringId.PuzzleRace ),
                         new ContentString ( "2" ),
                         new ContentString ( StringId.RobotNightmarePlural ),
