@@ -193,6 +193,24 @@ namespace Tests
             Assert.True( challenge.TestCompleted( challenge, profile ) );
         }
 
+        /// <summary>The Heartbeat no-mismatch clear challenges complete at the count their text shows.</summary>
+        [Fact]
+        public void HeartbeatNoMismatchClearsCompleteAtTheShownCount()
+        {
+            foreach( var id in new[] { ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_2, ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_3, ChallengeAndMedalId.E31_HeartbeatBlocksClearedNoMismatch_4 } )
+            {
+                var profile = new NullProfile( PlayerId.Empty );
+                var challenge = ChallengeFactory.GetChallenge( id, new Challenge[1954], false );
+                var text = Strings.Localize( challenge );
+                var shown = int.Parse( new string( text.Where( char.IsDigit ).ToArray() ) );
+
+                profile.Stats.Add( StatType.HeartbeatAllBlocksClearedBeforeMismatch, shown - 1 );
+                Assert.False( challenge.TestCompleted( challenge, profile ), text );
+                profile.Stats.Add( StatType.HeartbeatAllBlocksClearedBeforeMismatch, 1 );
+                Assert.True( challenge.TestCompleted( challenge, profile ), text );
+            }
+        }
+
         /// <summary>A bucket's priority follows its active and just-used conditions.</summary>
         [Fact]
         public void BucketPriorityFollowsActiveAndJustUsedBuckets()
