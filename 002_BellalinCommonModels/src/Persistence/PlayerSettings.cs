@@ -907,7 +907,7 @@ namespace Bellalin.Common.Models.Persistence
 
                     if (toLevel.IsSkipped || fromLevel.IsSkipped)
                     {
-                        if (toLevel.IsSkipped && fromLevel.IsSkipped)
+                        if (toLevel.IsSkipped && fromLevel.IsSkipped && fromLevel.Type != 0)
                         {
                             toLevel.IsSkipped = true;
                             // Both copies are skipped: the result starts at 100, the attempt base,
@@ -928,17 +928,18 @@ namespace Bellalin.Common.Models.Persistence
                             toLevel.Type = !toLevel.IsCleared() ? fromLevel.Type : (fromLevel.IsCleared() ? Math.Max(toLevel.Type, fromLevel.Type) : toLevel.Type);
                             toLevel.TimeSpent = Math.Max(toLevel.TimeSpent, fromLevel.TimeSpent);
                         }
-                        else if (toLevel.Type != 0 || fromLevel.Type != 0)
+                        else if (fromLevel.Type != 0)
                         {
-                            // Neither copy is cleared but one has attempts, so the skip stays and
-                            // the attempt counts are combined as in the both-skipped case.
+                            // Neither copy is cleared but the other has attempts, so the skip stays
+                            // and the attempt counts are combined as in the both-skipped case.
                             toLevel.IsSkipped = true;
                             toLevel.Type = 100 + (toLevel.DeltaAttempts ?? 0) + (fromLevel.NumberOfAttempts() - 1);
                             toLevel.TimeSpent = (toLevel.DeltaTimeSpent ?? 0) + fromLevel.TimeSpent;
                         }
                         else
                         {
-                            // Neither copy has any attempt, so only the skip flag carries over.
+                            // The other copy has no attempt, so this copy's Type stays and only the
+                            // skip flag carries over.
                             toLevel.IsSkipped = true;
                             toLevel.Type = Math.Max(toLevel.Type, fromLevel.Type);
                             toLevel.TimeSpent = Math.Max(toLevel.TimeSpent, fromLevel.TimeSpent);
