@@ -113,9 +113,10 @@ namespace Bellalin.Common.Models.Games.States
         public override void Enter(IGameState previousGameState)
         {
             // Clears the input delay and fetches fresh scores each time the screen is entered; the
-            // cast requires the concrete Scoreboard type.
+            // cast requires the concrete Scoreboard type. There is no scoreboard when no scoreboard
+            // types are configured.
             this.delayOnInput = 0;
-            ((Stats.Scoreboard)this.scoreboard).FetchScores();
+            ((Stats.Scoreboard)this.scoreboard)?.FetchScores();
 
             base.Enter(previousGameState);
         }
@@ -152,7 +153,7 @@ namespace Bellalin.Common.Models.Games.States
             }
 
             // Other input goes to the scoreboard, for example for paging or switching lists.
-            if (this.scoreboard.OnInput(inputType))
+            if (this.scoreboard != null && this.scoreboard.OnInput(inputType))
             {
                 return true;
             }
