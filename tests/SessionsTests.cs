@@ -100,6 +100,17 @@ namespace Tests
             Assert.All( lobby.GuestSession.Players.Where( p => p.PlayerType == PlayerType.None ), p => Assert.Equal( OpenState.OpenFriends, p.OpenState ) );
         }
 
+        /// <summary>A host that creates a new lobby while still in one gets the new lobby connected.</summary>
+        [Fact]
+        public void NewLobbyCreatedWhileInOneConnects()
+        {
+            var lobby = new Lobby( this.logFolder );
+            var next = lobby.Host.Manager.CreateNetworkSession( lobby.Host.Controller, SessionPrivacy.Public );
+            Run( 10, lobby.Host, lobby.Guest );
+
+            Assert.Equal( SessionState.InLobby, next.SessionState );
+        }
+
         /// <summary>An input window with acks, history windows, row requests and a queued message reads back as written.</summary>
         [Fact]
         public void InputWindowIsReadBackAsWritten()
