@@ -58,14 +58,14 @@ namespace Bellalin.Common.Models.Sessions
 			if (preserveBots)
 			{
 				i = 0;
-				foreach (IPlayer player2 in this.Players)
+				foreach (IPlayer player in this.Players)
 				{
-					if (!player2.PlayerTypeForDisplay.IsHuman() && i != changedProfile.Slot)
+					if (!player.PlayerTypeForDisplay.IsHuman() && i != changedProfile.Slot)
 					{
-						int characterIndex2 = player2.CharacterIndex;
-						if (AvailableCharactersCache.Contains(characterIndex2))
+						int characterIndex = player.CharacterIndex;
+						if (AvailableCharactersCache.Contains(characterIndex))
 						{
-							AvailableCharactersCache.Remove(characterIndex2);
+							AvailableCharactersCache.Remove(characterIndex);
 						}
 					}
 					i++;
@@ -75,18 +75,18 @@ namespace Bellalin.Common.Models.Sessions
 			// filtered by what this profile has unlocked.
 			if (!AvailableCharactersCache.Contains(changedProfile.CharacterIndex))
 			{
-				List<int> list2 = changedProfile.UnlockableSettings.GetFilteredAvailableAvatarList(AvailableCharactersCache);
+				List<int> candidates = changedProfile.UnlockableSettings.GetFilteredAvailableAvatarList(AvailableCharactersCache);
 				// The previous character is dropped from the candidates so the reroll visibly
 				// changes the pick. It is only dropped while another candidate remains, so the
 				// list never ends up empty for that reason.
-				if (list2.Count > 1 && list2.Contains(previousCharacter))
+				if (candidates.Count > 1 && candidates.Contains(previousCharacter))
 				{
-					list2.Remove(previousCharacter);
+					candidates.Remove(previousCharacter);
 				}
-				RandomHelper.SharedRandom.Shuffle(list2);
-				// list2[0] assumes the filtered pool has at least one entry. An empty pool throws
+				RandomHelper.SharedRandom.Shuffle(candidates);
+				// candidates[0] assumes the filtered pool has at least one entry. An empty pool throws
 				// here.
-				changedProfile.CharacterIndex = list2[0];
+				changedProfile.CharacterIndex = candidates[0];
 				AvailableCharactersCache.Remove(changedProfile.CharacterIndex);
 			}
 			else
@@ -94,32 +94,32 @@ namespace Bellalin.Common.Models.Sessions
 				AvailableCharactersCache.Remove(changedProfile.CharacterIndex);
 			}
 			i = 0;
-			IPlayer player3 = null;
+			IPlayer clashingBot = null;
 			// A bot that still holds the changed profile's character is remembered to be moved.
 			// Every other bot character is struck from the pool so the replacement cannot clash
 			// with it. If several bots clash, only the last one found is moved.
-			foreach (IPlayer player4 in this.Players)
+			foreach (IPlayer player in this.Players)
 			{
-				if (!player4.PlayerTypeForDisplay.IsHuman() && i != changedProfile.Slot)
+				if (!player.PlayerTypeForDisplay.IsHuman() && i != changedProfile.Slot)
 				{
-					if (player4.CharacterIndex == changedProfile.CharacterIndex)
+					if (player.CharacterIndex == changedProfile.CharacterIndex)
 					{
-						player3 = player4;
+						clashingBot = player;
 					}
-					else if (AvailableCharactersCache.Contains(player4.CharacterIndex))
+					else if (AvailableCharactersCache.Contains(player.CharacterIndex))
 					{
-						AvailableCharactersCache.Remove(player4.CharacterIndex);
+						AvailableCharactersCache.Remove(player.CharacterIndex);
 					}
 				}
 				i++;
 			}
-			if (player3 != null)
+			if (clashingBot != null)
 			{
 				// The replacement bot character is filtered by the host's unlocks, because bots
 				// have no profile of their own.
-				List<int> list3 = hostPlayer.Profile.UnlockableSettings.GetFilteredAvailableAvatarList(AvailableCharactersCache);
-				RandomHelper.SharedRandom.Shuffle(list3);
-				player3.CharacterIndex = list3[0];
+				List<int> botCandidates = hostPlayer.Profile.UnlockableSettings.GetFilteredAvailableAvatarList(AvailableCharactersCache);
+				RandomHelper.SharedRandom.Shuffle(botCandidates);
+				clashingBot.CharacterIndex = botCandidates[0];
 			}
 		}
 
@@ -142,9 +142,9 @@ namespace Bellalin.Common.Models.Sessions
 			// created and no talking state is set for them.
 			if (networkProfile.VoiceState != VoiceState.Muted && compressedDataSize > 0u)
 			{
-				uint num = this.microphone.TranslateRemoteVoiceData(compressedData, compressedDataSize, this.uncompressedVoiceData);
+				uint uncompressedDataSize = this.microphone.TranslateRemoteVoiceData(compressedData, compressedDataSize, this.uncompressedVoiceData);
 				// A decode that yields zero samples is ignored, so nothing is marked as talking.
-				if (num > 0u)
+				if (uncompressedDataSize > 0u)
 				{
 					// The voice channel is created lazily, on the first decoded packet from this
 					// profile.
@@ -154,7 +154,7 @@ namespace Bellalin.Common.Models.Sessions
 					}
 					networkProfile.NetworkVoiceState = VoiceState.Talking;
 					networkProfile.VoiceState = VoiceState.Talking;
-					networkProfile.VoiceChannel.PlayVoiceData(this.uncompressedVoiceData, num);
+					networkProfile.VoiceChannel.PlayVoiceData(this.uncompressedVoiceData, uncompressedDataSize);
 				}
 			}
 		}
@@ -207,17 +207,17 @@ namespace Bellalin.Common.Models.Sessions
 			// Children of the removed id, and local profiles whose machine parent it was, are
 			// removed too. They are collected first because the recursive RemoveProfile edits
 			// this.profiles, and editing it while iterating would break the foreach.
-			List<INetworkProfile> list = new List<INetworkProfile>();
-			foreach (INetworkProfile networkProfile2 in this.profiles)
+			List<INetworkProfile> profilesToRemove = new List<INetworkProfile>();
+			foreach (INetworkProfile otherProfile in this.profiles)
 			{
-				if (networkProfile2.PlayerId.IsChildOf(playerId) || (networkProfile2.PlayerId.PlayerType == PlayerType.Local && playerId == networkProfile2.MachineParentId))
+				if (otherProfile.PlayerId.IsChildOf(playerId) || (otherProfile.PlayerId.PlayerType == PlayerType.Local && playerId == otherProfile.MachineParentId))
 				{
-					list.Add(networkProfile2);
+					profilesToRemove.Add(otherProfile);
 				}
 			}
-			foreach (INetworkProfile networkProfile3 in list)
+			foreach (INetworkProfile profileToRemove in profilesToRemove)
 			{
-				this.RemoveProfile(networkProfile3.PlayerId);
+				this.RemoveProfile(profileToRemove.PlayerId);
 			}
 		}
 
@@ -265,14 +265,14 @@ namespace Bellalin.Common.Models.Sessions
 		private RoundStateNetworkMessage CreateGameStateMessage()
 		{
 			int[] statsToSend = this.GetStatsToSend();
-			List<int> list = new List<int>(MaxPlayers);
+			List<int> seeds = new List<int>(MaxPlayers);
 			for (int i = 0; i < this.players.Count; i++)
 			{
-				list.Add(this.players[i].RandomHelperFactory.GetIncrementingSeed(false));
+				seeds.Add(this.players[i].RandomHelperFactory.GetIncrementingSeed(false));
 			}
 			// The array is sized MaxPlayers rather than the player count. Slots beyond the player
 			// count stay at their default.
-			PlayerId[] array = new PlayerId[MaxPlayers];
+			PlayerId[] playersInGame = new PlayerId[MaxPlayers];
 			for (int j = 0; j < this.players.Count; j++)
 			{
 				IPlayerProfile profile = this.players[j].Profile;
@@ -281,20 +281,20 @@ namespace Bellalin.Common.Models.Sessions
 				// player has never played.
 				if (profile.FirstPlayedRoundId != 0 && profile.FirstPlayedRoundId <= this.roundId && profile.PlayerId.PlayerType.IsHumanOrRobot())
 				{
-					array[j] = profile.PlayerId;
+					playersInGame[j] = profile.PlayerId;
 				}
 				else
 				{
-					array[j] = PlayerId.Empty;
+					playersInGame[j] = PlayerId.Empty;
 				}
 			}
-			return this.networkMessageFactory.CreateGameState(this.LocalProfile.PlayerId, this.ActiveAvatar, this.lastWinner, this.lastTaunt, array, this.HandicapFloor, list, statsToSend, this.Settings.MatchModeSettings.ModeType, this.Settings.MatchModeSettings.MatchLimitSetting, this.Settings.MatchModeSettings.LoadBoardFromPuzzleFactory ? this.Settings.PuzzleSettings : null, this.Settings.RoundSettings, this.roundId, this.gameStartRoundId) as RoundStateNetworkMessage;
+			return this.networkMessageFactory.CreateGameState(this.LocalProfile.PlayerId, this.ActiveAvatar, this.lastWinner, this.lastTaunt, playersInGame, this.HandicapFloor, seeds, statsToSend, this.Settings.MatchModeSettings.ModeType, this.Settings.MatchModeSettings.MatchLimitSetting, this.Settings.MatchModeSettings.LoadBoardFromPuzzleFactory ? this.Settings.PuzzleSettings : null, this.Settings.RoundSettings, this.roundId, this.gameStartRoundId) as RoundStateNetworkMessage;
 		}
 
 		private RoundStateNetworkMessage CreateLobbyStateMessage(bool includeStatsInLobbyState)
 		{
-			int[] array = (!includeStatsInLobbyState) ? null : this.GetStatsToSend();
-			return this.networkMessageFactory.CreateLobbyState(this.LocalProfile.PlayerId, this.ActiveAvatar, this.lastWinner, array, this.roundId) as RoundStateNetworkMessage;
+			int[] scores = (!includeStatsInLobbyState) ? null : this.GetStatsToSend();
+			return this.networkMessageFactory.CreateLobbyState(this.LocalProfile.PlayerId, this.ActiveAvatar, this.lastWinner, scores, this.roundId) as RoundStateNetworkMessage;
 		}
 
 		private NetworkMessage CreateIntroductionForProfile(INetworkProfile profile)
@@ -306,14 +306,14 @@ namespace Bellalin.Common.Models.Sessions
 
 		private void ClearStaleUnsolicitedMessages()
 		{
-			int num = this.unsolicitedMessages.Count;
+			int count = this.unsolicitedMessages.Count;
 			// Expired messages are pruned only once the buffer reaches MaxUnsolicitedMessageCount.
 			// Below that, old messages stay.
-			if (num >= MaxUnsolicitedMessageCount)
+			if (count >= MaxUnsolicitedMessageCount)
 			{
 				DateTime now = DateTime.Now;
 				int i = 0;
-				while (i < num)
+				while (i < count)
 				{
 					if ((now - this.unsolicitedMessages[i].LocalTimeReceived).TotalSeconds >= UnsolicitedMessageExpiryTime)
 					{
@@ -325,7 +325,7 @@ namespace Bellalin.Common.Models.Sessions
 						// RemoveAt shifts the list, so the index is not advanced and the bound
 						// shrinks instead. The same pattern is used in the loops below.
 						this.unsolicitedMessages.RemoveAt(i);
-						num--;
+						count--;
 					}
 					else
 					{
@@ -338,8 +338,8 @@ namespace Bellalin.Common.Models.Sessions
 		private void RunUnsolicitedMessagesForPlayer(PlayerId playerId)
 		{
 			int i = 0;
-			int num = this.unsolicitedMessages.Count;
-			while (i < num)
+			int count = this.unsolicitedMessages.Count;
+			while (i < count)
 			{
 				if (playerId == this.unsolicitedMessages[i].Sender)
 				{
@@ -353,7 +353,7 @@ namespace Bellalin.Common.Models.Sessions
 					// past the bound and is not replayed in this pass.
 					this.HandleMessage(this.unsolicitedMessages[i]);
 					this.unsolicitedMessages.RemoveAt(i);
-					num--;
+					count--;
 				}
 				else
 				{
@@ -375,8 +375,8 @@ namespace Bellalin.Common.Models.Sessions
 		private void RemoveMatchActionsForPlayer(PlayerId playerId)
 		{
 			int i = 0;
-			int num = this.matchActionsPending.Count;
-			while (i < num)
+			int count = this.matchActionsPending.Count;
+			while (i < count)
 			{
 				if (playerId == this.matchActionsPending[i].TargetPlayer)
 				{
@@ -385,7 +385,7 @@ namespace Bellalin.Common.Models.Sessions
 						playerId.ToString()
 					});
 					this.matchActionsPending.RemoveAt(i);
-					num--;
+					count--;
 				}
 				else
 				{
@@ -397,8 +397,8 @@ namespace Bellalin.Common.Models.Sessions
 		private void RemoveMatchActionsForPreviousRounds()
 		{
 			int i = 0;
-			int num = this.matchActionsPending.Count;
-			while (i < num)
+			int count = this.matchActionsPending.Count;
+			while (i < count)
 			{
 				// Actions for the current round and for later rounds are kept. Only actions for
 				// older rounds are dropped.
@@ -410,7 +410,7 @@ namespace Bellalin.Common.Models.Sessions
 						this.matchActionsPending[i].RoundId
 					});
 					this.matchActionsPending.RemoveAt(i);
-					num--;
+					count--;
 				}
 				else
 				{
@@ -427,19 +427,19 @@ namespace Bellalin.Common.Models.Sessions
 			{
 				return;
 			}
-			int num = 0;
+			int playerCount = 0;
 			foreach (IPlayer player in this.Players)
 			{
 				if (player.PlayerType.IsHumanOrRobot())
 				{
-					num++;
+					playerCount++;
 				}
 			}
-			if (num < this.Settings.MatchPlayerSettings.MinPlayers)
+			if (playerCount < this.Settings.MatchPlayerSettings.MinPlayers)
 			{
 				Trace.Log(TraceLevel.Info, TraceComponent.Network, "Returning to lobby due to player count [players={0}/{1}]", new object[]
 				{
-					num,
+					playerCount,
 					this.Settings.MatchPlayerSettings.MinPlayers
 				});
 				this.FinishedEarly = true;
@@ -460,7 +460,7 @@ namespace Bellalin.Common.Models.Sessions
 				}
 				if (!ignoreSlotRequirement)
 				{
-					bool flag = true;
+					bool allProfilesHaveSlots = true;
 					int i;
 					// All profiles must hold a slot before the player list is built. Otherwise
 					// slots would be filled with empty players too early.
@@ -469,7 +469,7 @@ namespace Bellalin.Common.Models.Sessions
 						INetworkProfile networkProfile = this.profiles[i];
 						if (8 != (8 & (int)networkProfile.MultiplayerProfileState))
 						{
-							flag = false;
+							allProfilesHaveSlots = false;
 							Trace.Log(TraceLevel.Info, TraceComponent.Network, "Waiting to update players until player={0} has a slot ({1}/{2} profiles total)", new object[]
 							{
 								networkProfile.PlayerId,
@@ -479,7 +479,7 @@ namespace Bellalin.Common.Models.Sessions
 							break;
 						}
 					}
-					if (!flag)
+					if (!allProfilesHaveSlots)
 					{
 						return;
 					}
@@ -489,32 +489,32 @@ namespace Bellalin.Common.Models.Sessions
 					Trace.Log(TraceLevel.Info, TraceComponent.Network, "Waiting to update players until local player is seen");
 					return;
 				}
-				INetworkProfile networkProfile2 = null;
+				INetworkProfile hostProfile = null;
 				// The loop scans slots for the host's profile. If the host is never found,
-				// networkProfile2 is left as whatever profile held the last slot, or null.
+				// hostProfile is left as whatever profile held the last slot, or null.
 				for (int j = 0; j < MaxPlayers; j++)
 				{
-					networkProfile2 = null;
+					hostProfile = null;
 					for (int k = 0; k < this.profiles.Count; k++)
 					{
-						INetworkProfile networkProfile3 = this.profiles[k];
-						if (networkProfile3.Slot == j && 8 == (int)(networkProfile3.MultiplayerProfileState & MultiplayerProfileState.Slot))
+						INetworkProfile profile = this.profiles[k];
+						if (profile.Slot == j && 8 == (int)(profile.MultiplayerProfileState & MultiplayerProfileState.Slot))
 						{
-							networkProfile2 = networkProfile3;
+							hostProfile = profile;
 							break;
 						}
 					}
-					if (networkProfile2 != null && networkProfile2.PlayerId == this.HostProfile.PlayerId)
+					if (hostProfile != null && hostProfile.PlayerId == this.HostProfile.PlayerId)
 					{
 						break;
 					}
 				}
-				if (networkProfile2 == null || networkProfile2.UnlockableSettings == null)
+				if (hostProfile == null || hostProfile.UnlockableSettings == null)
 				{
 					Trace.Log(TraceLevel.Info, TraceComponent.Network, "Waiting to update players until both host={0} and hostUnlockable={1} ({2} profiles total, host={3}, hostslot={4})", new object[]
 					{
-						networkProfile2 != null,
-						networkProfile2 != null && networkProfile2.UnlockableSettings != null,
+						hostProfile != null,
+						hostProfile != null && hostProfile.UnlockableSettings != null,
 						this.profiles.Count,
 						(this.HostProfile == null) ? "<null>" : this.HostProfile.PlayerId.ToString(),
 						(this.HostProfile != null && 8 == (int)(this.HostProfile.MultiplayerProfileState & MultiplayerProfileState.Slot)) ? this.HostProfile.Slot : -1
@@ -523,8 +523,8 @@ namespace Bellalin.Common.Models.Sessions
 				}
 				// Characters the host has unlocked are shuffled, and then handed out to empty
 				// slots after the characters already held are struck.
-				List<int> list = new List<int>(networkProfile2.UnlockableSettings.AvailableAvatars);
-				RandomHelper.SharedRandom.Shuffle(list);
+				List<int> unusedCharacters = new List<int>(hostProfile.UnlockableSettings.AvailableAvatars);
+				RandomHelper.SharedRandom.Shuffle(unusedCharacters);
 				if (this.closedSlots == null)
 				{
 					this.closedSlots = new bool[MaxPlayers];
@@ -535,80 +535,80 @@ namespace Bellalin.Common.Models.Sessions
 				}
 				// Every player state starts at the middle column, for example column 3 when
 				// NumberOfColumns is 7.
-				int num = this.Settings.MatchModeSettings.NumberOfColumns / 2;
+				int middleColumn = this.Settings.MatchModeSettings.NumberOfColumns / 2;
 				for (int m = 0; m < MaxPlayers; m++)
 				{
-					INetworkProfile networkProfile4 = null;
+					INetworkProfile slotProfile = null;
 					for (int n = 0; n < this.profiles.Count; n++)
 					{
-						INetworkProfile networkProfile5 = this.profiles[n];
-						if (networkProfile5.Slot == m && 8 == (int)(networkProfile5.MultiplayerProfileState & MultiplayerProfileState.Slot))
+						INetworkProfile profile = this.profiles[n];
+						if (profile.Slot == m && 8 == (int)(profile.MultiplayerProfileState & MultiplayerProfileState.Slot))
 						{
-							networkProfile4 = networkProfile5;
+							slotProfile = profile;
 							break;
 						}
 					}
 					IPlayer player;
-					if (networkProfile4 != null)
+					if (slotProfile != null)
 					{
-						networkProfile4.MultiplayerProfileState |= MultiplayerProfileState.InPlayer;
-						if (networkProfile4.PlayerId.PlayerType == PlayerType.Closed)
+						slotProfile.MultiplayerProfileState |= MultiplayerProfileState.InPlayer;
+						if (slotProfile.PlayerId.PlayerType == PlayerType.Closed)
 						{
 							player = this.playerFactory.Create(null, PlayerType.Closed, NullController.Instance, null);
-							player.Slot = networkProfile4.Slot;
+							player.Slot = slotProfile.Slot;
 						}
-						else if (networkProfile4.IsLocal)
+						else if (slotProfile.IsLocal)
 						{
 							IController controller = null;
-							int num2 = 0;
+							int pendingIndex = 0;
 							foreach (Bellalin.Common.Models.Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> pendingLocalPlayer in this.pendingLocalPlayers)
 							{
-								if (pendingLocalPlayer.Two.PlayerId == networkProfile4.PlayerId)
+								if (pendingLocalPlayer.Two.PlayerId == slotProfile.PlayerId)
 								{
 									controller = pendingLocalPlayer.One;
 									controller.IsJoining = false;
 									break;
 								}
-								num2++;
+								pendingIndex++;
 							}
 							// A pending local join is consumed once it is matched. A local profile
 							// with no pending entry falls back to the host controller.
 							if (controller != null)
 							{
-								this.pendingLocalPlayers.RemoveAt(num2);
+								this.pendingLocalPlayers.RemoveAt(pendingIndex);
 							}
 							else
 							{
 								controller = this.hostController;
 							}
-							player = this.playerFactory.Create(networkProfile4, PlayerType.Local, controller, null);
+							player = this.playerFactory.Create(slotProfile, PlayerType.Local, controller, null);
 						}
 						else
 						{
-							INetworkController networkController = new NetworkController(networkProfile4.PlayerId);
+							INetworkController networkController = new NetworkController(slotProfile.PlayerId);
 							// Remote input stays paused until the round is set up.
 							networkController.PauseInput = true;
 							this.inputManager.AddController(networkController);
-							player = this.playerFactory.Create(networkProfile4, PlayerType.Network, networkController, null);
+							player = this.playerFactory.Create(slotProfile, PlayerType.Network, networkController, null);
 						}
-						if (networkProfile4.PlayerId == this.HostProfile.PlayerId)
+						if (slotProfile.PlayerId == this.HostProfile.PlayerId)
 						{
 							this.hostPlayer = player;
 						}
-						player.CharacterIndex = networkProfile4.CharacterIndex;
-						if (list.Contains(player.CharacterIndex))
+						player.CharacterIndex = slotProfile.CharacterIndex;
+						if (unusedCharacters.Contains(player.CharacterIndex))
 						{
-							list.Remove(player.CharacterIndex);
+							unusedCharacters.Remove(player.CharacterIndex);
 						}
 					}
 					else
 					{
 						player = this.playerFactory.Create(null, this.closedSlots[m] ? PlayerType.Closed : PlayerType.None, NullController.Instance, null);
 						player.Slot = m;
-						if (list.Count > 0)
+						if (unusedCharacters.Count > 0)
 						{
-							player.CharacterIndex = list[0];
-							list.RemoveAt(0);
+							player.CharacterIndex = unusedCharacters[0];
+							unusedCharacters.RemoveAt(0);
 						}
 						else
 						{
@@ -617,11 +617,11 @@ namespace Bellalin.Common.Models.Sessions
 						}
 					}
 					// Local players are not auto-confirmed, so they must ready up themselves.
-					if (networkProfile4 != null && networkProfile4.IsReady && !networkProfile4.IsLocal)
+					if (slotProfile != null && slotProfile.IsReady && !slotProfile.IsLocal)
 					{
 						player.Confirm();
 					}
-					this.localPlayerStates.Add(new SessionPlayerState(player, networkProfile4, this.roundId, num));
+					this.localPlayerStates.Add(new SessionPlayerState(player, slotProfile, this.roundId, middleColumn));
 					this.players.Add(player);
 				}
 				// A join in progress adopts the desired round id, asks every peer for stats, and
@@ -629,9 +629,9 @@ namespace Bellalin.Common.Models.Sessions
 				if (this.desiredRoundId != null)
 				{
 					this.UpdateRoundId(RoundChangeReason.GameInProgress, this.desiredRoundId.Value);
-					foreach (INetworkProfile networkProfile6 in this.profiles)
+					foreach (INetworkProfile profile in this.profiles)
 					{
-						networkProfile6.HistoryAckManager.NeedsStats = true;
+						profile.HistoryAckManager.NeedsStats = true;
 					}
 					this.UpdateSeedsForJoinInProgress();
 					this.UpdateLocalStatsForJoinInProgress(true);
@@ -658,91 +658,91 @@ namespace Bellalin.Common.Models.Sessions
 			}
 			else
 			{
-				foreach (INetworkProfile networkProfile7 in this.profiles)
+				foreach (INetworkProfile profile in this.profiles)
 				{
-					IPlayer player2 = null;
+					IPlayer player = null;
 					// This matches a profile that has a slot but is not yet bound to a player. It
 					// replaces the AI or empty player in that slot.
-					if ((networkProfile7.MultiplayerProfileState & (MultiplayerProfileState.InPlayer | MultiplayerProfileState.Slot)) == MultiplayerProfileState.Slot)
+					if ((profile.MultiplayerProfileState & (MultiplayerProfileState.InPlayer | MultiplayerProfileState.Slot)) == MultiplayerProfileState.Slot)
 					{
 						Trace.Log(TraceLevel.Info, TraceComponent.Session, "Adding New Playing Player in place of AI/empty to {0}", new object[]
 						{
-							networkProfile7.Slot
+							profile.Slot
 						});
-						networkProfile7.MultiplayerProfileState |= MultiplayerProfileState.InPlayer;
-						player2 = this.players[networkProfile7.Slot];
-						INetworkController networkController2 = player2.LocalController as INetworkController;
-						INetworkController networkController3 = networkController2;
-						if (networkController2 != null)
+						profile.MultiplayerProfileState |= MultiplayerProfileState.InPlayer;
+						player = this.players[profile.Slot];
+						INetworkController existingController = player.LocalController as INetworkController;
+						INetworkController networkController = existingController;
+						if (existingController != null)
 						{
 							// An existing controller is reused only if it is still connected and
 							// belongs to the same id. Otherwise it is dropped and replaced.
-							if (!networkController2.IsConnected || networkController2.PlayerId != networkProfile7.PlayerId)
+							if (!existingController.IsConnected || existingController.PlayerId != profile.PlayerId)
 							{
-								networkController2.Disconnect();
-								this.inputManager.RemoveController(networkController2);
-								networkController3 = null;
+								existingController.Disconnect();
+								this.inputManager.RemoveController(existingController);
+								networkController = null;
 							}
 						}
-						if (networkProfile7.PlayerId.PlayerType == PlayerType.Closed)
+						if (profile.PlayerId.PlayerType == PlayerType.Closed)
 						{
-							player2.RevertToNone(true);
+							player.RevertToNone(true);
 							this.UpdateHostReadiness();
 						}
 						else
 						{
-							bool flag2 = false;
-							if (networkController3 == null && networkProfile7.IsLocal)
+							bool madeLocal = false;
+							if (networkController == null && profile.IsLocal)
 							{
-								int num3 = 0;
-								foreach (Bellalin.Common.Models.Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> pendingLocalPlayer2 in this.pendingLocalPlayers)
+								int pendingIndex = 0;
+								foreach (Bellalin.Common.Models.Utilities.Tuple<IController, IPlayerProfile, INetworkProfile> pendingLocalPlayer in this.pendingLocalPlayers)
 								{
-									if (pendingLocalPlayer2.Two.PlayerId == networkProfile7.PlayerId)
+									if (pendingLocalPlayer.Two.PlayerId == profile.PlayerId)
 									{
-										pendingLocalPlayer2.One.IsJoining = false;
-										flag2 = true;
-										player2.MakeLocal(networkProfile7, pendingLocalPlayer2.One, null);
-										this.UpdateLocalProfile(this.localPlayerStates[networkProfile7.Slot], true);
+										pendingLocalPlayer.One.IsJoining = false;
+										madeLocal = true;
+										player.MakeLocal(profile, pendingLocalPlayer.One, null);
+										this.UpdateLocalProfile(this.localPlayerStates[profile.Slot], true);
 										break;
 									}
-									num3++;
+									pendingIndex++;
 								}
-								if (flag2)
+								if (madeLocal)
 								{
-									this.pendingLocalPlayers.RemoveAt(num3);
+									this.pendingLocalPlayers.RemoveAt(pendingIndex);
 								}
 							}
-							if (!flag2)
+							if (!madeLocal)
 							{
-								if (networkController3 == null)
+								if (networkController == null)
 								{
-									networkController3 = new NetworkController(networkProfile7.PlayerId);
+									networkController = new NetworkController(profile.PlayerId);
 									// Input stays paused when the joiner arrives before the round
 									// is set up.
-									networkController3.PauseInput = !this.roundActuallySetup;
-									this.inputManager.AddController(networkController3);
+									networkController.PauseInput = !this.roundActuallySetup;
+									this.inputManager.AddController(networkController);
 								}
-								player2.MakeNetwork(networkProfile7, networkController3, null);
+								player.MakeNetwork(profile, networkController, null);
 							}
 						}
-						this.AddPlayerToChat(networkProfile7);
+						this.AddPlayerToChat(profile);
 					}
-					else if ((networkProfile7.MultiplayerProfileState & MultiplayerProfileState.InPlayer) == MultiplayerProfileState.InPlayer)
+					else if ((profile.MultiplayerProfileState & MultiplayerProfileState.InPlayer) == MultiplayerProfileState.InPlayer)
 					{
-						player2 = this.players[networkProfile7.Slot];
+						player = this.players[profile.Slot];
 					}
-					if (player2 != null && !networkProfile7.IsLocal)
+					if (player != null && !profile.IsLocal)
 					{
-						player2.CharacterIndex = networkProfile7.CharacterIndex;
-						if ((player2.PlayerState == PlayerState.Ready) != networkProfile7.IsReady)
+						player.CharacterIndex = profile.CharacterIndex;
+						if ((player.PlayerState == PlayerState.Ready) != profile.IsReady)
 						{
-							if (networkProfile7.IsReady)
+							if (profile.IsReady)
 							{
-								player2.Confirm();
+								player.Confirm();
 							}
 							else
 							{
-								player2.Unconfirm();
+								player.Unconfirm();
 							}
 						}
 					}
@@ -752,12 +752,12 @@ namespace Bellalin.Common.Models.Sessions
 				{
 					for (int i = 0; i < this.players.Count; i++)
 					{
-						IPlayer player3 = this.players[i];
-						if (!player3.PlayerType.IsHumanOrRobot())
+						IPlayer player = this.players[i];
+						if (!player.PlayerType.IsHumanOrRobot())
 						{
-							if (player3.PlayerType == PlayerType.Closed != this.closedSlots[i])
+							if (player.PlayerType == PlayerType.Closed != this.closedSlots[i])
 							{
-								player3.RevertToNone(this.closedSlots[i]);
+								player.RevertToNone(this.closedSlots[i]);
 							}
 						}
 					}
@@ -785,14 +785,14 @@ namespace Bellalin.Common.Models.Sessions
 				this.RemoveMatchActionsForPreviousRounds();
 				this.roundActuallySetup = false;
 				this.roundActuallyStarted = false;
-				int num = this.Settings.MatchModeSettings.NumberOfColumns / 2;
+				int middleColumn = this.Settings.MatchModeSettings.NumberOfColumns / 2;
 				foreach (SessionPlayerState sessionPlayerState in this.localPlayerStates)
 				{
 					sessionPlayerState.RoundId = this.roundId;
 					sessionPlayerState.IsDelayedCheckpoint = false;
 					sessionPlayerState.IsDelayedSpawning = false;
 					sessionPlayerState.IsSpawning = false;
-					sessionPlayerState.SetPosition(num);
+					sessionPlayerState.SetPosition(middleColumn);
 				}
 				foreach (IPlayer player in this.players)
 				{
@@ -812,12 +812,12 @@ namespace Bellalin.Common.Models.Sessions
 					networkProfile.PlayerHistory.ResetPuzzleResetsBoard = canResetPuzzle;
 					networkProfile.MessageQueue.ClearInGameMessages();
 				}
-				foreach (SessionPlayerState sessionPlayerState2 in this.localPlayerStates)
+				foreach (SessionPlayerState sessionPlayerState in this.localPlayerStates)
 				{
-					if (sessionPlayerState2.Profile != null)
+					if (sessionPlayerState.Profile != null)
 					{
-						sessionPlayerState2.Profile.LastTick = 0u;
-						sessionPlayerState2.Profile.PlayerHistory.RecordEmpty();
+						sessionPlayerState.Profile.LastTick = 0u;
+						sessionPlayerState.Profile.PlayerHistory.RecordEmpty();
 					}
 				}
 			}
@@ -834,8 +834,8 @@ namespace Bellalin.Common.Models.Sessions
 				player = null;
 				for (int i = 0; i < this.players.Count; i++)
 				{
-					IPlayer player2 = this.players[i];
-					if (player2.PlayerType == PlayerType.Closed)
+					IPlayer candidate = this.players[i];
+					if (candidate.PlayerType == PlayerType.Closed)
 					{
 						player = this.Players[i];
 						break;
@@ -845,12 +845,12 @@ namespace Bellalin.Common.Models.Sessions
 			if (player == null)
 			{
 				player = null;
-				for (int num = 0; num < this.players.Count; num++)
+				for (int i = 0; i < this.players.Count; i++)
 				{
-					IPlayer player3 = this.players[num];
-					if (player3.PlayerType == PlayerType.None)
+					IPlayer candidate = this.players[i];
+					if (candidate.PlayerType == PlayerType.None)
 					{
-						player = this.Players[num];
+						player = this.Players[i];
 						break;
 					}
 				}
@@ -860,8 +860,8 @@ namespace Bellalin.Common.Models.Sessions
 				player = null;
 				for (int index = 0; index < this.players.Count; index++)
 				{
-					IPlayer player4 = this.players[index];
-					if (player4.IsRobot)
+					IPlayer candidate = this.players[index];
+					if (candidate.IsRobot)
 					{
 						player = this.Players[index];
 						break;
@@ -885,10 +885,10 @@ namespace Bellalin.Common.Models.Sessions
 			IPlayer player = null;
 			for (int i = 0; i < this.players.Count; i++)
 			{
-				IPlayer player2 = this.players[i];
-				if (player2.Profile != null && player2.Profile.PlayerId == playerId)
+				IPlayer candidate = this.players[i];
+				if (candidate.Profile != null && candidate.Profile.PlayerId == playerId)
 				{
-					player = player2;
+					player = candidate;
 					break;
 				}
 			}
