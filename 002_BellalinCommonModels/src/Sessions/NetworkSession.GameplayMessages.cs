@@ -570,7 +570,7 @@ namespace Bellalin.Common.Models.Sessions
 						localPlayerSeen = true;
 
 						// Anything we didn't seat ourselves...
-						if (((int)player.MultiplayerProfileState & (int)MultiplayerProfileState.SeatedLocally) != (int)MultiplayerProfileState.SeatedLocally)
+						if ((player.MultiplayerProfileState & MultiplayerProfileState.SeatedLocally) != MultiplayerProfileState.SeatedLocally)
 						{
 							characterChange = true;
 							slotChange = true;

@@ -181,7 +181,7 @@ namespace Bellalin.Common.Models.Sessions
 			this.RemoveMatchActionsForPlayer(playerId);
 			// A Closed profile has no player bound to its id, so its player is found by slot. That
 			// lookup happens only when the profile had been placed in a player.
-			IPlayer player = this.GetPlayer((IPlayerProfile)networkProfile);
+			IPlayer player = this.GetPlayer(networkProfile);
 			if (player == null && playerId.PlayerType == PlayerType.Closed && (multiplayerProfileState & MultiplayerProfileState.InPlayer) == MultiplayerProfileState.InPlayer)
 			{
 				player = this.players[networkProfile.Slot];
@@ -467,7 +467,7 @@ namespace Bellalin.Common.Models.Sessions
 					for (i = 0; i < this.profiles.Count; i++)
 					{
 						INetworkProfile networkProfile = this.profiles[i];
-						if (8 != (8 & (int)networkProfile.MultiplayerProfileState))
+						if ((networkProfile.MultiplayerProfileState & MultiplayerProfileState.Slot) != MultiplayerProfileState.Slot)
 						{
 							allProfilesHaveSlots = false;
 							Trace.Log(TraceLevel.Info, TraceComponent.Network, "Waiting to update players until player={0} has a slot ({1}/{2} profiles total)", new object[]
@@ -498,7 +498,7 @@ namespace Bellalin.Common.Models.Sessions
 					for (int k = 0; k < this.profiles.Count; k++)
 					{
 						INetworkProfile profile = this.profiles[k];
-						if (profile.Slot == j && 8 == (int)(profile.MultiplayerProfileState & MultiplayerProfileState.Slot))
+						if (profile.Slot == j && (profile.MultiplayerProfileState & MultiplayerProfileState.Slot) == MultiplayerProfileState.Slot)
 						{
 							hostProfile = profile;
 							break;
@@ -517,7 +517,7 @@ namespace Bellalin.Common.Models.Sessions
 						hostProfile != null && hostProfile.UnlockableSettings != null,
 						this.profiles.Count,
 						(this.HostProfile == null) ? "<null>" : this.HostProfile.PlayerId.ToString(),
-						(this.HostProfile != null && 8 == (int)(this.HostProfile.MultiplayerProfileState & MultiplayerProfileState.Slot)) ? this.HostProfile.Slot : -1
+						(this.HostProfile != null && (this.HostProfile.MultiplayerProfileState & MultiplayerProfileState.Slot) == MultiplayerProfileState.Slot) ? this.HostProfile.Slot : -1
 					});
 					return;
 				}
@@ -542,7 +542,7 @@ namespace Bellalin.Common.Models.Sessions
 					for (int n = 0; n < this.profiles.Count; n++)
 					{
 						INetworkProfile profile = this.profiles[n];
-						if (profile.Slot == m && 8 == (int)(profile.MultiplayerProfileState & MultiplayerProfileState.Slot))
+						if (profile.Slot == m && (profile.MultiplayerProfileState & MultiplayerProfileState.Slot) == MultiplayerProfileState.Slot)
 						{
 							slotProfile = profile;
 							break;
