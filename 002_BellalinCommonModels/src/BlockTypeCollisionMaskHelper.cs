@@ -54,7 +54,7 @@ namespace Bellalin.Common.Models
         {
             // True when the low six bits (the six standard colours) are all set, so 63 and 127
             // both count as generic wildcards.
-            return (value & 63) == 63;
+            return (value & ALL_COLORS_COLLISION_MASK) == ALL_COLORS_COLLISION_MASK;
         }
 
         public static bool CollidesWith (this byte value, IBlock block)

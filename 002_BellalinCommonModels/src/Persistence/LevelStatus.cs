@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using Bellalin.Common.Models.PuzzleMode;
 
 namespace Bellalin.Common.Models.Persistence
 {
@@ -40,7 +41,7 @@ namespace Bellalin.Common.Models.Persistence
 
         public bool IsCleared()
         {
-            return this.Type == 3 || this.Type == 4 || this.Type >= 1000000;
+            return this.Type == LevelStatusType.FinishedNormally || this.Type == 4 || this.Type >= LevelStatusType.Win;
         }
 
         public bool IsAttempted()
@@ -50,14 +51,14 @@ namespace Bellalin.Common.Models.Persistence
 
         public int NumberOfAttempts()
         {
-            if (this.Type >= 1000000)
+            if (this.Type >= LevelStatusType.Win)
             {
-                return this.Type - 1000000;
+                return this.Type - LevelStatusType.Win;
             }
 
-            if (this.Type >= 100)
+            if (this.Type >= LevelStatusType.SPBase)
             {
-                return this.Type - 100 + 1;
+                return this.Type - LevelStatusType.SPBase + 1;
             }
 
             return 0;

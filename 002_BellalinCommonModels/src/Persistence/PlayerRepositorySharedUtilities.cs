@@ -358,13 +358,13 @@ namespace Bellalin.Common.Models.Persistence
 						// Replay levels (type above 1000000) take all attempts and time as delta
 						// and begin a new replay date. Other attempted levels copy their totals
 						// into the deltas. A type of exactly 1000000 matches neither branch.
-						if (level.Type > 1000000)
+						if (level.Type > LevelStatusType.Win)
 						{
 							level.DeltaAttempts = level.NumberOfAttempts();
 							level.DeltaTimeSpent = level.TimeSpent;
 							level.ReplayStartDate = Constants.Now();
 						}
-						else if (level.IsAttempted() && level.Type < 1000000)
+						else if (level.IsAttempted() && level.Type < LevelStatusType.Win)
 						{
 							level.DeltaAttempts = level.NumberOfAttempts();
 							level.DeltaTimeSpent = level.TimeSpent;
@@ -840,11 +840,11 @@ namespace Bellalin.Common.Models.Persistence
 
 				// Replay levels carry 1000000 added to their type. Only a flag and the remaining
 				// type are stored in 10 bits, e.g. 1000012 is written as flag 1 plus 12.
-				writer.WriteBit(level.Type >= 1000000);
+				writer.WriteBit(level.Type >= LevelStatusType.Win);
 
 				int type = level.Type;
-				if (level.Type >= 1000000)
-					type -= 1000000;
+				if (level.Type >= LevelStatusType.Win)
+					type -= LevelStatusType.Win;
 
 				writer.WriteLSB(type, 10);
 
@@ -863,7 +863,7 @@ namespace Bellalin.Common.Models.Persistence
 				bool hasTimeSpentdata = level.Type != (int) LevelType.Tutorial1 && 
 					level.Type != (int) LevelType.Tutorial2 && 
 					level.Type != (int) LevelType.Manual &&
-					level.Type != 1000000 &&
+					level.Type != LevelStatusType.Win &&
 					level.TimeSpent > 0;
 
 				writer.WriteBit(hasTimeSpentdata);
@@ -1270,7 +1270,7 @@ namespace Bellalin.Common.Models.Persistence
 				bool isReplay = reader.ReadBit();
 				int type = reader.ReadLSB(10);
 				if (isReplay)
-					type += 1000000;
+					type += LevelStatusType.Win;
 
 				levelState.Type = type;
 
