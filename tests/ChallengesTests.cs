@@ -44,7 +44,7 @@ namespace Tests
             Environment.SetEnvironmentVariable( "HOME", this.previousHome );
         }
 
-        /// <summary>J7: the Challenges screen shows the active challenges; one completes with its XP.</summary>
+        /// <summary>The Challenges screen shows the active challenges; one completes with its XP.</summary>
         [Fact]
         public void ChallengesScreenListsTheActiveChallengesAndOneCompletes()
         {
@@ -76,7 +76,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J8: after a marathon the medal stats grow, a medal gives XP, an achievement reaches the platform and the leaderboard lists the score.</summary>
+        /// <summary>After a marathon the medal stats grow, a medal gives XP, an achievement reaches the platform and the leaderboard lists the score.</summary>
         [Fact]
         public void AfterAMarathonMedalsAndAnAchievementAreAwarded()
         {
@@ -124,7 +124,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J8: after a Heartbeat round, Extras > Leaderboards lists its score, fetched through the scoreboard service.</summary>
+        /// <summary>After a Heartbeat round, Extras > Leaderboards lists its score, fetched through the scoreboard service.</summary>
         [Fact]
         public void LeaderboardListsTheRoundsScore()
         {

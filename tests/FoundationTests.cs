@@ -21,7 +21,7 @@ namespace Tests
     {
         private static int nextRewiredPlayer = 40;
 
-        /// <summary>J16: the title's music and the sounds of a menu and of a board starting, asked for by the models, reach the engine's sound device.</summary>
+        /// <summary>The title's music and the sounds of a menu and of a board starting, asked for by the models, reach the engine's sound device.</summary>
         [Fact]
         public void MusicAndSoundsReachTheSoundDevice()
         {

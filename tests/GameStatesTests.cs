@@ -53,7 +53,7 @@ namespace Tests
             Environment.SetEnvironmentVariable( "HOME", this.previousHome );
         }
 
-        /// <summary>J2: a menu opens and closes with the buttons, a platform popup shows an alert that a closes, and idling on Title starts attract mode.</summary>
+        /// <summary>A menu opens and closes with the buttons, a platform popup shows an alert that a closes, and idling on Title starts attract mode.</summary>
         [Fact]
         public void MenusOpenAndCloseAlertsCloseAndIdleAttracts()
         {
@@ -81,7 +81,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J4: two pads join the lobby, one picks an avatar, a modifier is turned on; a Puzzle Race under it is won by the robot, a battle is played to a winner on the big pedestal, and all ready again starts the rematch; ties share a place.</summary>
+        /// <summary>Two pads join the lobby, one picks an avatar, a modifier is turned on; a Puzzle Race under it is won by the robot, a battle is played to a winner on the big pedestal, and all ready again starts the rematch; ties share a place.</summary>
         [Fact]
         public void TwoPadsJoinPickAvatarsAndModifiersPlayToARankedWinnerAndARematch()
         {
@@ -176,7 +176,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J6: the map shows World 1's levels; the first plays its cutscene panel by panel, caption by caption, then its puzzle, whose solution clears it; the avatar walks on to the next level, which starts.</summary>
+        /// <summary>The map shows World 1's levels; the first plays its cutscene panel by panel, caption by caption, then its puzzle, whose solution clears it; the avatar walks on to the next level, which starts.</summary>
         [Fact]
         public void StoryLevelPlaysItsCutsceneThenItsPuzzle()
         {

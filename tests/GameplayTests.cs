@@ -21,7 +21,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Single-player arcade play (J3), and the board rules it rests on.
+    /// Single-player arcade play, and the board rules it rests on.
     /// </summary>
     public class GameplayTests : IDisposable
     {
@@ -42,7 +42,7 @@ namespace Tests
             Environment.SetEnvironmentVariable("HOME", this.previousHome);
         }
 
-        /// <summary>J3: Heartbeat from Arcade Mode; the ship moves and fires, three of a colour clear, rows come in until the board is full, and the round ends with its results.</summary>
+        /// <summary>Heartbeat from Arcade Mode; the ship moves and fires, three of a colour clear, rows come in until the board is full, and the round ends with its results.</summary>
         [Fact]
         public void HeartbeatRoundIsPlayedToItsEnd()
         {

@@ -39,7 +39,7 @@ namespace Tests
             EntitlementManager.CurrentEntitlement = Entitlement.FullEntitlement;
         }
 
-        /// <summary>J9: a stat earned is there when the program loads the profile again.</summary>
+        /// <summary>A stat earned is there when the program loads the profile again.</summary>
         [Fact]
         public void StatEarnedIsThereAfterRestart()
         {
@@ -56,7 +56,7 @@ namespace Tests
             Assert.Equal(2, restarted.Stats.Get(StatType.TotalRoundVictoriesFreeplay));
         }
 
-        /// <summary>J10: with the viral edition on record the title hands over to its upsell, and asking the store to upgrade unlocks nothing.</summary>
+        /// <summary>With the viral edition on record the title hands over to its upsell, and asking the store to upgrade unlocks nothing.</summary>
         [Fact]
         public void LockedEditionShowsItsUpsellAndStaysLocked()
         {
@@ -87,7 +87,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J11: the latest game, as the screens showed it, is kept as a replay.</summary>
+        /// <summary>The latest game, as the screens showed it, is kept as a replay.</summary>
         [Fact]
         public void FinishedMatchIsKeptAsReplay()
         {
@@ -104,7 +104,7 @@ namespace Tests
             Assert.Equal(new object[] { "match", "clear" }, (System.Collections.Generic.List<object>)replay.Frames);
         }
 
-        /// <summary>J12: the run's analytic events and a crash report are written in the data folder.</summary>
+        /// <summary>The run's analytic events and a crash report are written in the data folder.</summary>
         [Fact]
         public void ReportsAreWrittenInTheDataFolder()
         {

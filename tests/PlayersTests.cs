@@ -54,7 +54,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J5: the host makes a lobby slot a robot and starts an elimination battle; the robot plays its board until the round is over.</summary>
+        /// <summary>The host makes a lobby slot a robot and starts an elimination battle; the robot plays its board until the round is over.</summary>
         [Fact]
         public void RobotPlaysItsBoardToTheEndOfTheRound()
         {

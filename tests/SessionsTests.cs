@@ -24,7 +24,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// J15: online sessions over the loopback stand-in of the platform's lobby service and transport.
+    /// Online sessions over the loopback stand-in of the platform's lobby service and transport.
     /// </summary>
     public class SessionsTests : IDisposable
     {
@@ -38,7 +38,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J15: a host's session is found and joined by a second machine; round state and input windows pass.</summary>
+        /// <summary>A host's session is found and joined by a second machine; round state and input windows pass.</summary>
         [Fact]
         public void HostedSessionIsFoundJoinedAndPlayed()
         {

@@ -40,7 +40,7 @@ namespace Tests
             Environment.SetEnvironmentVariable( "HOME", this.previousHome );
         }
 
-        /// <summary>J1: the start shows Title; Exit Game quits, and the services save GameClosed.</summary>
+        /// <summary>The start shows Title; Exit Game quits, and the services save GameClosed.</summary>
         [Fact]
         public void ExitGameOnTitleQuitsAndSavesGameClosed()
         {
@@ -58,7 +58,7 @@ namespace Tests
             Assert.True( GameClosedEventsSaved() > closedBefore );
         }
 
-        /// <summary>J13: the views of 001 follow the models on screen: the board in play, the challenges.</summary>
+        /// <summary>The views of 001 follow the models on screen: the board in play, the challenges.</summary>
         [Fact]
         public void ViewsFollowTheirModels()
         {
@@ -83,7 +83,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J13: a cutscene's panels load under resource scopes that unload them as it moves on.</summary>
+        /// <summary>A cutscene's panels load under resource scopes that unload them as it moves on.</summary>
         [Fact]
         public void CutscenePanelsUnloadAsTheCutsceneMovesOn()
         {
@@ -119,7 +119,7 @@ namespace Tests
             }
         }
 
-        /// <summary>J14: a touch on the TouchScript stand-in reaches the game's touch events.</summary>
+        /// <summary>A touch on the TouchScript stand-in reaches the game's touch events.</summary>
         [Fact]
         public void TouchReachesTheGame()
         {
