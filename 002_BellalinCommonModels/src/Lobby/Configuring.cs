@@ -736,7 +736,7 @@ namespace Bellalin.Common.Models.Lobby
             {
                 Simulations = new List<ILobbySlot>();
 
-                var count2 = 0;
+                var playerIndex = 0;
                 var host = versus.SessionManager.CurrentSession.Host;
                 foreach (var candidate in Players)
                 {
@@ -746,9 +746,9 @@ namespace Bellalin.Common.Models.Lobby
                         ? ConfiguringState.ShowingPedestal
                         : ConfiguringState.ShowingConfiguration;
                     Simulations.Add(new SimulationToConfigure(candidate, state,
-                        PedestalTypeHelper.PlaceToPedestalType(robotsThatEscaped[count2], humanPlayers, robotsThatEscaped),
-                        isSinglePlayerWinner || !IsMultiplayerMenu, robotsThatEscaped[count2] == humanPlayers,
-                        robotsTypes[count2] != null ? robotsTypes[count2].Two : new IMedal[0],
+                        PedestalTypeHelper.PlaceToPedestalType(robotsThatEscaped[playerIndex], humanPlayers, robotsThatEscaped),
+                        isSinglePlayerWinner || !IsMultiplayerMenu, robotsThatEscaped[playerIndex] == humanPlayers,
+                        robotsTypes[playerIndex] != null ? robotsTypes[playerIndex].Two : new IMedal[0],
                         humanPlayers,
                         settings,
                         new AvatarSelector(host.Profile, 
@@ -757,7 +757,7 @@ namespace Bellalin.Common.Models.Lobby
                                            settings.AvatarsAvailable, 
                                            soundPlayer),
                         CalculateMedalMultiplierFor(candidate)));
-                    count2++;
+                    playerIndex++;
                 }
 
                 // Launch fireworks unless the host lost a solo game
@@ -1557,9 +1557,9 @@ namespace Bellalin.Common.Models.Lobby
                 // Pull the network profile first (open their profile that's selected)
                 // If that's null, try the local profile
                 // If the local profile is null, we're probably still one local *before* adding them as a local player
-                var player2 = Players[SelectedIndex];
-                if (player2.Profile != null)
-                    if (player2.Profile.HasNetworkProfile)
+                var selectedPlayer = Players[SelectedIndex];
+                if (selectedPlayer.Profile != null)
+                    if (selectedPlayer.Profile.HasNetworkProfile)
                     {
                         // The viewing profile is the pressing slot's network profile or, failing
                         // that, the first local network profile. With neither, nothing opens.
@@ -1584,7 +1584,7 @@ namespace Bellalin.Common.Models.Lobby
                             }
                         }
                         if (localProfile != null)
-                            platformOverlay.ShowProfileUX(controller, localProfile, player2.Profile);
+                            platformOverlay.ShowProfileUX(controller, localProfile, selectedPlayer.Profile);
                     }
             }
             // Removes local players (or makes this computer a AI)
