@@ -274,7 +274,7 @@ namespace Bellalin.Common.Models.Games.States
 					// the bucket for the current mode. For story and practice puzzles, that
 					// challenge must also be for the selected level. Otherwise the round starts at
 					// once.
-					bool flag = false;
+					bool showCountdown = false;
 					// Assumes at least one player exists. Only the first player's challenges
 					// decide the countdown.
 					Challenge[] activeChallenges = match.Players[0].Challenges.ActiveChallenges;
@@ -289,7 +289,7 @@ namespace Bellalin.Common.Models.Games.States
 							{
 								if (challenge.ChallengeBucketId == ChallengeBucketId.HeartbeatBucket)
 								{
-									flag = true;
+									showCountdown = true;
 								}
 								break;
 							}
@@ -297,7 +297,7 @@ namespace Bellalin.Common.Models.Games.States
 							{
 								if (challenge.ChallengeBucketId == ChallengeBucketId.InfinipuzzleBucket)
 								{
-									flag = true;
+									showCountdown = true;
 								}
 								break;
 							}
@@ -305,7 +305,7 @@ namespace Bellalin.Common.Models.Games.States
 							{
 								if (challenge.ChallengeBucketId == ChallengeBucketId.MarathonBucket)
 								{
-									flag = true;
+									showCountdown = true;
 								}
 								break;
 							}
@@ -313,7 +313,7 @@ namespace Bellalin.Common.Models.Games.States
 							{
 								if (challenge.ChallengeBucketId == ChallengeBucketId.MinimumMovementsBucket && challenge.Enhancer.StoryLevelId == settings.PuzzleSettings.SelectedLevelId)
 								{
-									flag = true;
+									showCountdown = true;
 								}
 								break;
 							}
@@ -321,18 +321,18 @@ namespace Bellalin.Common.Models.Games.States
 							{
 								if (challenge.ChallengeBucketId == ChallengeBucketId.PracticePuzzlesBucket && challenge.Enhancer.StoryLevelId == settings.PuzzleSettings.SelectedLevelId)
 								{
-									flag = true;
+									showCountdown = true;
 								}
 								break;
 							}
 							}
-							if (flag)
+							if (showCountdown)
 							{
 								break;
 							}
 						}
 					}
-					if (flag)
+					if (showCountdown)
 					{
 						match.StartCountDown();
 					}
@@ -390,16 +390,16 @@ namespace Bellalin.Common.Models.Games.States
 		public override void OnUpdate(ref float elapsedTime)
 		{
 			IController controller = null;
-			bool flag = false;
-			bool flag1 = false;
+			bool playerDroppedOut = false;
+			bool tooFewPlayersLeft = false;
 			// Only the first hold to run out takes effect. It pauses, then drops every pending
 			// hold so no second pause is pushed.
-			for (int num = 0; num < waitingToPause.Count; num++)
+			for (int pauseIndex = 0; pauseIndex < waitingToPause.Count; pauseIndex++)
 			{
-				waitingToPause[num] -= elapsedTime;
-				if (waitingToPause[num] <= 0f)
+				waitingToPause[pauseIndex] -= elapsedTime;
+				if (waitingToPause[pauseIndex] <= 0f)
 				{
-					PauseGame(controllersWaitingToPause[num]);
+					PauseGame(controllersWaitingToPause[pauseIndex]);
 					waitingToPause.Clear();
 					controllersWaitingToPause.Clear();
 					break;
@@ -416,7 +416,7 @@ namespace Bellalin.Common.Models.Games.States
 				waitingToLeaveTime[i] -= elapsedTime;
 				if (waitingToLeaveTime[i] <= 0f)
 				{
-					flag = true;
+					playerDroppedOut = true;
 					controllersWaitingToLeave.RemoveAt(i);
 					waitingToLeaveTime.RemoveAt(i);
 					// Steps back one place so the entry that moved into slot i is not skipped.
@@ -439,7 +439,7 @@ namespace Bellalin.Common.Models.Games.States
 						{
 							continue;
 						}
-						flag1 = true;
+						tooFewPlayersLeft = true;
 						controller = controller1;
 						break;
 					}
@@ -462,8 +462,8 @@ namespace Bellalin.Common.Models.Games.States
 					// If the whole online session is ending, as opposed to only falling below the
 					// minimum player count, a disconnect screen replaces this state. Otherwise
 					// session setup is pushed on top.
-					bool flag2 = !flag1 && settings.MatchPlayerSettings.OnlineSession;
-					GameStateChangeRequest gameStateChangeRequest = new GameStateChangeRequest(flag2 ? Games.GameStateType.DisconnectInGame : Games.GameStateType.ConfiguringMultiplayerSession, flag2 ? GameStateChangeType.Replace : GameStateChangeType.Push, controller);
+					bool sessionEnding = !tooFewPlayersLeft && settings.MatchPlayerSettings.OnlineSession;
+					GameStateChangeRequest gameStateChangeRequest = new GameStateChangeRequest(sessionEnding ? Games.GameStateType.DisconnectInGame : Games.GameStateType.ConfiguringMultiplayerSession, sessionEnding ? GameStateChangeType.Replace : GameStateChangeType.Push, controller);
 					GameStateChangeRequest gameStateChangeRequest1 = gameStateChangeRequest;
 					// When a notification screen has to be shown first, the real target is stored
 					// as pending and the notification replaces this state instead.
@@ -479,9 +479,9 @@ namespace Bellalin.Common.Models.Games.States
 					TryDropPlayer(controller);
 				}
 			}
-			else if (flag && settings.MatchPlayerSettings.OnlineSession)
+			else if (playerDroppedOut && settings.MatchPlayerSettings.OnlineSession)
 			{
-				int num7 = 0;
+				int networkPlayerCount = 0;
 				for (int k = 0; k < versus.Match.Players.Count; k++)
 				{
 					IPlayer player = versus.Match.Players[k];
@@ -490,10 +490,10 @@ namespace Bellalin.Common.Models.Games.States
 					// goes back.
 					if (player.PlayerType == PlayerType.Local && player.Profile.PlayerId.PlayerType == PlayerType.Network)
 					{
-						num7++;
+						networkPlayerCount++;
 					}
 				}
-				if (num7 == 0)
+				if (networkPlayerCount == 0)
 				{
 					versus.ClearMatch();
 					NavigateBack();
@@ -627,7 +627,7 @@ namespace Bellalin.Common.Models.Games.States
 			{
 				controller = controller.LinkedController;
 			}
-			bool flag = false;
+			bool pauseNow = false;
 			if (settings.ExpoSettings.AllowJumpToTitleWithCheatCode && inputType == ActionType.JumpToTitle)
 			{
 				versus.ClearMatch();
@@ -683,7 +683,7 @@ namespace Bellalin.Common.Models.Games.States
 				{
 					if (!player.Profile.ShouldHoldToPause)
 					{
-						flag = true;
+						pauseNow = true;
 					}
 					else
 					{
@@ -720,25 +720,25 @@ namespace Bellalin.Common.Models.Games.States
 			}
 			else if (NullController.Instance.Equals(controller) && inputType.Matches(Bellalin.Common.Models.Input.ActionType.Pause))
 			{
-				flag = true;
+				pauseNow = true;
 			}
-			if (flag)
+			if (pauseNow)
 			{
 				PauseGame(controller);
 			}
 			else if (!inputType.Matches(Bellalin.Common.Models.Input.ActionType.StopDropout) && !inputType.Matches(Bellalin.Common.Models.Input.ActionType.StopLongPause))
 			{
-				bool flag1 = false;
+				bool controllerIsPlaying = false;
 				for (int m = 0; m < versus.SessionManager.CurrentSession.Players.Count; m++)
 				{
 					IPlayer item1 = versus.SessionManager.CurrentSession.Players[m];
 					if (item1.LocalController.Equals(controller) && item1.PlayerType.IsHuman())
 					{
-						flag1 = true;
+						controllerIsPlaying = true;
 						break;
 					}
 				}
-				if (!flag1)
+				if (!controllerIsPlaying)
 				{
 					TestForJoinInProgress(controller);
 				}
@@ -829,17 +829,17 @@ namespace Bellalin.Common.Models.Games.States
 			{
 				// Counts the occupied human or robot slots before the drop. A player turned into a
 				// robot therefore still counts.
-				int num = 0;
+				int occupiedSlots = 0;
 				for (int i = 0; i < match.Simulations.Count; i++)
 				{
 					if (match.Simulations[i].UsingSlot && match.Simulations[i].Player.PlayerType.IsHumanOrRobot())
 					{
-						num++;
+						occupiedSlots++;
 					}
 				}
 				simulationFor.DropOutTime = 0f;
 				DropLocalPlayer(simulationFor.Player);
-				if ((settings.ExpoSettings.MakePlayerRobotWhenDroppingOut ? num : num - 1) < settings.MatchPlayerSettings.MinPlayers)
+				if ((settings.ExpoSettings.MakePlayerRobotWhenDroppingOut ? occupiedSlots : occupiedSlots - 1) < settings.MatchPlayerSettings.MinPlayers)
 				{
 					Trace.Log(TraceLevel.Info, TraceComponent.Versus, "Exiting Playing since there are not enough players left");
 					// Returning the controller tells OnUpdate to leave the Playing state.
