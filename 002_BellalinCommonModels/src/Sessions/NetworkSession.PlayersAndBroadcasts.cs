@@ -293,8 +293,8 @@ namespace Bellalin.Common.Models.Sessions
 
 		private RoundStateNetworkMessage CreateLobbyStateMessage(bool includeStatsInLobbyState)
 		{
-			int[] scores = (!includeStatsInLobbyState) ? null : this.GetStatsToSend();
-			return this.networkMessageFactory.CreateLobbyState(this.LocalProfile.PlayerId, this.ActiveAvatar, this.lastWinner, scores, this.roundId) as RoundStateNetworkMessage;
+			int[] statsToSend = (!includeStatsInLobbyState) ? null : this.GetStatsToSend();
+			return this.networkMessageFactory.CreateLobbyState(this.LocalProfile.PlayerId, this.ActiveAvatar, this.lastWinner, statsToSend, this.roundId) as RoundStateNetworkMessage;
 		}
 
 		private NetworkMessage CreateIntroductionForProfile(INetworkProfile profile)
