@@ -8,6 +8,7 @@ using Bellalin.Common.Models.Games;
 using Bellalin.Common.Models.Games.Modes;
 using Bellalin.Common.Models.Games.Modes.Puzzle;
 using Bellalin.Common.Models.Matches;
+using Bellalin.Common.Models.Matches.Targeters;
 using Bellalin.Common.Models.Players;
 using Bellalin.Common.Models.Settings;
 using Bellalin.Common.Models.Simulations;
@@ -302,6 +303,24 @@ namespace Tests
 
                 Assert.Equal(1, simulation.Player.Stats.Get(StatType.MismatchesInRound));
                 Assert.Equal(SimulationState.Playing, simulation.SimulationState);
+            }
+        }
+
+        /// <summary>A battle's attacks go to the other playing boards at random, not in turn.</summary>
+        [Fact]
+        public void BattleAttacksGoToTheOtherBoardsAtRandom()
+        {
+            using (var unity = StartArcade())
+            {
+                var player = unity.Start.Versus.Match.Players[0];
+                var simulations = new List<ISimulation> { NewSimulation(player, ModeType.Freeplay), NewSimulation(player, ModeType.Freeplay), NewSimulation(player, ModeType.Freeplay) };
+                var settings = new Settings();
+                settings.MatchModeSettings = settings.MatchModesAvailable[(int)ModeType.Freeplay];
+                var targeter = SimulationTargeterFactory.GetSimulationTargeter(settings);
+
+                var targets = Enumerable.Range(0, 40).Select(attack => targeter.GetTargetForAttack(simulations[0], simulations)).ToList();
+                Assert.Equal(simulations.Skip(1), targets.Distinct().OrderBy(simulations.IndexOf));
+                Assert.Contains(true, targets.Zip(targets.Skip(1), (first, second) => first == second));
             }
         }
 

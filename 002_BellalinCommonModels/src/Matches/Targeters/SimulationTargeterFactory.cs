@@ -28,8 +28,7 @@ namespace Bellalin.Common.Models.Matches.Targeters
                 case SimulationTargeterType.Null:
                     return NullSimulationTargeter.Instance;
                 case SimulationTargeterType.Random:
-                    // The Random type maps to OrderedSimulationTargeter.
-                    return new OrderedSimulationTargeter();
+                    return new RandomSimulationTargeter(random);
                 case SimulationTargeterType.NewPuzzleSegmentToLowestNumberOfBoards:
                     return new WinningBoardPuzzleSegmentTargeter();
                 default:
