@@ -130,7 +130,7 @@ namespace Tests
             Assert.Equal(1f, weight(1));
         }
 
-        /// <summary>The first local player takes the primary profile; later ones, and all in party mode, get guest profiles under its id.</summary>
+        /// <summary>The first local player takes the primary profile; later ones, and all in party mode, get guest profiles under its id; with no primary profile, every player is a guest.</summary>
         [Fact]
         public void LocalPlayersAfterTheFirstAreGuestsOfThePrimaryProfile()
         {
@@ -152,6 +152,27 @@ namespace Tests
                 Assert.NotSame(primary, factory.CreateProfile(PlayerType.Local));
                 factory.ProfileManager.PartyMode = false;
                 Assert.Same(primary, factory.CreateProfile(PlayerType.Local));
+            }
+
+            using (var factory = new NoPrimaryProfileFactory())
+            {
+                Assert.Null(factory.ProfileManager.PrimaryProfile);
+                Assert.IsType<NullProfile>(factory.CreateProfile(PlayerType.Local));
+                Assert.IsType<NullProfile>(factory.CreateProfile(PlayerType.RobotHard));
+            }
+        }
+
+        /// <summary>A platform's factory that has no primary profile to give.</summary>
+        private sealed class NoPrimaryProfileFactory : PlayerProfileFactory
+        {
+            public NoPrimaryProfileFactory()
+                : base(null, new Settings(), new NullPlayerRepository(), NullEntitlementManager.Instance)
+            {
+            }
+
+            protected override IPlayerProfile CreatePrimaryProfile(ISettings settings)
+            {
+                return null;
             }
         }
 

@@ -75,20 +75,21 @@ namespace Bellalin.Common.Models.Players.Profiles
 
         public IPlayerProfile CreateProfile(PlayerType playerType)
         {
+            PlayerId primaryPlayerId = PrimaryProfile != null ? PrimaryProfile.PlayerId : PlayerId.Empty;
             switch (playerType)
             {
                 case PlayerType.Local:
-                    if (!this.PrimaryProfileUsed && !ProfileManager.PartyMode)
+                    if (PrimaryProfile != null && !this.PrimaryProfileUsed && !ProfileManager.PartyMode)
                     {
                         this.PrimaryProfileUsed = true;
                         return this.PrimaryProfile;
                     }
                     else
                     {
-                        return new NullProfile(PlayerId.GetNewPlayerId(PlayerType.Local, PrimaryProfile.PlayerId));
+                        return new NullProfile(PlayerId.GetNewPlayerId(PlayerType.Local, primaryPlayerId));
                     }
                 default:
-                    return new NullProfile(PlayerId.GetNewPlayerId(playerType, PrimaryProfile.PlayerId));
+                    return new NullProfile(PlayerId.GetNewPlayerId(playerType, primaryPlayerId));
             }
         }
 
