@@ -105,6 +105,9 @@ namespace Tests
         public void NewLobbyCreatedWhileInOneConnects()
         {
             var lobby = new Lobby( this.logFolder );
+            // The host's network logs are named to the hundredth of a second, as a player never
+            // creates two lobbies faster than that.
+            System.Threading.Thread.Sleep( 20 );
             var next = lobby.Host.Manager.CreateNetworkSession( lobby.Host.Controller, SessionPrivacy.Public );
             Run( 10, lobby.Host, lobby.Guest );
 
